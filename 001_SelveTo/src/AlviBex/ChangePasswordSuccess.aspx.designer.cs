@@ -1,0 +1,7 @@
+namespace AlviBex
+{
+    public partial class ChangePasswordSuccess
+    {
+        protected global::System.Web.UI.HtmlControls.HtmlForm form1;
+    }
+}

@@ -1,0 +1,7 @@
+namespace SelveTo.Historia.Reporte
+{
+    public partial class ReporteHCFechas
+    {
+        protected global::DevExpress.XtraReports.Web.ASPxDocumentViewer ASPxDocumentViewer1;
+    }
+}

@@ -1,0 +1,53 @@
+namespace SelveTo.Historia
+{
+    public partial class WFConsentimientoInf
+    {
+        protected global::System.Web.UI.HtmlControls.HtmlGenericControl DivGeneral;
+        protected global::DevExpress.Web.ASPxCallback ASPxCallback1;
+        protected global::DevExpress.Web.ASPxFormLayout GVHistoclinica;
+        protected global::DevExpress.Web.ASPxLabel nombre;
+        protected global::DevExpress.Web.ASPxLabel histoclica;
+        protected global::DevExpress.Web.ASPxLabel sexo;
+        protected global::DevExpress.Web.ASPxLabel fecnaci;
+        protected global::DevExpress.Web.ASPxLabel edad;
+        protected global::DevExpress.Web.ASPxLabel tipoedad;
+        protected global::DevExpress.Web.ASPxLabel identipo;
+        protected global::DevExpress.Web.ASPxLabel numerodoc;
+        protected global::DevExpress.Web.ASPxLabel direccion;
+        protected global::DevExpress.Web.ASPxLabel ciudad;
+        protected global::DevExpress.Web.ASPxLabel telefono;
+        protected global::DevExpress.Web.ASPxLabel entidad;
+        protected global::DevExpress.Web.ASPxLabel lbContrato;
+        protected global::DevExpress.Web.ASPxLabel tipoafilia;
+        protected global::DevExpress.Web.ASPxLabel tipousua;
+        protected global::DevExpress.Web.ASPxLabel rescaidajh;
+        protected global::DevExpress.Web.ASPxLabel anulada;
+        protected global::DevExpress.Web.ASPxLabel Titulo;
+        protected global::DevExpress.Web.ASPxLabel fecatencion;
+        protected global::DevExpress.Web.ASPxLabel sedatencion;
+        protected global::DevExpress.Web.ASPxLabel Lbacompanante;
+        protected global::DevExpress.Web.ASPxLabel lbTelacompanante;
+        protected global::DevExpress.Web.ASPxLabel lbParentesco;
+        protected global::DevExpress.Web.ASPxLabel Atendidopor;
+        protected global::DevExpress.Web.ASPxGridLookup ProfesionalAdic;
+        protected global::DevExpress.Web.ASPxDateEdit FechaPS;
+        protected global::DevExpress.Web.ASPxLabel FECCITA;
+        protected global::DevExpress.Web.ASPxLabel HORAICITA;
+        protected global::DevExpress.Web.ASPxLabel HORAFCITA;
+        protected global::DevExpress.Web.ASPxLabel PROFCITA;
+        protected global::DevExpress.Web.ASPxLabel SERVCITA;
+        protected global::DevExpress.Web.ASPxLabel PROGCITA;
+        protected global::DevExpress.Web.ASPxLabel NROFACTCITA;
+        protected global::DevExpress.Web.ASPxComboBox IdPlantilla;
+        protected global::DevExpress.Web.ASPxButton BtInsertar;
+        protected global::DevExpress.Web.ASPxButton BTActualizar;
+        protected global::DevExpress.Web.ASPxButton BtImprimir;
+        protected global::System.Web.UI.WebControls.Label lBerror;
+        protected global::System.Web.UI.WebControls.SqlDataSource FBDEmpresas2;
+        protected global::System.Web.UI.WebControls.SqlDataSource FBDataSource1;
+        protected global::System.Web.UI.WebControls.SqlDataSource FBDataSource2;
+        protected global::System.Web.UI.WebControls.SqlDataSource FBDataSource3;
+        protected global::System.Web.UI.WebControls.SqlDataSource FBData;
+        protected global::DevExpress.Web.ASPxLoadingPanel LoadingPanel;
+    }
+}

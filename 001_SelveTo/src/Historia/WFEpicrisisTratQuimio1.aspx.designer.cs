@@ -1,0 +1,8 @@
+namespace SelveTo.Historia
+{
+    public partial class WFEpicrisisTratQuimio1
+    {
+        protected global::System.Web.UI.WebControls.Button Imprimir;
+        protected global::DevExpress.Web.ASPxHtmlEditor.ASPxHtmlEditor HtmlEpicrisisTratQuimioTotal;
+    }
+}

@@ -1,0 +1,35 @@
+namespace SelveTo.Historia
+{
+    public partial class WFExamenEcografia
+    {
+        protected global::System.Web.UI.HtmlControls.HtmlGenericControl DivGeneral;
+        protected global::DevExpress.Web.ASPxButton BtnGuardar;
+        protected global::DevExpress.Web.ASPxButton BtnActualizar;
+        protected global::DevExpress.Web.ASPxButton BtnImprimir;
+        protected global::DevExpress.Web.ASPxCallback ASPxCallback1;
+        protected global::DevExpress.Web.ASPxFormLayout GVEcografia;
+        protected global::DevExpress.Web.ASPxLabel Titulo;
+        protected global::DevExpress.Web.ASPxLabel fecatencion;
+        protected global::DevExpress.Web.ASPxLabel histoclinica;
+        protected global::DevExpress.Web.ASPxLabel numerodoc;
+        protected global::DevExpress.Web.ASPxLabel edad;
+        protected global::DevExpress.Web.ASPxLabel identipo;
+        protected global::DevExpress.Web.ASPxLabel sexo;
+        protected global::DevExpress.Web.ASPxLabel nombre;
+        protected global::DevExpress.Web.ASPxLabel direccion;
+        protected global::DevExpress.Web.ASPxLabel fecnaci;
+        protected global::DevExpress.Web.ASPxLabel telefono;
+        protected global::DevExpress.Web.ASPxLabel entidad;
+        protected global::DevExpress.Web.ASPxLabel ocupacion;
+        protected global::DevExpress.Web.ASPxLabel profesional;
+        protected global::DevExpress.Web.ASPxLabel sedatencion;
+        protected global::DevExpress.Web.ASPxMemo observaciones;
+        protected global::System.Web.UI.WebControls.RequiredFieldValidator RequiredFieldValidator1;
+        protected global::DevExpress.Web.ASPxMemo recomendaciones;
+        protected global::System.Web.UI.WebControls.RequiredFieldValidator RequiredFieldValidator2;
+        protected global::DevExpress.Web.ASPxMemo recomendaciones2;
+        protected global::DevExpress.Web.ASPxMemo recomendaciones3;
+        protected global::DevExpress.Web.ASPxMemo recomendaciones4;
+        protected global::DevExpress.Web.ASPxLoadingPanel LoadingPanel;
+    }
+}

@@ -1,0 +1,62 @@
+namespace SelveTo.Historia
+{
+    public partial class WFRiesgosMacdem
+    {
+        protected global::DevExpress.Web.ASPxCallback ASPxCallback1;
+        protected global::System.Web.UI.HtmlControls.HtmlGenericControl DivGeneral;
+        protected global::DevExpress.Web.ASPxFormLayout GVHistoclinica;
+        protected global::DevExpress.Web.ASPxLabel nombre;
+        protected global::DevExpress.Web.ASPxLabel histoclica;
+        protected global::DevExpress.Web.ASPxLabel sexo;
+        protected global::DevExpress.Web.ASPxLabel fecnaci;
+        protected global::DevExpress.Web.ASPxLabel edad;
+        protected global::DevExpress.Web.ASPxLabel tipoedad;
+        protected global::DevExpress.Web.ASPxLabel identipo;
+        protected global::DevExpress.Web.ASPxLabel numerodoc;
+        protected global::DevExpress.Web.ASPxLabel direccion;
+        protected global::DevExpress.Web.ASPxLabel ciudad;
+        protected global::DevExpress.Web.ASPxLabel telefono;
+        protected global::DevExpress.Web.ASPxLabel entidad;
+        protected global::DevExpress.Web.ASPxLabel lbContrato;
+        protected global::DevExpress.Web.ASPxLabel tipoafilia;
+        protected global::DevExpress.Web.ASPxLabel tipousua;
+        protected global::DevExpress.Web.ASPxLabel rescaidajh;
+        protected global::DevExpress.Web.ASPxLabel anulada;
+        protected global::DevExpress.Web.ASPxLabel Lbacompanante;
+        protected global::DevExpress.Web.ASPxLabel lbTelacompanante;
+        protected global::DevExpress.Web.ASPxLabel lbParentesco;
+        protected global::DevExpress.Web.ASPxLabel Titulo;
+        protected global::DevExpress.Web.ASPxLabel fecatencion;
+        protected global::DevExpress.Web.ASPxLabel sedatencion;
+        protected global::DevExpress.Web.ASPxLabel Atendidopor;
+        protected global::DevExpress.Web.ASPxGridLookup Diagnostico;
+        protected global::DevExpress.Web.ASPxGridLookup Diagnostico1;
+        protected global::DevExpress.Web.ASPxGridLookup Diagnostico2;
+        protected global::DevExpress.Web.ASPxGridLookup Diagnostico3;
+        protected global::DevExpress.Web.ASPxGridLookup ProfesionalAdic;
+        protected global::DevExpress.Web.ASPxDateEdit FechaPS;
+        protected global::DevExpress.Web.ASPxCheckBox ChkRecienNacido;
+        protected global::DevExpress.Web.ASPxCheckBox ChkLactMenor;
+        protected global::DevExpress.Web.ASPxCheckBox ChkLactMayor;
+        protected global::DevExpress.Web.ASPxCheckBox ChkPreescolar;
+        protected global::DevExpress.Web.ASPxCheckBox ChkEscolar;
+        protected global::DevExpress.Web.ASPxComboBox cmbcaidaprev;
+        protected global::DevExpress.Web.ASPxCheckBox ChkHiperactividad;
+        protected global::DevExpress.Web.ASPxCheckBox ChkProbNeuro;
+        protected global::DevExpress.Web.ASPxCheckBox ChkSindromeConv;
+        protected global::DevExpress.Web.ASPxCheckBox ChkDaOrganico;
+        protected global::DevExpress.Web.ASPxCheckBox ChkOtros;
+        protected global::DevExpress.Web.ASPxCheckBox ChkSinAntec;
+        protected global::DevExpress.Web.ASPxComboBox CmbCompromiso;
+        protected global::DevExpress.Web.ASPxLabel Resultados;
+        protected global::DevExpress.Web.ASPxHtmlEditor.ASPxHtmlEditor barrera;
+        protected global::DevExpress.Web.ASPxButton BtnGuardar;
+        protected global::DevExpress.Web.ASPxButton BtnUpdate;
+        protected global::System.Web.UI.WebControls.Button BtnImprimir;
+        protected global::System.Web.UI.WebControls.SqlDataSource FBDEmpresas2;
+        protected global::System.Web.UI.WebControls.SqlDataSource FBDataMaster;
+        protected global::System.Web.UI.WebControls.SqlDataSource FBDataDiagnostico;
+        protected global::System.Web.UI.WebControls.SqlDataSource FBDataSource3;
+        protected global::DevExpress.Web.ASPxLoadingPanel LoadingPanel;
+    }
+}
