@@ -421,7 +421,7 @@ namespace ClassLibraryZALTEMEX
 
                 else
                 {
-                    HttpContext.Current.Response.Redirect("~/Account/Login.aspx");
+                    HttpContext.Current.Response.Redirect("~/Login.aspx");
                 }
             }
             return true;
@@ -900,7 +900,7 @@ namespace ClassLibraryZALTEMEX
             FbConnection xConexion = new FbConnection(ZALTEMEX_GetSetConexionString());
             xConexion.ConnectionString = ZALTEMEX_GetSetConexionString();
 
-            if (!pSelect.ToUpper().Substring(0, 6).Equals("SELECT"))
+            if (!pSelect.ToUpper().Trim().Substring(0, 6).Equals("SELECT"))
             {
                 pSelect = "";
             }
@@ -1966,7 +1966,7 @@ namespace ClassLibraryZALTEMEX
             {
                 return true;
             }
-            sVCodigoUsuario = ZALTEMEX_Lockup(ZALTEMEX_Lockup(HttpContext.Current.Session["UserId"].ToString(), "usuarios", "usuid", "rol", vCadConexion), "usuarios", "nombre", "usuid", vCadConexion);
+            sVCodigoUsuario = ZALTEMEX_Lockup(ZALTEMEX_Lockup(HttpContext.Current.Session["UserId"].ToString(), "usuarios", "nombre", "rol", vCadConexion), "usuarios", "nombre", "usuid", vCadConexion);
             //Abre la conexión
             FbConnection xConexion = new FbConnection(vCadConexion);
             xConexion.Open();

@@ -65,7 +65,7 @@ namespace SelveTo.Historia
                 // Only the exact value "1" picks Editar.Master, and Page_Load casts Master to
                 // Edita in that case; any other value, including "0" or "", gets Main.Master and
                 // the MainMaster cast.
-                if (vmaster == "1") { this.MasterPageFile = "~/Editar.Master"; }
+                if (vmaster == "1") { this.MasterPageFile = "~/Edita.Master"; }
                 else { this.MasterPageFile = "~/Main.Master"; }
                 vNumTipohistoId = Request.QueryString["vtipohc"];
                 // A non-numeric history type becomes null, and Page_Load then defaults it to "1".

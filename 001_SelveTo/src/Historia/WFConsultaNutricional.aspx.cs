@@ -56,7 +56,7 @@ namespace SelveTo.Historia
                 // otherwise, so this test must match that one or the cast throws
                 // InvalidCastException.
                 if (vmaster == "1")
-                    this.MasterPageFile = "~/Editar.Master";
+                    this.MasterPageFile = "~/Edita.Master";
                 else
                     this.MasterPageFile = "~/Main.Master";
 

@@ -28,7 +28,7 @@ namespace SelveTo.Historia
                 vmaster = Request.QueryString["master"];
                 if (vmaster == "1")
                 {
-                    this.MasterPageFile = "~/Editar.Master";
+                    this.MasterPageFile = "~/Edita.Master";
                 }
                 else
                 {

@@ -147,7 +147,7 @@ namespace SelveTo.Historia
 
                 if (vmaster == "1")
                 {
-                    this.MasterPageFile = "~/Editar.Master";
+                    this.MasterPageFile = "~/Edita.Master";
                 }
                 else
                 {

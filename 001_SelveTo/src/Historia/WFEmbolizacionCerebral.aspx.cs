@@ -62,7 +62,7 @@ namespace SelveTo.Historia
                 // empty one, selects Main.Master.
                 if (vmaster == "1")
                 {
-                    this.MasterPageFile = "~/Editar.Master";
+                    this.MasterPageFile = "~/Edita.Master";
                 }
                 else
                 {

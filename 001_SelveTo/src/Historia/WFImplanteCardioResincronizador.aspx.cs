@@ -69,7 +69,7 @@ namespace SelveTo.Historia {
             if (Request.QueryString["master"] != null) {
                 vmaster = Request.QueryString["master"].ToString();
                 if (vmaster == "1") {
-                    MasterPageFile = "~/Editar.Master";
+                    MasterPageFile = "~/Edita.Master";
                 }else{
                     MasterPageFile = "~/Main.Master";
                 }

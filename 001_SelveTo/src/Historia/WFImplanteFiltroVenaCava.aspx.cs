@@ -49,7 +49,7 @@ namespace SelveTo.Historia
             {
                 vmaster = Request.QueryString["master"];
                 if (vmaster == "1")
-                    MasterPageFile = "~/Editar.Master";
+                    MasterPageFile = "~/Edita.Master";
                 else
                     MasterPageFile = "~/Main.Master";
 

@@ -159,7 +159,7 @@ namespace SelveTo.Historia
                 // two choices must stay in step.
                 if (vmaster == "1")
                 {
-                    MasterPageFile = "~/Editar.Master";
+                    MasterPageFile = "~/Edita.Master";
                 }
                 else
                 {

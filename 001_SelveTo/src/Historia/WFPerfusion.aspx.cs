@@ -69,7 +69,7 @@ namespace SelveTo.Historia
 			if (Request.QueryString["master"] != null)
 			{
 				vmaster = Request.QueryString["master"];
-				if (vmaster == "1") { this.MasterPageFile = "~/Editar.Master"; }
+				if (vmaster == "1") { this.MasterPageFile = "~/Edita.Master"; }
 				else { this.MasterPageFile = "~/Main.Master"; }
 
 				vTipohistoId = Request.QueryString["vtipohc"];

@@ -96,7 +96,7 @@ namespace SelveTo.Historia
                 // "1" selects the editing master; any other value selects the main one. Page_Load
                 // casts this.Master by the same test, so both places must agree.
                 if (vmaster == "1")
-                { MasterPageFile = "~/Editar.Master"; } //se toma la edicion de la historia
+                { MasterPageFile = "~/Edita.Master"; } //se toma la edicion de la historia
                 else
                 { MasterPageFile = "~/Main.Master"; }
                 vTipohistoId = SoloNumerico(Request.QueryString["vtipohc"]);

@@ -224,7 +224,7 @@ namespace SelveTo.Historia
             {
                 vmaster = Request.QueryString["master"];
 
-                if (vmaster == "1") this.MasterPageFile = "~/Editar.Master";
+                if (vmaster == "1") this.MasterPageFile = "~/Edita.Master";
                 else this.MasterPageFile = "~/Main.Master";
 
                 vNumTipohistoId = Request.QueryString["vtipohc"];

@@ -44,7 +44,7 @@ namespace SelveTo.ReporteEpicriTotal
             {
                 if (Request.QueryString["master"] == "1")
                 {
-                    MasterPageFile = "~/Editar.Master";
+                    MasterPageFile = "~/Edita.Master";
                     
                               
                 }

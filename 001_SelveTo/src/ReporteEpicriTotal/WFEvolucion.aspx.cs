@@ -51,7 +51,7 @@ namespace SelveTo.ReporteEpicriTotal
                 vmaster = Request.QueryString["master"];
                 if (vmaster == "1")
                 {
-                    this.MasterPageFile = "~/Editar.Master";
+                    this.MasterPageFile = "~/Edita.Master";
                 }
                 else
                 {

@@ -21,7 +21,7 @@ namespace SelveTo.ReporteEpicriTotal
             {
                 vmaster = Request.QueryString["master"];
                 if (vmaster == "1") // Version de Edición
-                    MasterPageFile = "~/Editar.Master";
+                    MasterPageFile = "~/Edita.Master";
                 else
                     MasterPageFile = "~/Main.Master";
 

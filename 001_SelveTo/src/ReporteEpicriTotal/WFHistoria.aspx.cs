@@ -97,7 +97,7 @@ namespace SelveTo.ReporteEpicriTotal
                 // stay in step.
                 if (vmaster == "1")
                 {
-                    this.MasterPageFile = "~/Editar.Master";
+                    this.MasterPageFile = "~/Edita.Master";
                 }
                 else
                 {

@@ -29,7 +29,7 @@ namespace SelveTo.Historia.Reporte
             {
                 if (Request.QueryString["master"].ToString() == "1")
                 {
-                    this.MasterPageFile = "~/Editar.Master";
+                    this.MasterPageFile = "~/Edita.Master";
                 }
                 else
                 {

@@ -1,0 +1,12 @@
+/* ADMIN database: the companies the portal can sign in to (TNSBD.ZALTEMEX_VerificaConectarAEmpresa). */
+CREATE TABLE EMPRESAS (
+  EMPRESAID INTEGER NOT NULL PRIMARY KEY,
+  CODIGO VARCHAR(10),
+  NOMBRE VARCHAR(100),
+  ANOFIS VARCHAR(4),
+  ARCHIVO VARCHAR(255),
+  RUTALOGO VARCHAR(100)
+);
+
+INSERT INTO EMPRESAS VALUES (1, '01', 'SELVETO IPS', '2026', '/var/lib/firebird/3.0/data/selveto/EMPRESA.GDB', 'localhost');
+COMMIT;

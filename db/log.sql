@@ -1,0 +1,7 @@
+/* LOG database: the audit log that TNSBD.AddLog writes. */
+CREATE TABLE LOGAUDI (
+  USUARIO VARCHAR(30),
+  DOCUMENTO VARCHAR(120),
+  TERMINAL VARCHAR(200)
+);
+COMMIT;

@@ -1,0 +1,38 @@
+/*
+ * Stand-in for DevExpress data types (DevExpress.Web.Data, DevExpress.Data): the event data of
+ * grid edits, and the namespaces that SelveTo imports. Only the members SelveTo uses.
+ */
+using System.Collections.Specialized;
+using System.ComponentModel;
+
+namespace DevExpress.Web.Data
+{
+    public class ASPxDataDeletingEventArgs : CancelEventArgs
+    {
+        private readonly OrderedDictionary values = new OrderedDictionary();
+
+        /// <summary>The field values of the row being deleted.</summary>
+        public OrderedDictionary Values { get { return values; } }
+    }
+}
+
+// Namespaces that the portal's pages import without using a type of them.
+namespace DevExpress.Data
+{
+    internal static class Imported { }
+}
+
+namespace DevExpress.Data.Filtering
+{
+    internal static class Imported { }
+}
+
+namespace DevExpress.Data.Linq
+{
+    internal static class Imported { }
+}
+
+namespace DevExpress.Data.Linq.Helpers
+{
+    internal static class Imported { }
+}

@@ -1,0 +1,213 @@
+/*
+ * Stand-in for DevExpress ASP.NET editors (DevExpress.Web), a commercial library that no
+ * registry serves. Only the members that SelveTo and its class library use, written from their
+ * callers. Each editor derives from the nearest System.Web control so that values post back and
+ * server events fire through ordinary Web Forms postbacks; the output is plain HTML.
+ */
+using System;
+using System.Collections.Specialized;
+using System.IO;
+using System.Web;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+
+namespace DevExpress.Web
+{
+    /// <summary>Shared settings of the DevExpress controls.</summary>
+    public static class ASPxWebControl
+    {
+        /// <summary>Theme name; accepted, plain HTML has no themes.</summary>
+        public static string GlobalTheme { get; set; }
+    }
+
+    /// <summary>An editor whose value a form layout can read.</summary>
+    public interface ASPxEditBase
+    {
+        object Value { get; set; }
+    }
+
+    /// <summary>Validation state shown next to an editor, as the editors' ErrorText.</summary>
+    internal static class EditorError
+    {
+        public static void Write(HtmlTextWriter writer, bool isValid, string errorText)
+        {
+            if (isValid || string.IsNullOrEmpty(errorText)) return;
+            writer.AddAttribute(HtmlTextWriterAttribute.Class, "dxeErrorText");
+            writer.RenderBeginTag(HtmlTextWriterTag.Span);
+            writer.WriteEncodedText(errorText);
+            writer.RenderEndTag();
+        }
+    }
+
+    public class RequiredFieldSettings
+    {
+        public bool IsRequired { get; set; }
+        public string ErrorText { get; set; }
+    }
+
+    public class ValidationSettings
+    {
+        private readonly RequiredFieldSettings requiredField = new RequiredFieldSettings();
+        public RequiredFieldSettings RequiredField { get { return requiredField; } }
+    }
+
+    public class ASPxLabel : Label
+    {
+    }
+
+    public class ASPxTextBox : TextBox, ASPxEditBase
+    {
+        private readonly ValidationSettings validationSettings = new ValidationSettings();
+
+        public object Value
+        {
+            get { return Text == "" ? null : Text; }
+            set { Text = value == null ? "" : value.ToString(); }
+        }
+
+        public bool Password
+        {
+            get { return TextMode == TextBoxMode.Password; }
+            set { TextMode = value ? TextBoxMode.Password : TextBoxMode.SingleLine; }
+        }
+
+        public string ErrorText
+        {
+            get { return (string)ViewState["ErrorText"] ?? ""; }
+            set { ViewState["ErrorText"] = value; }
+        }
+
+        public bool IsValid
+        {
+            get { return (bool?)ViewState["IsValid"] ?? true; }
+            set { ViewState["IsValid"] = value; }
+        }
+
+        /// <summary>False renders the box disabled in the browser.</summary>
+        public bool ClientEnabled
+        {
+            get { return (bool?)ViewState["ClientEnabled"] ?? true; }
+            set { ViewState["ClientEnabled"] = value; }
+        }
+
+        public ValidationSettings ValidationSettings { get { return validationSettings; } }
+
+        protected override void AddAttributesToRender(HtmlTextWriter writer)
+        {
+            if (!ClientEnabled) writer.AddAttribute(HtmlTextWriterAttribute.Disabled, "disabled");
+            base.AddAttributesToRender(writer);
+        }
+
+        protected override void Render(HtmlTextWriter writer)
+        {
+            base.Render(writer);
+            EditorError.Write(writer, IsValid, ErrorText);
+        }
+    }
+
+    public class ASPxButton : Button
+    {
+    }
+
+    public class ASPxCheckBox : CheckBox, ASPxEditBase
+    {
+        public object Value
+        {
+            get { return Checked; }
+            set { Checked = value != null && Convert.ToBoolean(value); }
+        }
+    }
+
+    public class ASPxImage : Image
+    {
+        /// <summary>An image with no URL shows nothing.</summary>
+        protected override void Render(HtmlTextWriter writer)
+        {
+            if (ImageUrl != "") base.Render(writer);
+        }
+    }
+
+    /// <summary>An image whose bytes come from the server, written inline as a data URL.</summary>
+    public class ASPxBinaryImage : Image
+    {
+        public byte[] ContentBytes
+        {
+            get { return (byte[])ViewState["ContentBytes"]; }
+            set { ViewState["ContentBytes"] = value; }
+        }
+
+        protected override void AddAttributesToRender(HtmlTextWriter writer)
+        {
+            if (ContentBytes != null && ContentBytes.Length > 0)
+                ImageUrl = "data:image/jpeg;base64," + Convert.ToBase64String(ContentBytes);
+            base.AddAttributesToRender(writer);
+        }
+
+        protected override void Render(HtmlTextWriter writer)
+        {
+            if (ContentBytes != null && ContentBytes.Length > 0) base.Render(writer);
+        }
+    }
+
+    /// <summary>Named values kept across postbacks in one hidden input.</summary>
+    public class ASPxHiddenField : HiddenField
+    {
+        private NameValueCollection Values
+        {
+            get { return HttpUtility.ParseQueryString(Value ?? ""); }
+        }
+
+        public object this[string key]
+        {
+            get { return Get(key); }
+            set { Set(key, value); }
+        }
+
+        public object Get(string key)
+        {
+            return Values[key];
+        }
+
+        public void Set(string key, object value)
+        {
+            NameValueCollection values = Values;
+            values[key] = value == null ? null : value.ToString();
+            if (value == null) values.Remove(key);
+            Value = values.ToString();
+        }
+    }
+
+    /// <summary>A file posted to an upload control.</summary>
+    public class UploadedFile
+    {
+        private readonly HttpPostedFile postedFile;
+
+        public UploadedFile(HttpPostedFile postedFile)
+        {
+            this.postedFile = postedFile;
+        }
+
+        public bool IsValid { get { return postedFile != null && postedFile.ContentLength > 0; } }
+
+        public void SaveAs(string fileName)
+        {
+            postedFile.SaveAs(fileName);
+        }
+    }
+}
+
+namespace DevExpress.Web.Localization
+{
+    /// <summary>Texts of the controls; the portal imports the namespace only.</summary>
+    internal static class Localizer
+    {
+    }
+}
+
+namespace DevExpress.Export
+{
+    /// <summary>Grid export; the library imports the namespace only.</summary>
+    internal static class Exporter
+    {
+    }
+}

@@ -1,0 +1,442 @@
+/*
+ * Stand-in for DevExpress ASPxGridView and ASPxGridLookup (DevExpress.Web), a commercial library
+ * that no registry serves. The grid binds to DataSource/DataSourceID, keeps the bound rows in view
+ * state, renders the declared columns as a plain table and selects a row by a postback. The
+ * lookup is the same grid shown as a drop-down list whose value is the selected row's key. Only
+ * the members SelveTo and its class library use.
+ */
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.ComponentModel;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+
+namespace DevExpress.Web
+{
+    public enum AutoFilterCondition
+    {
+        Default,
+        BeginsWith,
+        Contains,
+        Equals
+    }
+
+    public class GridViewDataColumnSettings
+    {
+        public AutoFilterCondition AutoFilterCondition { get; set; }
+    }
+
+    public class GridViewColumn
+    {
+        public GridViewColumn()
+        {
+            Caption = "";
+            Visible = true;
+        }
+
+        public string Caption { get; set; }
+        public bool Visible { get; set; }
+    }
+
+    public class GridViewDataColumn : GridViewColumn
+    {
+        private readonly GridViewDataColumnSettings settings = new GridViewDataColumnSettings();
+
+        public GridViewDataColumn()
+        {
+            FieldName = "";
+        }
+
+        public string FieldName { get; set; }
+        public GridViewDataColumnSettings Settings { get { return settings; } }
+    }
+
+    public class GridViewDataTextColumn : GridViewDataColumn
+    {
+    }
+
+    public class GridViewColumnCollection : Collection<GridViewColumn>
+    {
+    }
+
+    // Display settings that the library's presets set; plain HTML shows every row with no filters.
+    public class ASPxGridViewSettings
+    {
+        public bool ShowFooter { get; set; }
+        public bool ShowHeaderFilterButton { get; set; }
+        public bool ShowFilterRow { get; set; }
+    }
+
+    public class GridViewHeaderFilterPopupSettings
+    {
+        public Unit Height { get; set; }
+    }
+
+    public class ASPxGridViewPopupControlSettings
+    {
+        private readonly GridViewHeaderFilterPopupSettings headerFilter = new GridViewHeaderFilterPopupSettings();
+        public GridViewHeaderFilterPopupSettings HeaderFilter { get { return headerFilter; } }
+    }
+
+    public class ASPxGridViewBehaviorSettings
+    {
+        public bool AllowFocusedRow { get; set; }
+        public bool AllowSelectSingleRowOnly { get; set; }
+        public bool AllowSelectByRowClick { get; set; }
+    }
+
+    public class PageSizeItemSettings
+    {
+        public bool Visible { get; set; }
+    }
+
+    public class ASPxGridViewPagerSettings
+    {
+        private readonly PageSizeItemSettings pageSizeItemSettings = new PageSizeItemSettings();
+        public PageSizeItemSettings PageSizeItemSettings { get { return pageSizeItemSettings; } }
+        public int PageSize { get; set; }
+    }
+
+    public class GridViewClientSideEvents
+    {
+        /// <summary>Accepted; the grid runs no client script.</summary>
+        public string SelectionChanged { get; set; }
+    }
+
+    /// <summary>The selected rows of a grid, kept by key.</summary>
+    public class GridViewSelection
+    {
+        private readonly ASPxGridView grid;
+
+        internal GridViewSelection(ASPxGridView grid)
+        {
+            this.grid = grid;
+        }
+
+        public void SelectRow(int visibleIndex)
+        {
+            string key = grid.KeyOf(visibleIndex);
+            if (key == null) return;
+            grid.SelectedKeys = new ArrayList { key };
+        }
+    }
+
+    [ParseChildren(true)]
+    [PersistChildren(false)]
+    public class ASPxGridView : DataBoundControl, IPostBackDataHandler
+    {
+        private readonly GridViewColumnCollection columns = new GridViewColumnCollection();
+        private readonly ASPxGridViewSettings settings = new ASPxGridViewSettings();
+        private readonly ASPxGridViewPopupControlSettings settingsPopup = new ASPxGridViewPopupControlSettings();
+        private readonly ASPxGridViewBehaviorSettings settingsBehavior = new ASPxGridViewBehaviorSettings();
+        private readonly ASPxGridViewPagerSettings settingsPager = new ASPxGridViewPagerSettings();
+        private readonly GridViewSelection selection;
+        private readonly GridViewClientSideEvents clientSideEvents = new GridViewClientSideEvents();
+
+        public ASPxGridView()
+        {
+            selection = new GridViewSelection(this);
+        }
+
+        [PersistenceMode(PersistenceMode.InnerProperty)]
+        public GridViewColumnCollection Columns { get { return columns; } }
+
+        public ASPxGridViewSettings Settings { get { return settings; } }
+        public ASPxGridViewPopupControlSettings SettingsPopup { get { return settingsPopup; } }
+        public ASPxGridViewBehaviorSettings SettingsBehavior { get { return settingsBehavior; } }
+        public ASPxGridViewPagerSettings SettingsPager { get { return settingsPager; } }
+        public GridViewSelection Selection { get { return selection; } }
+        public GridViewClientSideEvents ClientSideEvents { get { return clientSideEvents; } }
+
+        public event EventHandler SelectionChanged;
+        public event EventHandler FocusedRowChanged;
+
+        public int FocusedRowIndex
+        {
+            get { return (int?)ViewState["FocusedRowIndex"] ?? -1; }
+            set { ViewState["FocusedRowIndex"] = value; }
+        }
+
+        /// <summary>Accepted: the rows are always kept in view state.</summary>
+        public bool EnableRowsCache { get; set; }
+
+        public string KeyFieldName
+        {
+            get { return (string)ViewState["KeyFieldName"] ?? ""; }
+            set { ViewState["KeyFieldName"] = value; }
+        }
+
+        /// <summary>Names of the bound fields.</summary>
+        internal string[] Fields
+        {
+            get { return (string[])ViewState["Fields"] ?? new string[0]; }
+            set { ViewState["Fields"] = value; }
+        }
+
+        /// <summary>The bound rows, each an array of values in the order of Fields.</summary>
+        internal ArrayList Rows
+        {
+            get { return (ArrayList)ViewState["Rows"] ?? new ArrayList(); }
+            set { ViewState["Rows"] = value; }
+        }
+
+        internal ArrayList SelectedKeys
+        {
+            get { return (ArrayList)ViewState["SelectedKeys"] ?? new ArrayList(); }
+            set { ViewState["SelectedKeys"] = value; }
+        }
+
+        public int VisibleRowCount { get { return Rows.Count; } }
+
+        protected override void PerformDataBinding(IEnumerable data)
+        {
+            base.PerformDataBinding(data);
+            var fields = new List<string>();
+            var rows = new ArrayList();
+            ITypedList typed = data as ITypedList;
+            if (typed != null)
+                foreach (PropertyDescriptor p in typed.GetItemProperties(null)) fields.Add(p.Name);
+            if (data != null)
+            {
+                foreach (object item in data)
+                {
+                    PropertyDescriptorCollection props = TypeDescriptor.GetProperties(item);
+                    if (fields.Count == 0)
+                        foreach (PropertyDescriptor p in props) fields.Add(p.Name);
+                    var values = new object[fields.Count];
+                    for (int i = 0; i < fields.Count; i++)
+                    {
+                        PropertyDescriptor p = props.Find(fields[i], true);
+                        object value = p == null ? null : p.GetValue(item);
+                        values[i] = value is DBNull ? null : value;
+                    }
+                    rows.Add(values);
+                }
+            }
+            Fields = fields.ToArray();
+            Rows = rows;
+        }
+
+        private int FieldIndex(string fieldName)
+        {
+            return Array.FindIndex(Fields, f => string.Equals(f, fieldName, StringComparison.OrdinalIgnoreCase));
+        }
+
+        /// <summary>The value of one field of the row at a visible index, or null.</summary>
+        internal object ValueOf(int visibleIndex, string fieldName)
+        {
+            ArrayList rows = Rows;
+            int field = FieldIndex(fieldName);
+            if (visibleIndex < 0 || visibleIndex >= rows.Count || field < 0) return null;
+            return ((object[])rows[visibleIndex])[field];
+        }
+
+        internal string KeyOf(int visibleIndex)
+        {
+            object key = ValueOf(visibleIndex, KeyFieldName);
+            return key == null ? null : key.ToString();
+        }
+
+        /// <summary>The text shown for one field of a row.</summary>
+        internal string TextOf(int visibleIndex, string fieldName)
+        {
+            object value = ValueOf(visibleIndex, fieldName);
+            if (value is DateTime) return ((DateTime)value).ToString("dd/MM/yyyy");
+            return value == null ? "" : value.ToString();
+        }
+
+        public int FindVisibleIndexByKeyValue(object keyValue)
+        {
+            string key = keyValue == null ? null : keyValue.ToString();
+            for (int i = 0; i < VisibleRowCount; i++)
+                if (KeyOf(i) == key) return i;
+            return -1;
+        }
+
+        /// <summary>The values of the fields of the selected rows: one value a row for one field,
+        /// an array a row for several.</summary>
+        public List<object> GetSelectedFieldValues(params string[] fieldNames)
+        {
+            var values = new List<object>();
+            ArrayList keys = SelectedKeys;
+            for (int i = 0; i < VisibleRowCount; i++)
+            {
+                if (!keys.Contains(KeyOf(i))) continue;
+                object[] row = Array.ConvertAll(fieldNames, f => ValueOf(i, f));
+                values.Add(fieldNames.Length == 1 ? row[0] : row);
+            }
+            return values;
+        }
+
+        protected override void OnPreRender(EventArgs e)
+        {
+            base.OnPreRender(e);
+            Page.RegisterRequiresPostBack(this);
+        }
+
+        protected override HtmlTextWriterTag TagKey { get { return HtmlTextWriterTag.Table; } }
+
+        /// <summary>A header of the column captions, then one row a record; each record's first cell
+        /// is a link that selects and focuses it.</summary>
+        protected override void RenderContents(HtmlTextWriter writer)
+        {
+            var dataColumns = new List<GridViewDataColumn>(DataColumns());
+            writer.RenderBeginTag(HtmlTextWriterTag.Tr);
+            foreach (GridViewDataColumn column in dataColumns)
+            {
+                writer.RenderBeginTag(HtmlTextWriterTag.Th);
+                writer.WriteEncodedText(column.Caption != "" ? column.Caption : column.FieldName);
+                writer.RenderEndTag();
+            }
+            writer.RenderEndTag();
+            ArrayList keys = SelectedKeys;
+            for (int i = 0; i < VisibleRowCount; i++)
+            {
+                string key = KeyOf(i);
+                string css = (keys.Contains(key) ? "dxgvSelectedRow " : "") + (i == FocusedRowIndex ? "dxgvFocusedRow" : "");
+                if (css.Trim() != "") writer.AddAttribute(HtmlTextWriterAttribute.Class, css.Trim());
+                writer.AddAttribute("data-key", key ?? "");
+                writer.RenderBeginTag(HtmlTextWriterTag.Tr);
+                for (int c = 0; c < dataColumns.Count; c++)
+                {
+                    writer.RenderBeginTag(HtmlTextWriterTag.Td);
+                    if (c == 0)
+                    {
+                        writer.AddAttribute(HtmlTextWriterAttribute.Href, Page.ClientScript.GetPostBackClientHyperlink(this, i.ToString()));
+                        writer.RenderBeginTag(HtmlTextWriterTag.A);
+                    }
+                    writer.WriteEncodedText(TextOf(i, dataColumns[c].FieldName));
+                    if (c == 0) writer.RenderEndTag();
+                    writer.RenderEndTag();
+                }
+                writer.RenderEndTag();
+            }
+        }
+
+        /// <summary>A click on a row (posted as the event argument) selects and focuses it before
+        /// the page loads, as the browser-side selection does.</summary>
+        public virtual bool LoadPostData(string postDataKey, System.Collections.Specialized.NameValueCollection postCollection)
+        {
+            int index;
+            if (postCollection["__EVENTTARGET"] != UniqueID || !int.TryParse(postCollection["__EVENTARGUMENT"], out index)
+                || KeyOf(index) == null)
+                return false;
+            Selection.SelectRow(index);
+            FocusedRowIndex = index;
+            return true;
+        }
+
+        public virtual void RaisePostDataChangedEvent()
+        {
+            if (SelectionChanged != null) SelectionChanged(this, EventArgs.Empty);
+            if (FocusedRowChanged != null) FocusedRowChanged(this, EventArgs.Empty);
+        }
+
+        internal IEnumerable<GridViewDataColumn> DataColumns()
+        {
+            foreach (GridViewColumn column in columns)
+            {
+                GridViewDataColumn data = column as GridViewDataColumn;
+                if (data != null && data.Visible) yield return data;
+            }
+        }
+    }
+
+    [ParseChildren(true)]
+    [PersistChildren(false)]
+    public class ASPxGridLookup : ASPxGridView, ASPxEditBase
+    {
+        private readonly ValidationSettings validationSettings = new ValidationSettings();
+
+        /// <summary>The drop-down grid; the lookup keeps the rows itself.</summary>
+        public ASPxGridView GridView { get { return this; } }
+
+        /// <summary>The key of the selected row, or null.</summary>
+        public object Value
+        {
+            get
+            {
+                ArrayList keys = SelectedKeys;
+                return keys.Count == 0 ? null : keys[0];
+            }
+            set
+            {
+                string key = value == null ? "" : value.ToString();
+                SelectedKeys = key == "" ? new ArrayList() : new ArrayList { key };
+            }
+        }
+
+        public bool AutoPostBack
+        {
+            get { return (bool?)ViewState["AutoPostBack"] ?? false; }
+            set { ViewState["AutoPostBack"] = value; }
+        }
+
+        public string ErrorText
+        {
+            get { return (string)ViewState["ErrorText"] ?? ""; }
+            set { ViewState["ErrorText"] = value; }
+        }
+
+        public bool IsValid
+        {
+            get { return (bool?)ViewState["IsValid"] ?? true; }
+            set { ViewState["IsValid"] = value; }
+        }
+
+        /// <summary>False renders the list disabled in the browser.</summary>
+        public bool ClientEnabled
+        {
+            get { return (bool?)ViewState["ClientEnabled"] ?? true; }
+            set { ViewState["ClientEnabled"] = value; }
+        }
+
+        public ValidationSettings ValidationSettings { get { return validationSettings; } }
+
+        protected override HtmlTextWriterTag TagKey { get { return HtmlTextWriterTag.Select; } }
+
+        protected override void AddAttributesToRender(HtmlTextWriter writer)
+        {
+            writer.AddAttribute(HtmlTextWriterAttribute.Name, UniqueID);
+            if (!ClientEnabled) writer.AddAttribute(HtmlTextWriterAttribute.Disabled, "disabled");
+            if (AutoPostBack)
+                writer.AddAttribute(HtmlTextWriterAttribute.Onchange, Page.ClientScript.GetPostBackEventReference(this, ""));
+            base.AddAttributesToRender(writer);
+        }
+
+        protected override void RenderContents(HtmlTextWriter writer)
+        {
+            string selected = Value as string;
+            writer.AddAttribute(HtmlTextWriterAttribute.Value, "");
+            writer.RenderBeginTag(HtmlTextWriterTag.Option);
+            writer.RenderEndTag();
+            for (int i = 0; i < VisibleRowCount; i++)
+            {
+                string key = KeyOf(i);
+                var texts = new List<string>();
+                foreach (GridViewDataColumn column in DataColumns()) texts.Add(TextOf(i, column.FieldName));
+                writer.AddAttribute(HtmlTextWriterAttribute.Value, key ?? "");
+                if (key != null && key == selected) writer.AddAttribute(HtmlTextWriterAttribute.Selected, "selected");
+                writer.RenderBeginTag(HtmlTextWriterTag.Option);
+                writer.WriteEncodedText(string.Join(" ; ", texts));
+                writer.RenderEndTag();
+            }
+        }
+
+        protected override void Render(HtmlTextWriter writer)
+        {
+            base.Render(writer);
+            EditorError.Write(writer, IsValid, ErrorText);
+        }
+
+        /// <summary>The key of the chosen option; nothing is posted while the list is disabled.</summary>
+        public override bool LoadPostData(string postDataKey, System.Collections.Specialized.NameValueCollection postCollection)
+        {
+            string posted = postCollection[postDataKey];
+            if (posted != null) Value = posted;
+            return false;
+        }
+    }
+}

@@ -1,0 +1,251 @@
+/*
+ * Stand-in for DevExpress ASP.NET navigation controls (DevExpress.Web): ASPxMenu and
+ * ASPxTreeView. Items and nodes come from the markup; they render as nested lists of links, and a
+ * node or item without a NavigateUrl posts back to raise the server click event. Only the members
+ * SelveTo uses.
+ */
+using System;
+using System.Collections.ObjectModel;
+using System.ComponentModel;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+
+namespace DevExpress.Web
+{
+    /// <summary>What menu items and tree nodes share: a name, a text, a link and children.</summary>
+    public abstract class NavigationItem<T> where T : NavigationItem<T>
+    {
+        public string Name { get; set; }
+        public string Text { get; set; }
+        public string NavigateUrl { get; set; }
+        public bool Visible { get; set; }
+        public T Parent { get; internal set; }
+
+        protected NavigationItem()
+        {
+            Name = "";
+            Text = "";
+            NavigateUrl = "";
+            Visible = true;
+        }
+
+        internal abstract Collection<T> Children { get; }
+
+        public override string ToString()
+        {
+            return Text;
+        }
+    }
+
+    public abstract class NavigationItemCollection<T> : Collection<T> where T : NavigationItem<T>
+    {
+        private readonly T owner;
+
+        protected NavigationItemCollection(T owner)
+        {
+            this.owner = owner;
+        }
+
+        protected override void InsertItem(int index, T item)
+        {
+            item.Parent = owner;
+            base.InsertItem(index, item);
+        }
+
+        public T FindByName(string name)
+        {
+            return Find(i => i.Name == name);
+        }
+
+        public T FindByText(string text)
+        {
+            return Find(i => i.Text == text);
+        }
+
+        private T Find(Predicate<T> match)
+        {
+            foreach (T item in this)
+            {
+                if (match(item)) return item;
+                T found = ((NavigationItemCollection<T>)item.Children).Find(match);
+                if (found != null) return found;
+            }
+            return null;
+        }
+
+        /// <summary>The item at a path of indexes such as "0_14".</summary>
+        internal T ByPath(string path)
+        {
+            Collection<T> items = this;
+            T item = null;
+            foreach (string index in path.Split('_'))
+            {
+                int i;
+                if (!int.TryParse(index, out i) || i < 0 || i >= items.Count) return null;
+                item = items[i];
+                items = item.Children;
+            }
+            return item;
+        }
+    }
+
+    /// <summary>Writes a list of items as nested ul/li links.</summary>
+    internal static class NavigationRender
+    {
+        public static void Write<T>(HtmlTextWriter writer, Control owner, Collection<T> items, string path,
+            Func<T, bool> expanded, T selected) where T : NavigationItem<T>
+        {
+            writer.RenderBeginTag(HtmlTextWriterTag.Ul);
+            for (int i = 0; i < items.Count; i++)
+            {
+                T item = items[i];
+                if (!item.Visible) continue;
+                string itemPath = path == null ? i.ToString() : path + "_" + i;
+                if (item == selected) writer.AddAttribute(HtmlTextWriterAttribute.Class, "dxSelected");
+                writer.RenderBeginTag(HtmlTextWriterTag.Li);
+                string href = item.NavigateUrl != ""
+                    ? owner.ResolveClientUrl(item.NavigateUrl)
+                    : owner.Page.ClientScript.GetPostBackClientHyperlink(owner, itemPath);
+                writer.AddAttribute(HtmlTextWriterAttribute.Href, href);
+                if (item.Name != "") writer.AddAttribute("data-name", item.Name);
+                writer.RenderBeginTag(HtmlTextWriterTag.A);
+                writer.WriteEncodedText(item.Text);
+                writer.RenderEndTag();
+                if (item.Children.Count > 0 && expanded(item))
+                    Write(writer, owner, item.Children, itemPath, expanded, selected);
+                writer.RenderEndTag();
+            }
+            writer.RenderEndTag();
+        }
+    }
+
+    public class MenuItem : NavigationItem<MenuItem>
+    {
+        private readonly MenuItemCollection items;
+
+        public MenuItem()
+        {
+            items = new MenuItemCollection(this);
+        }
+
+        [PersistenceMode(PersistenceMode.InnerProperty)]
+        public MenuItemCollection Items { get { return items; } }
+
+        internal override Collection<MenuItem> Children { get { return items; } }
+    }
+
+    public class MenuItemCollection : NavigationItemCollection<MenuItem>
+    {
+        public MenuItemCollection() : base(null) { }
+        internal MenuItemCollection(MenuItem owner) : base(owner) { }
+    }
+
+    public class MenuItemEventArgs : EventArgs
+    {
+        public MenuItemEventArgs(MenuItem item)
+        {
+            Item = item;
+        }
+
+        public MenuItem Item { get; private set; }
+    }
+
+    public delegate void MenuItemEventHandler(object source, MenuItemEventArgs e);
+
+    [ParseChildren(true)]
+    [PersistChildren(false)]
+    public class ASPxMenu : WebControl, IPostBackEventHandler
+    {
+        private readonly MenuItemCollection items = new MenuItemCollection();
+
+        [PersistenceMode(PersistenceMode.InnerProperty)]
+        public MenuItemCollection Items { get { return items; } }
+
+        public event MenuItemEventHandler ItemClick;
+
+        protected override HtmlTextWriterTag TagKey { get { return HtmlTextWriterTag.Div; } }
+
+        protected override void RenderContents(HtmlTextWriter writer)
+        {
+            NavigationRender.Write(writer, this, items, null, i => true, null);
+        }
+
+        public void RaisePostBackEvent(string eventArgument)
+        {
+            MenuItem item = items.ByPath(eventArgument);
+            if (item != null && ItemClick != null) ItemClick(this, new MenuItemEventArgs(item));
+        }
+    }
+
+    public class TreeViewNode : NavigationItem<TreeViewNode>
+    {
+        private readonly TreeViewNodeCollection nodes;
+
+        public TreeViewNode()
+        {
+            nodes = new TreeViewNodeCollection(this);
+        }
+
+        public bool Expanded { get; set; }
+
+        [PersistenceMode(PersistenceMode.InnerProperty)]
+        public TreeViewNodeCollection Nodes { get { return nodes; } }
+
+        internal override Collection<TreeViewNode> Children { get { return nodes; } }
+    }
+
+    public class TreeViewNodeCollection : NavigationItemCollection<TreeViewNode>
+    {
+        public TreeViewNodeCollection() : base(null) { }
+        internal TreeViewNodeCollection(TreeViewNode owner) : base(owner) { }
+    }
+
+    public class TreeViewNodeEventArgs : EventArgs
+    {
+        public TreeViewNodeEventArgs(TreeViewNode node)
+        {
+            Node = node;
+        }
+
+        public TreeViewNode Node { get; private set; }
+    }
+
+    public delegate void TreeViewNodeEventHandler(object source, TreeViewNodeEventArgs e);
+
+    [ParseChildren(true)]
+    [PersistChildren(false)]
+    public class ASPxTreeView : WebControl, IPostBackEventHandler
+    {
+        private readonly TreeViewNodeCollection nodes = new TreeViewNodeCollection();
+
+        [PersistenceMode(PersistenceMode.InnerProperty)]
+        public TreeViewNodeCollection Nodes { get { return nodes; } }
+
+        public TreeViewNode SelectedNode { get; set; }
+
+        public event TreeViewNodeEventHandler NodeClick;
+
+        protected override HtmlTextWriterTag TagKey { get { return HtmlTextWriterTag.Div; } }
+
+        protected override void RenderContents(HtmlTextWriter writer)
+        {
+            NavigationRender.Write(writer, this, nodes, null, IsOpen, SelectedNode);
+        }
+
+        /// <summary>Expanded nodes, and those on the way to the selected node, show their children.</summary>
+        private bool IsOpen(TreeViewNode node)
+        {
+            for (TreeViewNode n = SelectedNode; n != null; n = n.Parent)
+                if (n == node) return true;
+            return node.Expanded;
+        }
+
+        public void RaisePostBackEvent(string eventArgument)
+        {
+            TreeViewNode node = nodes.ByPath(eventArgument);
+            if (node == null) return;
+            SelectedNode = node;
+            if (NodeClick != null) NodeClick(this, new TreeViewNodeEventArgs(node));
+        }
+    }
+}
