@@ -6,9 +6,11 @@ here=$(cd "$(dirname "$0")" && pwd)
 data=/var/lib/firebird/3.0/data/selveto
 mkdir -p "$data"
 chown firebird:firebird "$data"
-for db in ADMIN.GDB:admin.sql EMPRESA.GDB:empresa.sql EMPRESA.LOG:log.sql; do
+for db in ADMIN.GDB:admin.sql EMPRESA.GDB:empresa.sql EMPRESA.GDB:catalogo.sql EMPRESA.LOG:log.sql; do
   file="$data/${db%%:*}"
-  rm -f "$file"
-  echo "CREATE DATABASE 'localhost:$file' USER 'SYSDBA' PASSWORD 'masterkey' DEFAULT CHARACTER SET UTF8;" | isql-fb -q
+  if [ "${db#*:}" != catalogo.sql ]; then
+    rm -f "$file"
+    echo "CREATE DATABASE 'localhost:$file' USER 'SYSDBA' PASSWORD 'masterkey' DEFAULT CHARACTER SET UTF8;" | isql-fb -q
+  fi
   isql-fb -q -bail -user SYSDBA -password masterkey -i "$here/${db#*:}" "localhost:$file"
 done

@@ -11,6 +11,8 @@ command -v fastcgi-mono-server4 >/dev/null || "$root/scripts/install.sh"
 [ -f /var/lib/firebird/3.0/data/selveto/ADMIN.GDB ] || "$root/db/create.sh"
 [ -f "$web/bin/SelveTo.dll" ] || dotnet build "$root/001_SelveTo/SelveTo.csproj"
 "$root/scripts/stop.sh"
+# folders the pages upload into
+mkdir -p "$web/Images/HCanterior" "$web/Images/Imagenes_Adjuntas"
 
 MONO_IOMAP=all nohup fastcgi-mono-server4 --applications=/:"$web" --socket=tcp:127.0.0.1:9000 \
   --logfile="$run/fastcgi.log" --loglevels=Standard > "$run/fastcgi.out" 2>&1 &

@@ -156,7 +156,7 @@ namespace SelveTo
             if (e.Node.Name.ToString() == "S04")
             {
 
-                Response.Redirect("~/Historia/HistoClinicaDetalle.aspx?master=2&&getid=" + IDusuario + "&&contaid=" + Contratoid + "&&citaid=" + IDCita);                
+                Response.Redirect("~/ReporteEpicriTotal/HistoClinicaDetalle.aspx?master=2&&getid=" + IDusuario + "&&contaid=" + Contratoid + "&&citaid=" + IDCita);                
             }
             else
             {

@@ -17,6 +17,16 @@ namespace DevExpress.Web.Data
 }
 
 // Namespaces that the portal's pages import without using a type of them.
+namespace DevExpress.Web.Internal
+{
+    internal static class Imported { }
+}
+
+namespace DevExpress.Web.Rendering
+{
+    internal static class Imported { }
+}
+
 namespace DevExpress.Data
 {
     internal static class Imported { }

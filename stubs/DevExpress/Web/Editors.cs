@@ -6,6 +6,7 @@
  */
 using System;
 using System.Collections.Specialized;
+using System.Globalization;
 using System.IO;
 using System.Web;
 using System.Web.UI;
@@ -109,6 +110,27 @@ namespace DevExpress.Web
     {
     }
 
+    /// <summary>A date typed in the culture's short date format.</summary>
+    public class ASPxDateEdit : TextBox, ASPxEditBase
+    {
+        /// <summary>The date typed, or DateTime.MinValue when there is none.</summary>
+        public DateTime Date
+        {
+            get
+            {
+                DateTime date;
+                return DateTime.TryParse(Text, CultureInfo.CurrentCulture, DateTimeStyles.None, out date) ? date : DateTime.MinValue;
+            }
+            set { Text = value == DateTime.MinValue ? "" : value.ToString(CultureInfo.CurrentCulture.DateTimeFormat.ShortDatePattern); }
+        }
+
+        public object Value
+        {
+            get { return Date == DateTime.MinValue ? (object)null : Date; }
+            set { Date = value == null ? DateTime.MinValue : Convert.ToDateTime(value); }
+        }
+    }
+
     public class ASPxCheckBox : CheckBox, ASPxEditBase
     {
         public object Value
@@ -181,13 +203,21 @@ namespace DevExpress.Web
     public class UploadedFile
     {
         private readonly HttpPostedFile postedFile;
+        private readonly long maxFileSize;
 
-        public UploadedFile(HttpPostedFile postedFile)
+        public UploadedFile(HttpPostedFile postedFile, long maxFileSize)
         {
             this.postedFile = postedFile;
+            this.maxFileSize = maxFileSize;
         }
 
-        public bool IsValid { get { return postedFile != null && postedFile.ContentLength > 0; } }
+        public string FileName { get { return Path.GetFileName(postedFile.FileName); } }
+
+        /// <summary>A file with content, no larger than the control's maximum size when one is set.</summary>
+        public bool IsValid
+        {
+            get { return postedFile.ContentLength > 0 && (maxFileSize <= 0 || postedFile.ContentLength <= maxFileSize); }
+        }
 
         public void SaveAs(string fileName)
         {

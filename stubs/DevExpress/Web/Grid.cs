@@ -10,6 +10,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
+using System.Data;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 
@@ -51,6 +52,32 @@ namespace DevExpress.Web
 
         public string FieldName { get; set; }
         public GridViewDataColumnSettings Settings { get { return settings; } }
+
+        /// <summary>The content of each cell, data-bound to its row.</summary>
+        [PersistenceMode(PersistenceMode.InnerProperty)]
+        [TemplateContainer(typeof(GridViewDataItemTemplateContainer))]
+        public ITemplate DataItemTemplate { get; set; }
+    }
+
+    /// <summary>A cell of a template column: its row as the data item.</summary>
+    public class GridViewDataItemTemplateContainer : Control, INamingContainer, IDataItemContainer
+    {
+        internal GridViewDataItemTemplateContainer(ASPxGridView grid, int visibleIndex, GridViewDataColumn column)
+        {
+            Grid = grid;
+            VisibleIndex = visibleIndex;
+            KeyValue = grid.KeyOf(visibleIndex);
+            Text = grid.TextOf(visibleIndex, column.FieldName);
+            DataItem = grid.GetDataRow(visibleIndex) == null ? null : grid.DataRowView(visibleIndex);
+        }
+
+        public ASPxGridView Grid { get; private set; }
+        public int VisibleIndex { get; private set; }
+        public object KeyValue { get; private set; }
+        public string Text { get; private set; }
+        public object DataItem { get; private set; }
+        public int DataItemIndex { get { return VisibleIndex; } }
+        public int DisplayIndex { get { return VisibleIndex; } }
     }
 
     public class GridViewDataTextColumn : GridViewDataColumn
@@ -307,12 +334,24 @@ namespace DevExpress.Web
                         writer.AddAttribute(HtmlTextWriterAttribute.Href, Page.ClientScript.GetPostBackClientHyperlink(this, i.ToString()));
                         writer.RenderBeginTag(HtmlTextWriterTag.A);
                     }
-                    writer.WriteEncodedText(TextOf(i, dataColumns[c].FieldName));
+                    if (dataColumns[c].DataItemTemplate != null)
+                        RenderTemplate(writer, i, dataColumns[c]);
+                    else
+                        writer.WriteEncodedText(TextOf(i, dataColumns[c].FieldName));
                     if (c == 0) writer.RenderEndTag();
                     writer.RenderEndTag();
                 }
                 writer.RenderEndTag();
             }
+        }
+
+        private void RenderTemplate(HtmlTextWriter writer, int visibleIndex, GridViewDataColumn column)
+        {
+            var container = new GridViewDataItemTemplateContainer(this, visibleIndex, column);
+            column.DataItemTemplate.InstantiateIn(container);
+            Controls.Add(container);
+            container.DataBind();
+            container.RenderControl(writer);
         }
 
         /// <summary>A click on a row (posted as the event argument) selects and focuses it before
@@ -332,6 +371,52 @@ namespace DevExpress.Web
         {
             if (SelectionChanged != null) SelectionChanged(this, EventArgs.Empty);
             if (FocusedRowChanged != null) FocusedRowChanged(this, EventArgs.Empty);
+        }
+
+        /// <summary>The row at a visible index as a DataRow of the bound fields, or null.</summary>
+        public DataRow GetDataRow(int visibleIndex)
+        {
+            if (visibleIndex < 0 || visibleIndex >= VisibleRowCount) return null;
+            var table = new DataTable();
+            foreach (string field in Fields) table.Columns.Add(field, typeof(object));
+            foreach (object[] row in Rows) table.Rows.Add(row);
+            return table.Rows[visibleIndex];
+        }
+
+        internal DataRowView DataRowView(int visibleIndex)
+        {
+            DataRow row = GetDataRow(visibleIndex);
+            return row.Table.DefaultView[visibleIndex];
+        }
+
+        /// <summary>One field's value, or an array of the fields' values, of the row at a visible index.</summary>
+        public object GetRowValues(int visibleIndex, params string[] fieldNames)
+        {
+            object[] values = Array.ConvertAll(fieldNames, f => ValueOf(visibleIndex, f));
+            return fieldNames.Length == 1 ? values[0] : values;
+        }
+
+        public object GetRowValuesByKeyValue(object keyValue, params string[] fieldNames)
+        {
+            return GetRowValues(FindVisibleIndexByKeyValue(keyValue), fieldNames);
+        }
+
+        /// <summary>The layout the user sees: the fields of the visible columns, in order.</summary>
+        public string SaveClientLayout()
+        {
+            var fields = new List<string>();
+            foreach (GridViewDataColumn column in DataColumns()) fields.Add(column.FieldName);
+            return string.Join("|", fields);
+        }
+
+        public void LoadClientLayout(string layoutData)
+        {
+            var fields = new List<string>((layoutData ?? "").Split('|'));
+            foreach (GridViewColumn column in columns)
+            {
+                GridViewDataColumn data = column as GridViewDataColumn;
+                if (data != null && layoutData != "") data.Visible = fields.Contains(data.FieldName);
+            }
         }
 
         internal IEnumerable<GridViewDataColumn> DataColumns()

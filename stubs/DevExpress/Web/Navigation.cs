@@ -1,12 +1,14 @@
 /*
  * Stand-in for DevExpress ASP.NET navigation controls (DevExpress.Web): ASPxMenu and
- * ASPxTreeView. Items and nodes come from the markup; they render as nested lists of links, and a
- * node or item without a NavigateUrl posts back to raise the server click event. Only the members
- * SelveTo uses.
+ * ASPxTreeView. Items and nodes come from the markup, or for the tree from a hierarchical data
+ * source such as an XmlDataSource (attributes Text, Name, NavigateUrl); they render open, as nested
+ * lists of links, and a node or item without a NavigateUrl posts back to raise the server click event.
+ * Only the members SelveTo uses.
  */
 using System;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
+using System.Web;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 
@@ -93,7 +95,7 @@ namespace DevExpress.Web
     internal static class NavigationRender
     {
         public static void Write<T>(HtmlTextWriter writer, Control owner, Collection<T> items, string path,
-            Func<T, bool> expanded, T selected) where T : NavigationItem<T>
+            T selected) where T : NavigationItem<T>
         {
             writer.RenderBeginTag(HtmlTextWriterTag.Ul);
             for (int i = 0; i < items.Count; i++)
@@ -111,8 +113,8 @@ namespace DevExpress.Web
                 writer.RenderBeginTag(HtmlTextWriterTag.A);
                 writer.WriteEncodedText(item.Text);
                 writer.RenderEndTag();
-                if (item.Children.Count > 0 && expanded(item))
-                    Write(writer, owner, item.Children, itemPath, expanded, selected);
+                if (item.Children.Count > 0)
+                    Write(writer, owner, item.Children, itemPath, selected);
                 writer.RenderEndTag();
             }
             writer.RenderEndTag();
@@ -167,7 +169,7 @@ namespace DevExpress.Web
 
         protected override void RenderContents(HtmlTextWriter writer)
         {
-            NavigationRender.Write(writer, this, items, null, i => true, null);
+            NavigationRender.Write(writer, this, items, null, null);
         }
 
         public void RaisePostBackEvent(string eventArgument)
@@ -175,6 +177,11 @@ namespace DevExpress.Web
             MenuItem item = items.ByPath(eventArgument);
             if (item != null && ItemClick != null) ItemClick(this, new MenuItemEventArgs(item));
         }
+    }
+
+    /// <summary>A context menu; shown in place as a plain menu.</summary>
+    public class ASPxPopupMenu : ASPxMenu
+    {
     }
 
     public class TreeViewNode : NavigationItem<TreeViewNode>
@@ -186,6 +193,7 @@ namespace DevExpress.Web
             nodes = new TreeViewNodeCollection(this);
         }
 
+        /// <summary>Accepted: with no client script every node is shown open.</summary>
         public bool Expanded { get; set; }
 
         [PersistenceMode(PersistenceMode.InnerProperty)]
@@ -214,12 +222,57 @@ namespace DevExpress.Web
 
     [ParseChildren(true)]
     [PersistChildren(false)]
-    public class ASPxTreeView : WebControl, IPostBackEventHandler
+    public class ASPxTreeView : HierarchicalDataBoundControl, IPostBackEventHandler
     {
         private readonly TreeViewNodeCollection nodes = new TreeViewNodeCollection();
+        private bool bound;
 
+        /// <summary>The nodes; a tree bound to a data source reads it the first time they are asked
+        /// for, so the page can reach them while it loads.</summary>
         [PersistenceMode(PersistenceMode.InnerProperty)]
-        public TreeViewNodeCollection Nodes { get { return nodes; } }
+        public TreeViewNodeCollection Nodes
+        {
+            get
+            {
+                if (!bound && DataSourceID != "" && Page != null) DataBind();
+                return nodes;
+            }
+        }
+
+        protected override void PerformDataBinding()
+        {
+            base.PerformDataBinding();
+            if (bound || (DataSourceID == "" && DataSource == null)) return;
+            bound = true;
+            nodes.Clear();
+            AddNodes(nodes, GetData("").Select());
+        }
+
+        private static void AddNodes(TreeViewNodeCollection into, IHierarchicalEnumerable items)
+        {
+            if (items == null) return;
+            foreach (object item in items)
+            {
+                IHierarchyData data = items.GetHierarchyData(item);
+                var node = new TreeViewNode
+                {
+                    Text = Field(data, "Text"),
+                    Name = Field(data, "Name"),
+                    NavigateUrl = Field(data, "NavigateUrl")
+                };
+                into.Add(node);
+                if (data.HasChildren) AddNodes(node.Nodes, data.GetChildren());
+            }
+        }
+
+        private static string Field(IHierarchyData data, string name)
+        {
+            System.Xml.XmlElement element = data.Item as System.Xml.XmlElement;
+            if (element != null) return element.GetAttribute(name);
+            PropertyDescriptor property = TypeDescriptor.GetProperties(data).Find(name, true);
+            object value = property == null ? null : property.GetValue(data);
+            return value == null ? "" : value.ToString();
+        }
 
         public TreeViewNode SelectedNode { get; set; }
 
@@ -229,20 +282,12 @@ namespace DevExpress.Web
 
         protected override void RenderContents(HtmlTextWriter writer)
         {
-            NavigationRender.Write(writer, this, nodes, null, IsOpen, SelectedNode);
-        }
-
-        /// <summary>Expanded nodes, and those on the way to the selected node, show their children.</summary>
-        private bool IsOpen(TreeViewNode node)
-        {
-            for (TreeViewNode n = SelectedNode; n != null; n = n.Parent)
-                if (n == node) return true;
-            return node.Expanded;
+            NavigationRender.Write(writer, this, Nodes, null, SelectedNode);
         }
 
         public void RaisePostBackEvent(string eventArgument)
         {
-            TreeViewNode node = nodes.ByPath(eventArgument);
+            TreeViewNode node = Nodes.ByPath(eventArgument);
             if (node == null) return;
             SelectedNode = node;
             if (NodeClick != null) NodeClick(this, new TreeViewNodeEventArgs(node));
