@@ -19,10 +19,13 @@ namespace SelveTo.Tests
 
         public Browser()
         {
-            client = new HttpClient(new HttpClientHandler { CookieContainer = new CookieContainer() });
+            client = new HttpClient(new HttpClientHandler { CookieContainer = new CookieContainer(), AllowAutoRedirect = false });
         }
 
         public Uri Url { get; private set; }
+
+        /// <summary>The addresses the last request was redirected to, in order.</summary>
+        public List<Uri> Redirects { get; } = new List<Uri>();
         public HttpStatusCode Status { get; private set; }
         public string Html { get; private set; }
         public HtmlDocument Document { get; private set; }
@@ -57,6 +60,49 @@ namespace SelveTo.Tests
             return Read(client.PostAsync(action, new FormUrlEncodedContent(fields)).Result);
         }
 
+        /// <summary>Follows a postback link (href javascript:__doPostBack('target','argument')), as a
+        /// click on a grid row or a menu node does.</summary>
+        public Browser Click(HtmlNode link)
+        {
+            var call = System.Text.RegularExpressions.Regex.Match(WebUtility.HtmlDecode(link.GetAttributeValue("href", "")),
+                @"__doPostBack\('([^']*)','([^']*)'\)");
+            return Post(null, null, call.Groups[1].Value, call.Groups[2].Value);
+        }
+
+        /// <summary>The tree or menu link of a node by its Name.</summary>
+        public HtmlNode Node(string name)
+        {
+            return Document.DocumentNode.SelectSingleNode("//a[@data-name='" + name + "']");
+        }
+
+        /// <summary>The selecting link of a grid row by its key.</summary>
+        public HtmlNode Row(string key)
+        {
+            return Document.DocumentNode.SelectSingleNode("//tr[@data-key='" + key + "']//a");
+        }
+
+        /// <summary>The keys of a grid's rows.</summary>
+        public List<string> Keys(string gridId)
+        {
+            return Element(gridId).SelectNodes(".//tr[@data-key]")?.Select(r => r.GetAttributeValue("data-key", "")).ToList()
+                ?? new List<string>();
+        }
+
+        /// <summary>The alert texts that the page's startup scripts show.</summary>
+        public List<string> Alerts()
+        {
+            return System.Text.RegularExpressions.Regex.Matches(Html, @"alert\('([^']*)'\)").Cast<System.Text.RegularExpressions.Match>()
+                .Select(m => m.Groups[1].Value).ToList();
+        }
+
+        /// <summary>The body and content type of a GET, without reading it as a page.</summary>
+        public byte[] Download(string path, out string contentType)
+        {
+            HttpResponseMessage response = client.GetAsync(new Uri(Root, path)).Result;
+            contentType = response.Content.Headers.ContentType == null ? "" : response.Content.Headers.ContentType.MediaType;
+            return response.Content.ReadAsByteArrayAsync().Result;
+        }
+
         /// <summary>The element whose id is the control's id, under any naming container.</summary>
         public HtmlNode Element(string id)
         {
@@ -72,6 +118,13 @@ namespace SelveTo.Tests
 
         private Browser Read(HttpResponseMessage response)
         {
+            Redirects.Clear();
+            while (response.Headers.Location != null)
+            {
+                var next = new Uri(response.RequestMessage.RequestUri, response.Headers.Location);
+                Redirects.Add(next);
+                response = client.GetAsync(next).Result;
+            }
             Url = response.RequestMessage.RequestUri;
             Status = response.StatusCode;
             Html = response.Content.ReadAsStringAsync().Result;

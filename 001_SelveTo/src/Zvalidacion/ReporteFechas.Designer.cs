@@ -708,7 +708,7 @@ namespace SelveTo.Zvalidacion {
             // 
             // objectDataSource2
             // 
-            this.objectDataSource2.DataSource = typeof(SelveTo.Zvalidacion.Reportes);
+            this.objectDataSource2.DataSource = typeof(SelveTo.Reportes);
             this.objectDataSource2.Name = "objectDataSource2";
             // 
             // ReporteFechas

@@ -251,19 +251,20 @@ namespace DevExpress.Web
             return Array.FindIndex(Fields, f => string.Equals(f, fieldName, StringComparison.OrdinalIgnoreCase));
         }
 
-        /// <summary>The value of one field of the row at a visible index, or null.</summary>
+        /// <summary>The value of one field of the row at a visible index (DBNull for a null), or
+        /// null when there is no such row or field.</summary>
         internal object ValueOf(int visibleIndex, string fieldName)
         {
             ArrayList rows = Rows;
             int field = FieldIndex(fieldName);
             if (visibleIndex < 0 || visibleIndex >= rows.Count || field < 0) return null;
-            return ((object[])rows[visibleIndex])[field];
+            return ((object[])rows[visibleIndex])[field] ?? DBNull.Value;
         }
 
         internal string KeyOf(int visibleIndex)
         {
             object key = ValueOf(visibleIndex, KeyFieldName);
-            return key == null ? null : key.ToString();
+            return key == null || key is DBNull ? null : key.ToString();
         }
 
         /// <summary>The text shown for one field of a row.</summary>
