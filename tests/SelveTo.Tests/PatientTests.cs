@@ -149,13 +149,16 @@ namespace SelveTo.Tests
         }
 
         [Fact]
-        public void ExamDeleteNeedsPS8()
+        public void ExamsNeedPS6ToOpenAndPS8ToDelete()
         {
             Clinic.Patient(151, "EXAMEN", "BORRAR", "5550051", "F", 30);
             foreach (int id in new[] { 1511, 1512 })
                 Db.Exec("UPDATE OR INSERT INTO EXAMEN (EXAMENID, CONSECUTIVO, USUAHOSID, FECHA, HORA, PROFID, TIPOEXAMENID) VALUES (@p0, @p0, 151, CURRENT_DATE, '10:00', 1, 1) MATCHING (EXAMENID)", id);
             Db.User(40, "BACTERIOLOGA", "BACTE", null, "PS1", "PS6");
             Db.User(41, "JEFELAB", "JEFE", null, "PS1", "PS6", "PS8");
+            Db.User(42, "RECEPCION", "RECE", null, "PS1");
+
+            Assert.Equal("/Pacientes.aspx", Portal.SignIn("RECEPCION", "RECE").Get("Historia/HistoExamenes.aspx?master=2&&getid=151&&type=").Path);
 
             Browser without = Portal.SignIn("BACTERIOLOGA", "BACTE").Get("Historia/HistoExamenes.aspx?master=2&&getid=151&&type=");
             Assert.Contains("1511A", without.Keys("GVHistoExamenesDetalle"));
