@@ -36,26 +36,12 @@ namespace SelveTo
             Globales.vMensajeError = error == null ? "" : error.GetBaseException().Message;
         }
 
-        /// <summary>One value of a query on the company database, with @p0, @p1... as the given
-        /// values; "" when there is no row or the query fails (the error goes to ErrorTNSBD).</summary>
+        /// <summary>The first value of a query on the company database (see Consulta); "" when
+        /// there is no row or the query fails.</summary>
         private static string Valor(string sql, params object[] valores)
         {
-            try
-            {
-                using (FbConnection conexion = new FbConnection(TNSBD.ZALTEMEX_GetSetConexionString()))
-                using (FbCommand comando = new FbCommand(sql, conexion))
-                {
-                    conexion.Open();
-                    for (int i = 0; i < valores.Length; i++) comando.Parameters.AddWithValue("@p" + i, valores[i]);
-                    object valor = comando.ExecuteScalar();
-                    return valor == null || valor is DBNull ? "" : valor.ToString();
-                }
-            }
-            catch (Exception ex)
-            {
-                HttpContext.Current.Session["ErrorTNSBD"] = ex.Message;
-                return "";
-            }
+            System.Data.DataTable tabla = Consulta(sql, valores);
+            return tabla == null || tabla.Rows.Count == 0 ? "" : tabla.Rows[0][0].ToString();
         }
 
         /// <summary>Largest upload in bytes: VARIOS PSTAMANOARCHIVOSS holds megabytes; 0 (no
@@ -139,6 +125,98 @@ namespace SelveTo
             }
             TNSBD.AddLog("ANU", "SE ANULA HISTORIA CLINICA N°. " + consecutivo + " DEL " + fechahistoria);
             return "";
+        }
+        /// <summary>The sections of a history's printout: HISTOCLINICA column and caption.</summary>
+        private static readonly string[,] SeccionesHistoria =
+        {
+            { "MOTIVO", "Motivo de consulta" }, { "MOTIVOCONSULTA", "Motivo de consulta" },
+            { "ENFERMEDAD", "Enfermedad actual" }, { "ANTECEDENTES", "Antecedentes" },
+            { "PATOLOGICOS", "Antecedentes patológicos" }, { "HOSPITALARIOS", "Antecedentes hospitalarios" },
+            { "ALERGICOS", "Antecedentes alérgicos" }, { "FARMACOLOGICOS", "Antecedentes farmacológicos" },
+            { "QUIRURGICOS", "Antecedentes quirúrgicos" }, { "TRAUMATICOS", "Antecedentes traumáticos" },
+            { "PERINATALES", "Antecedentes perinatales" }, { "INMUNOLOGICOS", "Antecedentes inmunológicos" },
+            { "ALIMENTARIOS", "Antecedentes alimentarios" }, { "FAMILIARES", "Antecedentes familiares" },
+            { "REVISION", "Revisión por sistemas" }, { "SIGNOS", "Signos vitales" },
+            { "ADICSIGNOSV", "Otros signos vitales" }, { "EXAMENFISICO", "Examen físico" },
+            { "DESCRIP", "Descripción" }, { "CAMPOS", "Hallazgos" }, { "OPINION", "Opinión" },
+            { "DIAGNOSTICO", "Diagnóstico" }, { "TRATAMIENTO", "Plan de manejo" },
+            { "FORMUMEDI", "Fórmula médica" }, { "SERVICIOS", "Servicios" }, { "RECOMENDACION", "Recomendaciones" }
+        };
+
+        private static readonly string[,] SignosVitales =
+        {
+            { "TENSIONART", "T.A." }, { "FRECCARDIACA", "F.C." }, { "FRECRESP", "F.R." }, { "TEMPERATURA", "Temp." },
+            { "PESO", "Peso" }, { "TALLA", "Talla" }, { "IMC", "IMC" }, { "PC", "P.C." }, { "SRO", "SRO" },
+            { "GLASGOW", "Glasgow" }, { "TRIAGE", "Triage" }
+        };
+
+        /// <summary>A stored field as HTML: the forms' editors store HTML, other fields plain text.</summary>
+        public static string ZALTEMEX_TextoHtml(string valor)
+        {
+            if (valor.Contains("<") && valor.Contains(">")) return valor;
+            return HttpUtility.HtmlEncode(valor).Replace("\n", "<br />");
+        }
+
+        /// <summary>The body of a history's printout as HTML: each filled clinical section of
+        /// HISTOCLINICA under its caption. Sets Globales.vtituloReporte to the history's title (the
+        /// form's template title, else its type), left blank when VARIOS PSNOIMPTITULO is S.</summary>
+        public static string ZALTEMEX_ImprimirFormato(string historiaid)
+        {
+            Globales.vtituloReporte = "";
+            long id;
+            if (!long.TryParse(historiaid, out id)) return "";
+            System.Data.DataTable tabla = Consulta("SELECT H.*, TH.DESCRIP TIPODESCRIP FROM HISTOCLINICA H"
+                + " LEFT JOIN TIPOHISTOCLINICA TH ON (H.TIPOHISTOCLINICAID = TH.TIPOHISTOCLINICAID) WHERE H.HISTORIAID = @p0", id);
+            if (tabla == null || tabla.Rows.Count == 0) return "";
+            System.Data.DataRow fila = tabla.Rows[0];
+            string titulo = fila["TITULOPLANTILLA"].ToString().Trim();
+            Globales.vtituloReporte = TNSBD.ZALTEMEX_LeeVar("PSNOIMPTITULO") == "S" ? "" : (titulo != "" ? titulo : fila["TIPODESCRIP"].ToString());
+
+            var html = new System.Text.StringBuilder();
+            for (int i = 0; i < SeccionesHistoria.GetLength(0); i++)
+            {
+                string valor = SeccionesHistoria[i, 0] == "SIGNOS" ? Signos(fila) : fila[SeccionesHistoria[i, 0]].ToString().Trim();
+                if (valor == "") continue;
+                html.Append("<p><b>").Append(HttpUtility.HtmlEncode(SeccionesHistoria[i, 1])).Append(":</b></p>");
+                html.Append("<div>").Append(SeccionesHistoria[i, 0] == "SIGNOS" ? valor : ZALTEMEX_TextoHtml(valor)).Append("</div>");
+            }
+            if (fila["FECANULADO"] != DBNull.Value)
+                html.Append("<p><b>HISTORIA ANULADA: ").Append(((DateTime)fila["FECANULADO"]).ToString("dd/MM/yyyy")).Append("</b></p>");
+            return html.ToString();
+        }
+
+        private static string Signos(System.Data.DataRow fila)
+        {
+            var signos = new System.Collections.Generic.List<string>();
+            for (int i = 0; i < SignosVitales.GetLength(0); i++)
+            {
+                string valor = fila[SignosVitales[i, 0]].ToString().Trim();
+                if (valor != "") signos.Add(SignosVitales[i, 1] + ": " + HttpUtility.HtmlEncode(valor));
+            }
+            return string.Join(" &nbsp; ", signos);
+        }
+
+        /// <summary>A query on the company database with @p0, @p1... as the given values; null
+        /// when it fails (the error goes to ErrorTNSBD).</summary>
+        private static System.Data.DataTable Consulta(string sql, params object[] valores)
+        {
+            try
+            {
+                using (FbConnection conexion = new FbConnection(TNSBD.ZALTEMEX_GetSetConexionString()))
+                using (FbCommand comando = new FbCommand(sql, conexion))
+                {
+                    conexion.Open();
+                    for (int i = 0; i < valores.Length; i++) comando.Parameters.AddWithValue("@p" + i, valores[i]);
+                    var tabla = new System.Data.DataTable();
+                    using (FbDataReader lector = comando.ExecuteReader()) tabla.Load(lector);
+                    return tabla;
+                }
+            }
+            catch (Exception ex)
+            {
+                HttpContext.Current.Session["ErrorTNSBD"] = ex.Message;
+                return null;
+            }
         }
     }
 }
