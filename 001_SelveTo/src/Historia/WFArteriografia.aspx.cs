@@ -62,7 +62,7 @@ namespace SelveTo.Historia
             if (Request.QueryString["master"] != null)
             {
                 vmaster = Request.QueryString["master"];
-                // Only the exact value "1" picks Editar.Master, and Page_Load casts Master to
+                // Only the exact value "1" picks Edita.Master, and Page_Load casts Master to
                 // Edita in that case; any other value, including "0" or "", gets Main.Master and
                 // the MainMaster cast.
                 if (vmaster == "1") { this.MasterPageFile = "~/Edita.Master"; }
@@ -104,7 +104,7 @@ namespace SelveTo.Historia
             else
             {
                 // The cast must match the master file picked in PreInit: MainMaster for
-                // Main.Master and Edita for Editar.Master, otherwise InvalidCastException is
+                // Main.Master and Edita for Edita.Master, otherwise InvalidCastException is
                 // thrown.
                 if (vmaster != "1")
                 {

@@ -58,7 +58,7 @@ namespace SelveTo.Historia
             {
                 vmaster = Request.QueryString["master"];
 
-                // Only the exact value "1" selects Editar.Master; any other value, including an
+                // Only the exact value "1" selects Edita.Master; any other value, including an
                 // empty one, selects Main.Master.
                 if (vmaster == "1")
                 {

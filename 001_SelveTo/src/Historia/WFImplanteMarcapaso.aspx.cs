@@ -216,7 +216,7 @@ namespace SelveTo.Historia
             else
             {
                 // The cast type must match the master chosen in Page_PreInit: Main.Master when
-                // master is not "1", Editar.Master when it is.
+                // master is not "1", Edita.Master when it is.
                 if (vmaster != "1")
                 {
                     MainMaster p = ((MainMaster)this.Master);

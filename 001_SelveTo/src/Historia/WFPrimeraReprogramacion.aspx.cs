@@ -78,7 +78,7 @@ namespace SelveTo.Historia
 
         /// <summary>
         /// The master page can only be assigned in PreInit, so the choice is made here. master=1
-        /// gives Editar.Master and any other value gives Main.Master. Without a master parameter
+        /// gives Edita.Master and any other value gives Main.Master. Without a master parameter
         /// the ids are not read at all.
         /// </summary>
         protected void Page_PreInit(object sender, EventArgs e)

@@ -92,7 +92,7 @@ namespace SelveTo.ReporteEpicriTotal
             if (Request.QueryString["master"] != null)
             {
                 vmaster = Request.QueryString["master"];
-                // master=1 selects Editar.Master and any other value selects Main.Master.
+                // master=1 selects Edita.Master and any other value selects Main.Master.
                 // Page_Load later casts this.Master to the matching class, so the two choices must
                 // stay in step.
                 if (vmaster == "1")

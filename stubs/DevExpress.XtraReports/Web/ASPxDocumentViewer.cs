@@ -3,7 +3,9 @@
  * viewer of the web pages (DevExpress.XtraReports.Web.ASPxDocumentViewer). Only the members
  * SelveTo's viewer pages use, written from their callers. A plain System.Web control: when it
  * renders, it takes Report, or creates the report whose type ReportTypeName names, runs it and
- * writes the report's HTML inside its div. No toolbar, paging or client script.
+ * writes the report's HTML inside its div. No toolbar or paging. A page that names its report
+ * only on postbacks (as the real viewer fetches its document in a callback) first shows a button
+ * that posts the page back, pressed at once by a one-line script.
  */
 using System;
 using System.Web.Compilation;
@@ -42,7 +44,11 @@ namespace DevExpress.XtraReports.Web
                 report = CreateReport(ReportTypeName);
                 created = true;
             }
-            if (report == null) return;
+            if (report == null)
+            {
+                if (!Page.IsPostBack) RenderLoadButton(writer);
+                return;
+            }
             try
             {
                 HtmlExport.Write(report.CreateDocument(), writer);
@@ -51,6 +57,17 @@ namespace DevExpress.XtraReports.Web
             {
                 if (created) report.Dispose();
             }
+        }
+
+        private void RenderLoadButton(HtmlTextWriter writer)
+        {
+            writer.AddAttribute(HtmlTextWriterAttribute.Type, "submit");
+            writer.AddAttribute(HtmlTextWriterAttribute.Name, UniqueID);
+            writer.AddAttribute(HtmlTextWriterAttribute.Id, ClientID + "_Load");
+            writer.AddAttribute(HtmlTextWriterAttribute.Value, "Mostrar reporte");
+            writer.RenderBeginTag(HtmlTextWriterTag.Input);
+            writer.RenderEndTag();
+            writer.Write("<script type=\"text/javascript\">document.getElementById('" + ClientID + "_Load').click();</script>");
         }
 
         private static XtraReport CreateReport(string typeName)

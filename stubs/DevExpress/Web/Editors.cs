@@ -110,6 +110,11 @@ namespace DevExpress.Web
     {
     }
 
+    /// <summary>A number typed in a text box.</summary>
+    public class ASPxSpinEdit : TextBox
+    {
+    }
+
     /// <summary>A date typed in the culture's short date format.</summary>
     public class ASPxDateEdit : TextBox, ASPxEditBase
     {

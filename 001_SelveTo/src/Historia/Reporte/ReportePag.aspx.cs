@@ -1,6 +1,6 @@
 /*
  * Works the same way as the other report page, for a different report viewer. PreInit picks
- * Editar.Master when "master" is "1" and Main.Master for any other value, and reads getid and
+ * Edita.Master when "master" is "1" and Main.Master for any other value, and reads getid and
  * contaid only when "master" exists. The first load checks the session and sets the title. Each
  * postback then copies the captured patient and contract ids onto whichever master class matches.
  */

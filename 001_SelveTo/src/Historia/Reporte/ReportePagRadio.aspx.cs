@@ -1,6 +1,6 @@
 /*
  * Chooses the page frame and the patient context from the address for a report viewer page. In
- * PreInit, "master" equal to "1" selects Editar.Master and any other value selects Main.Master,
+ * PreInit, "master" equal to "1" selects Edita.Master and any other value selects Main.Master,
  * and getid and contaid are read only when "master" is present. MasterPageFile has to be set in
  * PreInit because ASP.NET rejects changes to it after that stage. On the first load the session is
  * checked and the title is set. On postbacks the patient id and contract id are copied onto the
