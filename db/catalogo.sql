@@ -82,4 +82,12 @@ INSERT INTO TIPOEXAMEN (TIPOEXAMENID, CODIGO, DESCRIPCION, ENLACE) VALUES (8, 'E
 INSERT INTO TIPOEXAMEN (TIPOEXAMENID, CODIGO, DESCRIPCION, ENLACE) VALUES (9, 'CIT_01', 'CITOLOGÍA', 'WFExamenCitologia.aspx');
 INSERT INTO TIPOEXAMEN (TIPOEXAMENID, CODIGO, DESCRIPCION, ENLACE) VALUES (10, 'COL_01', 'COLPOSCOPIA', 'WFExamenColposcopia.aspx');
 
+/* The AIEPI forms' templates, read by name by Global_asax.FormatoAiepi: WFAiepimenor2meses
+   (AIEPI0A2MESES), WFAiepiReciennacidos (AIEPIEMBARAZADARECIEN), WFAiepi2meses5anos (AIEPI2A5ANOS). */
+INSERT INTO PLANTILLASPORTAL (NOMPLANTILLA, TIPOMODULO, GRUPOPLANTILLA, INACTIVO, LAYOUT) VALUES ('AIEPI0A2MESES', 'PS', 'AIEPI', 'N',
+  '<p><b>Enfermedad muy grave o infección local:</b> </p><p><b>Diarrea:</b> </p><p><b>Nutrición y alimentación:</b> </p><p><b>Desarrollo:</b> </p><p><b>Vacunación:</b> </p><p><b>Clasificación:</b> </p><p><b>Tratamiento:</b> </p><p><b>Recomendaciones:</b> </p>');
+INSERT INTO PLANTILLASPORTAL (NOMPLANTILLA, TIPOMODULO, GRUPOPLANTILLA, INACTIVO, LAYOUT) VALUES ('AIEPIEMBARAZADARECIEN', 'PS', 'AIEPI', 'N',
+  '<p><b>Antecedentes del embarazo y del parto:</b> </p><p><b>Necesidad de reanimación:</b> </p><p><b>Riesgo al nacer:</b> </p><p><b>Examen del recién nacido:</b> </p><p><b>Clasificación:</b> </p><p><b>Tratamiento:</b> </p><p><b>Recomendaciones:</b> </p>');
+INSERT INTO PLANTILLASPORTAL (NOMPLANTILLA, TIPOMODULO, GRUPOPLANTILLA, INACTIVO, LAYOUT) VALUES ('AIEPI2A5ANOS', 'PS', 'AIEPI', 'N',
+  '<p><b>Signos generales de peligro:</b> </p><p><b>Tos o dificultad para respirar:</b> </p><p><b>Diarrea:</b> </p><p><b>Fiebre:</b> </p><p><b>Problema de oído:</b> </p><p><b>Problema de garganta:</b> </p><p><b>Salud bucal:</b> </p><p><b>Crecimiento y nutrición:</b> </p><p><b>Anemia:</b> </p><p><b>Maltrato:</b> </p><p><b>Desarrollo:</b> </p><p><b>Vacunación:</b> </p><p><b>Clasificación:</b> </p><p><b>Tratamiento:</b> </p><p><b>Recomendaciones:</b> </p>');
 COMMIT;

@@ -78,7 +78,7 @@ iif(u.estadocivil=0,'Soltero',iif(u.estadocivil=1,'Casado',iif(u.estadocivil=2,'
                 //Ajusto la edad del paciente
                 xedad1.Text = Global_asax.getEdad(xfechanac1.Text.Trim(), xedad1.Text.Trim());
                 xrLabel6.Text = Convert.ToString(GetCurrentColumnValue("titulo"));
-                RichEncabezado.Html = GetCurrentColumnValue("contenido").ToString();
+                RichEncabezado.Html = Convert.ToString(GetCurrentColumnValue("contenido"));
                 xrLabel4.Text = Convert.ToString(GetCurrentColumnValue("NombreProf"));
                 xrLabel3.Text = Convert.ToString(GetCurrentColumnValue("especialidad"));
                 vGProfId = Convert.ToString(GetCurrentColumnValue("Profid"));
