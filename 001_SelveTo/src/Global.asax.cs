@@ -174,30 +174,17 @@ namespace SelveTo
             if (tabla == null || tabla.Rows.Count == 0) return "";
             System.Data.DataRow fila = tabla.Rows[0];
             string titulo = fila["TITULOPLANTILLA"].ToString().Trim();
-            Globales.vtituloReporte = TNSBD.ZALTEMEX_LeeVar("PSNOIMPTITULO") == "S" ? "" : (titulo != "" ? titulo : fila["TIPODESCRIP"].ToString());
+            TituloImpresion(titulo != "" ? titulo : fila["TIPODESCRIP"].ToString());
 
-            var html = new System.Text.StringBuilder();
+            var html = new StringBuilder();
             for (int i = 0; i < SeccionesHistoria.GetLength(0); i++)
             {
-                string valor = SeccionesHistoria[i, 0] == "SIGNOS" ? Signos(fila) : fila[SeccionesHistoria[i, 0]].ToString().Trim();
-                if (valor == "") continue;
-                html.Append("<p><b>").Append(HttpUtility.HtmlEncode(SeccionesHistoria[i, 1])).Append(":</b></p>");
-                html.Append("<div>").Append(SeccionesHistoria[i, 0] == "SIGNOS" ? valor : ZALTEMEX_TextoHtml(valor)).Append("</div>");
+                string columna = SeccionesHistoria[i, 0];
+                Seccion(html, SeccionesHistoria[i, 1], columna == "SIGNOS" ? Renglones(fila, SignosVitales, " &nbsp; ") : ZALTEMEX_TextoHtml(Texto(fila[columna])));
             }
             if (fila["FECANULADO"] != DBNull.Value)
                 html.Append("<p><b>HISTORIA ANULADA: ").Append(((DateTime)fila["FECANULADO"]).ToString("dd/MM/yyyy")).Append("</b></p>");
             return html.ToString();
-        }
-
-        private static string Signos(System.Data.DataRow fila)
-        {
-            var signos = new System.Collections.Generic.List<string>();
-            for (int i = 0; i < SignosVitales.GetLength(0); i++)
-            {
-                string valor = fila[SignosVitales[i, 0]].ToString().Trim();
-                if (valor != "") signos.Add(SignosVitales[i, 1] + ": " + HttpUtility.HtmlEncode(valor));
-            }
-            return string.Join(" &nbsp; ", signos);
         }
 
         /// <summary>A query on the company database with @p0, @p1... as the given values; null
@@ -288,7 +275,7 @@ namespace SelveTo
                 + " LEFT JOIN TIPOHISTOCLINICA TH ON (TH.CODTIPO = 'RADIO' || TRIM(R.TIPO)) WHERE R.RADIO223ID = @p0", id);
             if (tabla == null || tabla.Rows.Count == 0) return "";
             DataRow fila = tabla.Rows[0];
-            Globales.vtituloReporte = TNSBD.ZALTEMEX_LeeVar("PSNOIMPTITULO") == "S" ? "" : fila["TIPODESCRIP"].ToString();
+            TituloImpresion(fila["TIPODESCRIP"].ToString());
 
             var html = new StringBuilder();
             Seccion(html, "Fecha", HttpUtility.HtmlEncode((Texto(fila["FECHA"]) + " " + Texto(fila["HORA"])).Trim()));
@@ -328,7 +315,7 @@ namespace SelveTo
             DataRow fila = tabla.Rows[0];
             string tipo = tabla.Columns.Contains("TIPOHISTOCLINICAID") && fila["TIPOHISTOCLINICAID"] != DBNull.Value
                 ? Valor("SELECT DESCRIP FROM TIPOHISTOCLINICA WHERE TIPOHISTOCLINICAID = @p0", fila["TIPOHISTOCLINICAID"]) : "";
-            Globales.vtituloReporte = TNSBD.ZALTEMEX_LeeVar("PSNOIMPTITULO") == "S" ? "" : (tipo != "" ? tipo : titulo ?? "");
+            TituloImpresion(tipo != "" ? tipo : titulo ?? "");
 
             var html = new StringBuilder();
             if (encabezado)
@@ -369,7 +356,7 @@ namespace SelveTo
                 + " AND (INACTIVO <> 'S' OR INACTIVO IS NULL) ORDER BY PLANILLAID", codigo);
         }
 
-        private const string CamposProfesional = "TRIM(COALESCE(P.NOMBRE, '') || ' ' || COALESCE(P.APELLIDOS, '')) NOMBREPROF,"
+        private const string CamposProfesional = "TRIM(COALESCE(P.NOMBRE, '') || ' ' || COALESCE(P.APELLIDOS, '')) NOMPROF,"
             + " P.CEDULA, P.REGPROF, P.RUTAFIRMA, E.DESCRIPCION ESPECIALIDAD";
 
         private const string JoinProfesional = " LEFT JOIN PROFESIONAL P ON (H.PROFID = P.PROFID)"
@@ -489,19 +476,8 @@ namespace SelveTo
         private static Reportes FilaReporte(DataRow fila, string titulo, string cuerpo)
         {
             string fecha = (Texto(fila["FECHA"]) + " " + Texto(fila["HORA"])).Trim();
-            string cedula = Texto(fila["CEDULA"]);
-            string registro = Texto(fila["REGPROF"]);
-            return new Reportes
-            {
-                titulo = titulo,
-                contenido = "<p><b>" + HttpUtility.HtmlEncode(titulo) + "</b>" + (titulo != "" ? " &nbsp; " : "")
-                    + HttpUtility.HtmlEncode(fecha) + "</p>" + cuerpo,
-                NombreProf = Texto(fila["NOMBREPROF"]),
-                rutafirma = Texto(fila["RUTAFIRMA"]),
-                especialidad = Texto(fila["ESPECIALIDAD"]),
-                Profid = Texto(fila["PROFID"]),
-                CCRegProf = ((cedula != "" ? "CC. " + cedula : "") + (cedula != "" && registro != "" ? " - " : "") + (registro != "" ? "REG. " + registro : ""))
-            };
+            return FilaImpresion(fila, titulo, "<p><b>" + HttpUtility.HtmlEncode(titulo) + "</b>" + (titulo != "" ? " &nbsp; " : "")
+                + HttpUtility.HtmlEncode(fecha) + "</p>" + cuerpo);
         }
 
         /// <summary>The epicrisis page: the patient, then each row's printout and professional.</summary>
@@ -576,7 +552,7 @@ namespace SelveTo
             if (tabla == null || tabla.Rows.Count == 0) return "";
             TituloImpresion("EVOLUCION DE LA HISTORIA CLINICA");
             System.Data.DataRow fila = tabla.Rows[0];
-            string encabezado = conTitulo ? (tipo ?? "") + " " + FechaImpresion(fila["FECHA"]) + " " + fila["HORA"] : null;
+            string encabezado = conTitulo ? (tipo ?? "") + " " + Texto(fila["FECHA"]) + " " + fila["HORA"] : null;
             return HtmlEvolucion(fila, encabezado);
         }
 
@@ -613,7 +589,7 @@ namespace SelveTo
 
             foreach (System.Data.DataRow fila in tabla.Rows)
             {
-                string titulo = "EVOLUCIÓN DEL " + FechaImpresion(fila["FECHA"]) + " " + fila["HORA"];
+                string titulo = "EVOLUCIÓN DEL " + Texto(fila["FECHA"]) + " " + fila["HORA"];
                 string historiaTitulo = fila["TITULOHC"].ToString().Trim();
                 if (historiaTitulo != "")
                     titulo += " - " + historiaTitulo + (fila["CONSECUTIVO"].ToString() != "" ? " N° " + fila["CONSECUTIVO"] : "");
@@ -641,16 +617,16 @@ namespace SelveTo
 
             var html = new System.Text.StringBuilder();
             if (conTitulo)
-                EncabezadoImpresion(html, (tipo ?? "") + " N° " + fila["NUMREMSAL"] + " - " + FechaImpresion(fila["FECHAREMSAL"]) + " " + fila["HORASAL"]);
-            SeccionImpresion(html, "Motivo de la referencia", fila["PROBLEMAS"].ToString());
-            SeccionImpresion(html, "Antecedentes", fila["ANTECEDENTES"].ToString());
-            SeccionImpresion(html, "Examen físico", fila["EXAMEN"].ToString());
-            SeccionImpresion(html, "Diagnóstico", fila["DIAGNOSTICO"].ToString());
-            SeccionImpresion(html, "Revisión por sistemas", fila["REVISION"].ToString());
-            SeccionImpresion(html, "Tratamiento", fila["TRATAMIENTO"].ToString());
-            SeccionImpresion(html, "Fórmula médica", fila["FORMUMEDI"].ToString());
-            SeccionImpresion(html, "Servicio solicitado", fila["REFSERVEXT"].ToString());
-            SeccionImpresion(html, "Responsable del paciente", ResponsableImpresion(fila, "REF", fila["NOMMUNICIPIO"]));
+                EncabezadoImpresion(html, (tipo ?? "") + " N° " + fila["NUMREMSAL"] + " - " + Texto(fila["FECHAREMSAL"]) + " " + fila["HORASAL"]);
+            Seccion(html, "Motivo de la referencia", ZALTEMEX_TextoHtml(fila["PROBLEMAS"].ToString().Trim()));
+            Seccion(html, "Antecedentes", ZALTEMEX_TextoHtml(fila["ANTECEDENTES"].ToString().Trim()));
+            Seccion(html, "Examen físico", ZALTEMEX_TextoHtml(fila["EXAMEN"].ToString().Trim()));
+            Seccion(html, "Diagnóstico", ZALTEMEX_TextoHtml(fila["DIAGNOSTICO"].ToString().Trim()));
+            Seccion(html, "Revisión por sistemas", ZALTEMEX_TextoHtml(fila["REVISION"].ToString().Trim()));
+            Seccion(html, "Tratamiento", ZALTEMEX_TextoHtml(fila["TRATAMIENTO"].ToString().Trim()));
+            Seccion(html, "Fórmula médica", ZALTEMEX_TextoHtml(fila["FORMUMEDI"].ToString().Trim()));
+            Seccion(html, "Servicio solicitado", ZALTEMEX_TextoHtml(fila["REFSERVEXT"].ToString().Trim()));
+            Seccion(html, "Responsable del paciente", ZALTEMEX_TextoHtml(ResponsableImpresion(fila, "REF", fila["NOMMUNICIPIO"]).Trim()));
             PlantillaImpresion(html, fila["REFPLANTILLA"].ToString());
             return html.ToString();
         }
@@ -673,12 +649,12 @@ namespace SelveTo
 
             var html = new System.Text.StringBuilder();
             if (conTitulo)
-                EncabezadoImpresion(html, (tipo ?? "") + " N° " + fila["NUMREMENT"] + " - " + FechaImpresion(fila["FECHAREMENT"]) + " " + fila["HORAINGIPS"]);
-            SeccionImpresion(html, "Hallazgos", fila["HALLAZGO"].ToString());
-            SeccionImpresion(html, "Impresión diagnóstica", fila["IMPDIAG"].ToString());
-            SeccionImpresion(html, "Plan de manejo", fila["PLANDF"].ToString());
-            SeccionImpresion(html, "Recomendaciones", fila["RECOMENDACION"].ToString());
-            SeccionImpresion(html, "Responsable del paciente", ResponsableImpresion(fila, "CREF", fila["NOMMUNICIPIO"]));
+                EncabezadoImpresion(html, (tipo ?? "") + " N° " + fila["NUMREMENT"] + " - " + Texto(fila["FECHAREMENT"]) + " " + fila["HORAINGIPS"]);
+            Seccion(html, "Hallazgos", ZALTEMEX_TextoHtml(fila["HALLAZGO"].ToString().Trim()));
+            Seccion(html, "Impresión diagnóstica", ZALTEMEX_TextoHtml(fila["IMPDIAG"].ToString().Trim()));
+            Seccion(html, "Plan de manejo", ZALTEMEX_TextoHtml(fila["PLANDF"].ToString().Trim()));
+            Seccion(html, "Recomendaciones", ZALTEMEX_TextoHtml(fila["RECOMENDACION"].ToString().Trim()));
+            Seccion(html, "Responsable del paciente", ZALTEMEX_TextoHtml(ResponsableImpresion(fila, "CREF", fila["NOMMUNICIPIO"]).Trim()));
             PlantillaImpresion(html, fila["CREFPLANTILLA"].ToString());
             return html.ToString();
         }
@@ -719,7 +695,7 @@ namespace SelveTo
 
             foreach (System.Data.DataRow fila in tabla.Rows)
             {
-                string titulo = TituloTratQuimio(fila) + " DEL " + FechaImpresion(fila["FECHA"]) + " " + fila["HORA"];
+                string titulo = TituloTratQuimio(fila) + " DEL " + Texto(fila["FECHA"]) + " " + fila["HORA"];
                 filas.Add(FilaImpresion(fila, titulo, HtmlTratQuimio(fila)));
             }
             return filas;
@@ -760,7 +736,7 @@ namespace SelveTo
             var datos = new Dictionary<string, string>();
             foreach (string columna in new[] { "NOMBRE", "SEXO", "TIPODOC", "CEDULA", "DIRECCION", "TELEFONO", "CIUDAD", "OCUPACION", "ESCOLARIDAD" })
                 datos[columna] = fila[columna].ToString();
-            datos["FECHANAC"] = FechaImpresion(fila["FECHANAC"]);
+            datos["FECHANAC"] = Texto(fila["FECHANAC"]);
             datos["EDAD"] = getEdad(datos["FECHANAC"], fila["EDAD"].ToString());
             datos["ENTIDAD"] = fila["NOMENT"].ToString();
             int codigo;
@@ -792,8 +768,8 @@ namespace SelveTo
         {
             var html = new System.Text.StringBuilder();
             if (encabezado != null) EncabezadoImpresion(html, encabezado);
-            SeccionImpresion(html, "Descripción", fila["DESCRIP"].ToString());
-            SeccionImpresion(html, "Diagnóstico", (fila["CODDIAG"] + " " + fila["NOMDIAG"]).Trim());
+            Seccion(html, "Descripción", ZALTEMEX_TextoHtml(fila["DESCRIP"].ToString().Trim()));
+            Seccion(html, "Diagnóstico", ZALTEMEX_TextoHtml((fila["CODDIAG"] + " " + fila["NOMDIAG"]).Trim()));
             PlantillaImpresion(html, fila["PLANTILLA"].ToString());
             return html.ToString();
         }
@@ -801,16 +777,16 @@ namespace SelveTo
         private static string HtmlTratQuimio(System.Data.DataRow fila)
         {
             var html = new System.Text.StringBuilder();
-            html.Append("<p>").Append(ListaImpresion(fila, new[,] {
-                { "FECHA", "Fecha" }, { "HORA", "Hora" }, { "PESO", "Peso" }, { "TALLA", "Talla" }, { "SC", "Superficie corporal" } }));
+            html.Append("<p>").Append(Renglones(fila, new[,] {
+                { "FECHA", "Fecha" }, { "HORA", "Hora" }, { "PESO", "Peso" }, { "TALLA", "Talla" }, { "SC", "Superficie corporal" } }, " &nbsp; "));
             html.Append("</p>");
-            SeccionImpresion(html, "Diagnóstico", (fila["CODDIAG"] + " " + fila["NOMDIAG"]).Trim());
-            SeccionImpresion(html, "Descripción del diagnóstico", fila["DIAGNOSTICO"].ToString());
-            string estadio = ListaImpresion(fila, new[,] { { "ESTADIO", "Estadio" }, { "TUMOR", "T" }, { "NODULO", "N" }, { "METASTASIS", "M" } });
+            Seccion(html, "Diagnóstico", ZALTEMEX_TextoHtml((fila["CODDIAG"] + " " + fila["NOMDIAG"]).Trim()));
+            Seccion(html, "Descripción del diagnóstico", ZALTEMEX_TextoHtml(fila["DIAGNOSTICO"].ToString().Trim()));
+            string estadio = Renglones(fila, new[,] { { "ESTADIO", "Estadio" }, { "TUMOR", "T" }, { "NODULO", "N" }, { "METASTASIS", "M" } }, " &nbsp; ");
             if (estadio != "") html.Append("<p><b>Estadificación:</b></p><div>").Append(estadio).Append("</div>");
-            SeccionImpresion(html, "Protocolo", fila["PROTOCOLO"].ToString());
-            SeccionImpresion(html, "Modalidad", fila["MODALIDAD"].ToString());
-            SeccionImpresion(html, "Esquema", fila["ESQUEMA"].ToString());
+            Seccion(html, "Protocolo", ZALTEMEX_TextoHtml(fila["PROTOCOLO"].ToString().Trim()));
+            Seccion(html, "Modalidad", ZALTEMEX_TextoHtml(fila["MODALIDAD"].ToString().Trim()));
+            Seccion(html, "Esquema", ZALTEMEX_TextoHtml(fila["ESQUEMA"].ToString().Trim()));
 
             System.Data.DataTable lineas = Consulta("SELECT DE.FECHA, DE.NUMCICLO, S.DESCRIPCION, S.NOMCOMERCIAL, DE.DOSIS, DE.UNIDAD, DE.VIA,"
                 + " DE.INFUSION, DE.TIEMPOINFUSION, DE.DIAS FROM DEPROTOQUIMIO DE LEFT JOIN SERVICIO S ON (DE.SERVICIOID = S.SERVICIOID)"
@@ -823,7 +799,7 @@ namespace SelveTo
                 string medicamento = linea["DESCRIPCION"].ToString();
                 if (linea["NOMCOMERCIAL"].ToString().Trim() != "") medicamento += " (" + linea["NOMCOMERCIAL"].ToString().Trim() + ")";
                 html.Append("<tr>");
-                foreach (string valor in new[] { FechaImpresion(linea["FECHA"]), linea["NUMCICLO"].ToString(), medicamento, linea["DOSIS"].ToString(),
+                foreach (string valor in new[] { Texto(linea["FECHA"]), linea["NUMCICLO"].ToString(), medicamento, linea["DOSIS"].ToString(),
                     linea["UNIDAD"].ToString(), linea["VIA"].ToString(), linea["INFUSION"].ToString(), linea["TIEMPOINFUSION"].ToString(), linea["DIAS"].ToString() })
                     html.Append("<td>").Append(HttpUtility.HtmlEncode(valor)).Append("</td>");
                 html.Append("</tr>");
@@ -870,19 +846,12 @@ namespace SelveTo
             for (int i = 0; i < 2; i++)
             {
                 if ((limites[i] ?? "").Trim() == "") continue;
-                DateTime fecha;
-                if (!DateTime.TryParseExact(limites[i].Trim(), new[] { "MM/dd/yyyy", "M/d/yyyy" },
-                    System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out fecha))
-                    return null;
+                DateTime? fecha = FechaMDA(limites[i]);
+                if (fecha == null) return null;
                 sql += " AND " + campo + operadores[i] + valores.Count;
-                valores.Add(fecha);
+                valores.Add(fecha.Value);
             }
             return sql;
-        }
-
-        private static string FechaImpresion(object valor)
-        {
-            return valor is DateTime ? ((DateTime)valor).ToString("dd/MM/yyyy") : valor.ToString();
         }
 
         private static void EncabezadoImpresion(System.Text.StringBuilder html, string texto)
@@ -890,30 +859,10 @@ namespace SelveTo
             html.Append("<p><b>").Append(HttpUtility.HtmlEncode(texto.Trim())).Append("</b></p>");
         }
 
-        /// <summary>A filled section under its caption, as ZALTEMEX_ImprimirFormato writes them.</summary>
-        private static void SeccionImpresion(System.Text.StringBuilder html, string titulo, string valor)
-        {
-            if (valor.Trim() == "") return;
-            html.Append("<p><b>").Append(HttpUtility.HtmlEncode(titulo)).Append(":</b></p>");
-            html.Append("<div>").Append(ZALTEMEX_TextoHtml(valor.Trim())).Append("</div>");
-        }
-
         /// <summary>The filled template of the form's HTML editor, as it was stored.</summary>
         private static void PlantillaImpresion(System.Text.StringBuilder html, string plantilla)
         {
             if (plantilla.Trim() != "") html.Append("<div>").Append(ZALTEMEX_TextoHtml(plantilla)).Append("</div>");
-        }
-
-        /// <summary>"Caption: value" of each filled column, on one line.</summary>
-        private static string ListaImpresion(System.Data.DataRow fila, string[,] columnas)
-        {
-            var partes = new List<string>();
-            for (int i = 0; i < columnas.GetLength(0); i++)
-            {
-                string valor = FechaImpresion(fila[columnas[i, 0]]).Trim();
-                if (valor != "") partes.Add("<b>" + HttpUtility.HtmlEncode(columnas[i, 1]) + ":</b> " + HttpUtility.HtmlEncode(valor));
-            }
-            return string.Join(" &nbsp; ", partes);
         }
 
         /// <summary>The patient's responsible person of a referral (prefijo REF) or counter-referral

@@ -210,7 +210,7 @@ namespace SelveTo.ZValidacion
             this.xrPanel1.StylePriority.UseBorders = false;
             this.xrPanel1.Tag = "PACIENTE";
             // 
-            // Detail: one note, its professional and signature
+            // Detail: one row (a note, or a protocol in ReporteTQFechas), its professional and signature
             // 
             this.Detail.Controls.AddRange(new XRControl[] {
                 this.TituloFila, this.RichEncabezado, this.ImFirma, this.Especialista, this.CCRegProf, this.especialidad, this.xrLine1 });
