@@ -364,7 +364,9 @@ CREATE TABLE PROTOQUIMIO (
   METASTASIS VARCHAR(50),
   PROTOCOLO VARCHAR(500),
   MODALIDAD VARCHAR(100),
-  ESQUEMA VARCHAR(500)
+  ESQUEMA VARCHAR(500),
+  /* Set by Global_asax.AsignarImpresoTQ when the protocol is printed. */
+  IMPRESO VARCHAR(5)
 );
 
 /* Exams: TIPOEXAMEN the exam types (ENLACE is the page), EXAMEN the vaccination, pathology and

@@ -130,6 +130,84 @@ namespace SelveTo
             TNSBD.AddLog("ANU", "SE ANULA HISTORIA CLINICA N°. " + consecutivo + " DEL " + fechahistoria);
             return "";
         }
+        /// <summary>A history can be changed on the day it was made (fecha, day first, with or
+        /// without the time) while it has not been printed.</summary>
+        public static bool ZALTEMEX_PermiteEditarHC(string fecha, string impreso)
+        {
+            DateTime dia;
+            return (impreso ?? "").Trim() != "S" && DateTime.TryParse((fecha ?? "").Trim().Split(' ')[0], out dia) && dia.Date == DateTime.Today;
+        }
+
+        /// <summary>The same rule for an exam.</summary>
+        public static bool ZALTEMEX_PermiteEditarExamen(string fecha, string impreso)
+        {
+            return ZALTEMEX_PermiteEditarHC(fecha, impreso);
+        }
+
+        public static void AsignarImpreso(string historiaid)
+        {
+            Marcar("UPDATE HISTOCLINICA SET IMPRESO = 'S' WHERE HISTORIAID = @p0", historiaid);
+        }
+
+        /// <summary>Marks an exam printed: tipo 1 an EXAMEN, 2 an EXAMENCITO.</summary>
+        public static void AsignarImpresoEC(string examenid, int tipo)
+        {
+            Marcar(tipo == 2 ? "UPDATE EXAMENCITO SET IMPRESO = 'S' WHERE EXAMENCITOID = @p0" : "UPDATE EXAMEN SET IMPRESO = 'S' WHERE EXAMENID = @p0", examenid);
+        }
+
+        public static void AsignarImpresoTQ(string protoquimioid)
+        {
+            Marcar("UPDATE PROTOQUIMIO SET IMPRESO = 'S' WHERE PROTOQUIMIOID = @p0", protoquimioid);
+        }
+
+        private static void Marcar(string sql, string id)
+        {
+            long numero;
+            if (long.TryParse(id, out numero)) Consulta(sql, numero);
+        }
+
+        /// <summary>The statement that adds a line to the history's change log (HCSELF.LOGHC: date,
+        /// time and user of the change), run by the caller in its own transaction before it saves the
+        /// change; "" for an id that is not a number.</summary>
+        public static string CrearLog(string historiaid)
+        {
+            long id;
+            if (!long.TryParse(historiaid, out id)) return "";
+            string usuario = (HttpContext.Current.Session["UserId"] ?? "").ToString();
+            string linea = "<p>" + DateTime.Now.ToString("dd/MM/yyyy HH:mm") + " - MODIFICADA POR " + HttpUtility.HtmlEncode(usuario) + "</p>";
+            return "UPDATE OR INSERT INTO HCSELF (HISTORIAID, LOGHC) SELECT H.HISTORIAID, COALESCE(S.LOGHC, '') || '" + linea.Replace("'", "''")
+                + "' FROM HISTOCLINICA H LEFT JOIN HCSELF S ON (S.HISTORIAID = H.HISTORIAID) WHERE H.HISTORIAID = " + id + " MATCHING (HISTORIAID)";
+        }
+
+        /// <summary>Signs a history: stores in FIRMADIG the SHA-256 of its type and of every column
+        /// of its row but the signature, print and annulment marks.</summary>
+        public static void GenFirmaDigitalHC(string historiaid, string tipohc)
+        {
+            string firma = FirmaHistoria(historiaid, tipohc);
+            if (firma != "") Consulta("UPDATE HISTOCLINICA SET FIRMADIG = @p0 WHERE HISTORIAID = @p1", firma, long.Parse(historiaid));
+        }
+
+        /// <summary>True when the history still has the content its signature firmadig was made of.</summary>
+        public static bool VerifFirmaDigitalHC(string historiaid, string tipohc, string firmadig)
+        {
+            string firma = FirmaHistoria(historiaid, tipohc);
+            return firma != "" && firma == (firmadig ?? "").Trim();
+        }
+
+        private static string FirmaHistoria(string historiaid, string tipohc)
+        {
+            long id;
+            if (!long.TryParse(historiaid, out id)) return "";
+            DataTable tabla = Consulta("SELECT * FROM HISTOCLINICA WHERE HISTORIAID = @p0", id);
+            if (tabla == null || tabla.Rows.Count == 0) return "";
+            var contenido = new StringBuilder(tipohc ?? "");
+            foreach (DataColumn columna in tabla.Columns)
+                if (columna.ColumnName != "FIRMADIG" && columna.ColumnName != "IMPRESO" && columna.ColumnName != "FECANULADO")
+                    contenido.Append('|').Append(columna.ColumnName).Append('=').Append(Convert.ToString(tabla.Rows[0][columna], CultureInfo.InvariantCulture));
+            using (var sha = System.Security.Cryptography.SHA256.Create())
+                return BitConverter.ToString(sha.ComputeHash(Encoding.UTF8.GetBytes(contenido.ToString()))).Replace("-", "");
+        }
+
         /// <summary>The sections of a history's printout: HISTOCLINICA column and caption.</summary>
         private static readonly string[,] SeccionesHistoria =
         {

@@ -10,6 +10,7 @@ namespace SelveTo
     {
         public static string vtituloReporte = "";
         public static string vMensajeError = "";
+        public static string vtipodosis = "";
     }
     public class Reportes
     {

@@ -14,6 +14,26 @@ namespace DevExpress.Web.Data
         /// <summary>The field values of the row being deleted.</summary>
         public OrderedDictionary Values { get { return values; } }
     }
+
+    public class ASPxDataInsertingEventArgs : CancelEventArgs
+    {
+        private readonly OrderedDictionary newValues = new OrderedDictionary();
+
+        /// <summary>The field values of the new row, by field name.</summary>
+        public OrderedDictionary NewValues { get { return newValues; } }
+    }
+
+    public class ASPxDataUpdatingEventArgs : CancelEventArgs
+    {
+        private readonly OrderedDictionary newValues = new OrderedDictionary();
+        private readonly OrderedDictionary keys = new OrderedDictionary();
+
+        /// <summary>The row's new field values, by field name.</summary>
+        public OrderedDictionary NewValues { get { return newValues; } }
+
+        /// <summary>The row's key, by key field name.</summary>
+        public OrderedDictionary Keys { get { return keys; } }
+    }
 }
 
 // Namespaces that the portal's pages import without using a type of them.
@@ -23,6 +43,16 @@ namespace DevExpress.Web.Internal
 }
 
 namespace DevExpress.Web.Rendering
+{
+    internal static class Imported { }
+}
+
+namespace DevExpress.Web.Office
+{
+    internal static class Imported { }
+}
+
+namespace DevExpress.Web.ASPxTreeList
 {
     internal static class Imported { }
 }

@@ -54,6 +54,18 @@ namespace DevExpress.Web
 
     public class ASPxLabel : Label
     {
+        /// <summary>False keeps the label on the page but hidden.</summary>
+        public bool ClientVisible
+        {
+            get { return (bool?)ViewState["ClientVisible"] ?? true; }
+            set { ViewState["ClientVisible"] = value; }
+        }
+
+        protected override void AddAttributesToRender(HtmlTextWriter writer)
+        {
+            if (!ClientVisible) writer.AddStyleAttribute(HtmlTextWriterStyle.Display, "none");
+            base.AddAttributesToRender(writer);
+        }
     }
 
     public class ASPxTextBox : TextBox, ASPxEditBase
@@ -138,10 +150,110 @@ namespace DevExpress.Web
 
     public class ASPxCheckBox : CheckBox, ASPxEditBase
     {
+        /// <summary>The value of a checked box (markup ValueChecked, e.g. "S"); true by default.</summary>
+        public object ValueChecked
+        {
+            get { return ViewState["ValueChecked"] ?? true; }
+            set { ViewState["ValueChecked"] = value; }
+        }
+
+        public object ValueUnchecked
+        {
+            get { return ViewState["ValueUnchecked"] ?? false; }
+            set { ViewState["ValueUnchecked"] = value; }
+        }
+
+        /// <summary>Accepted: the values keep the type the markup gives them.</summary>
+        public Type ValueType { get; set; }
+
+        public bool ClientEnabled
+        {
+            get { return Enabled; }
+            set { Enabled = value; }
+        }
+
         public object Value
         {
-            get { return Checked; }
-            set { Checked = value != null && Convert.ToBoolean(value); }
+            get { return Checked ? ValueChecked : ValueUnchecked; }
+            set { Checked = value != null && string.Equals(value.ToString(), ValueChecked.ToString(), StringComparison.OrdinalIgnoreCase); }
+        }
+    }
+
+    /// <summary>Several lines of text.</summary>
+    public class ASPxMemo : TextBox, ASPxEditBase
+    {
+        public ASPxMemo()
+        {
+            TextMode = TextBoxMode.MultiLine;
+        }
+
+        public object Value
+        {
+            get { return Text == "" ? null : Text; }
+            set { Text = value == null ? "" : value.ToString(); }
+        }
+    }
+
+    /// <summary>A list of tokens typed as text separated by commas.</summary>
+    public class ASPxTokenBox : TextBox, ASPxEditBase
+    {
+        public object Value
+        {
+            get { return Text; }
+            set { Text = value == null ? "" : value.ToString(); }
+        }
+    }
+
+    /// <summary>A choice from a list (markup asp:ListItem items, or bound with TextField and
+    /// ValueField); Value is the chosen item's value, null when none.</summary>
+    public class ASPxComboBox : DropDownList, ASPxEditBase
+    {
+        public string TextField
+        {
+            get { return DataTextField; }
+            set { DataTextField = value; }
+        }
+
+        public string ValueField
+        {
+            get { return DataValueField; }
+            set { DataValueField = value; }
+        }
+
+        /// <summary>Accepted: values are kept as the list's text.</summary>
+        public Type ValueType { get; set; }
+
+        public object Value
+        {
+            get { return SelectedIndex < 0 ? null : SelectedItem.Value; }
+            set { ListEditing.Select(this, value); }
+        }
+
+        public override string Text
+        {
+            get { return SelectedIndex < 0 ? "" : SelectedItem.Text; }
+            set { ListEditing.Select(this, value); }
+        }
+    }
+
+    public class ASPxRadioButtonList : RadioButtonList, ASPxEditBase
+    {
+        public object Value
+        {
+            get { return SelectedIndex < 0 ? null : SelectedItem.Value; }
+            set { ListEditing.Select(this, value); }
+        }
+    }
+
+    internal static class ListEditing
+    {
+        /// <summary>Selects the item whose value (or else text) is the given one; none when no item is.</summary>
+        public static void Select(ListControl list, object value)
+        {
+            string text = value == null ? "" : value.ToString();
+            ListItem item = list.Items.FindByValue(text) ?? list.Items.FindByText(text);
+            list.ClearSelection();
+            if (item != null) item.Selected = true;
         }
     }
 
