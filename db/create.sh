@@ -1,9 +1,10 @@
 #!/bin/sh
 # Creates the ADMIN, company and LOG databases from this folder's scripts, replacing any that exist.
-# Needs a running Firebird 3 server whose SYSDBA password is masterkey.
+# Needs a running Firebird 3 server whose SYSDBA password is masterkey. The files go into
+# SELVETO_DATA (/var/lib/firebird/3.0/data/selveto), which App_Data/ADMINBD.inf names.
 set -e
 here=$(cd "$(dirname "$0")" && pwd)
-data=/var/lib/firebird/3.0/data/selveto
+data=${SELVETO_DATA:-/var/lib/firebird/3.0/data/selveto}
 mkdir -p "$data"
 chown firebird:firebird "$data"
 for db in ADMIN.GDB:admin.sql EMPRESA.GDB:empresa.sql EMPRESA.GDB:catalogo.sql EMPRESA.LOG:log.sql; do
@@ -12,5 +13,7 @@ for db in ADMIN.GDB:admin.sql EMPRESA.GDB:empresa.sql EMPRESA.GDB:catalogo.sql E
     rm -f "$file"
     echo "CREATE DATABASE 'localhost:$file' USER 'SYSDBA' PASSWORD 'masterkey' DEFAULT CHARACTER SET UTF8;" | isql-fb -q
   fi
-  isql-fb -q -bail -user SYSDBA -password masterkey -i "$here/${db#*:}" "localhost:$file"
+  sed "s|/var/lib/firebird/3.0/data/selveto/|$data/|" "$here/${db#*:}" > "$data/${db#*:}"
+  isql-fb -q -bail -user SYSDBA -password masterkey -i "$data/${db#*:}" "localhost:$file"
+  rm "$data/${db#*:}"
 done

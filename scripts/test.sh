@@ -10,6 +10,7 @@ command -v fastcgi-mono-server4 >/dev/null || "$root/scripts/install.sh"
 dotnet build "$root/001_SelveTo/SelveTo.csproj"
 "$root/scripts/start.sh"
 status=0
+export SELVETO_URL=${SELVETO_URL:-http://127.0.0.1:${SELVETO_PORT:-8080}/}
 dotnet test "$root/tests/SelveTo.Tests/SelveTo.Tests.csproj" "$@" || status=$?
 "$root/scripts/stop.sh"
 exit $status

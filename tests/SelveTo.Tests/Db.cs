@@ -6,8 +6,8 @@ namespace SelveTo.Tests
     /// <summary>Reads and writes the company database the running portal uses.</summary>
     public static class Db
     {
-        public static readonly string Company =
-            "data source=localhost;initial catalog=/var/lib/firebird/3.0/data/selveto/EMPRESA.GDB;user id=SYSDBA;password=masterkey";
+        public static readonly string Company = "data source=localhost;initial catalog="
+            + (Environment.GetEnvironmentVariable("SELVETO_DATA") ?? "/var/lib/firebird/3.0/data/selveto") + "/EMPRESA.GDB;user id=SYSDBA;password=masterkey";
 
         /// <summary>Runs a statement whose values are @p0, @p1... in order.</summary>
         public static void Exec(string sql, params object[] values)
