@@ -7,9 +7,11 @@ here=$(cd "$(dirname "$0")" && pwd)
 data=${SELVETO_DATA:-/var/lib/firebird/3.0/data/selveto}
 mkdir -p "$data"
 chown firebird:firebird "$data"
-for db in ADMIN.GDB:admin.sql EMPRESA.GDB:empresa.sql EMPRESA.GDB:catalogo.sql EMPRESA.LOG:log.sql; do
+# The company database: empresa.sql, then the forms' scripts empresa-*.sql, then the catalogue.
+extra=$(cd "$here" && ls empresa-*.sql 2>/dev/null | sed 's/^/EMPRESA.GDB:/' | tr '\n' ' ')
+for db in ADMIN.GDB:admin.sql EMPRESA.GDB:empresa.sql $extra EMPRESA.GDB:catalogo.sql EMPRESA.LOG:log.sql; do
   file="$data/${db%%:*}"
-  if [ "${db#*:}" != catalogo.sql ]; then
+  if [ "${db#*:}" = admin.sql ] || [ "${db#*:}" = empresa.sql ] || [ "${db#*:}" = log.sql ]; then
     rm -f "$file"
     echo "CREATE DATABASE 'localhost:$file' USER 'SYSDBA' PASSWORD 'masterkey' DEFAULT CHARACTER SET UTF8;" | isql-fb -q
   fi

@@ -14,12 +14,12 @@ using System.Web.UI.WebControls;
 
 namespace DevExpress.Web
 {
-    public class ASPxPanel : Panel
+    public partial class ASPxPanel : Panel
     {
     }
 
     /// <summary>A panel whose header text is written above its content.</summary>
-    public class HeaderedPanel : Panel
+    public partial class HeaderedPanel : Panel
     {
         public string HeaderText
         {
@@ -37,22 +37,22 @@ namespace DevExpress.Web
         }
     }
 
-    public class ASPxPopupControl : HeaderedPanel
+    public partial class ASPxPopupControl : HeaderedPanel
     {
         /// <summary>Accepted; the popup's content is always shown in place.</summary>
         public bool ShowOnPageLoad { get; set; }
     }
 
-    public class ASPxRoundPanel : HeaderedPanel
+    public partial class ASPxRoundPanel : HeaderedPanel
     {
     }
 
     /// <summary>Tabs shown one after the other, each page under its Text.</summary>
-    public class ASPxPageControl : Panel
+    public partial class ASPxPageControl : Panel
     {
     }
 
-    public class TabPage : HeaderedPanel
+    public partial class TabPage : HeaderedPanel
     {
         public string Text
         {
@@ -61,16 +61,16 @@ namespace DevExpress.Web
         }
     }
 
-    public class ASPxSplitter : Panel
+    public partial class ASPxSplitter : Panel
     {
     }
 
-    public class SplitterContentControl : Panel
+    public partial class SplitterContentControl : Panel
     {
     }
 
     /// <summary>An item or group of a form layout, found by its Name.</summary>
-    public abstract class LayoutItemBase : Panel
+    public abstract partial class LayoutItemBase : Panel
     {
         public string Name
         {
@@ -86,7 +86,7 @@ namespace DevExpress.Web
     }
 
     /// <summary>A caption and the editor it labels, bound to the layout's data by FieldName.</summary>
-    public class LayoutItem : LayoutItemBase
+    public partial class LayoutItem : LayoutItemBase
     {
         public string FieldName
         {
@@ -115,7 +115,7 @@ namespace DevExpress.Web
         }
     }
 
-    public class LayoutGroup : LayoutItemBase
+    public partial class LayoutGroup : LayoutItemBase
     {
         public override void RenderBeginTag(HtmlTextWriter writer)
         {
@@ -127,7 +127,7 @@ namespace DevExpress.Web
         }
     }
 
-    public class ASPxFormLayout : Panel
+    public partial class ASPxFormLayout : Panel
     {
         public object DataSource { get; set; }
 
@@ -202,14 +202,14 @@ namespace DevExpress.Web
 
 namespace DevExpress.Web
 {
-    public class BackgroundImage
+    public partial class BackgroundImage
     {
         public string ImageUrl { get; set; }
     }
 
     /// <summary>A zone that panels can be docked into; shown as a box drawn over its background
     /// image.</summary>
-    public class ASPxDockZone : Panel
+    public partial class ASPxDockZone : Panel
     {
         private readonly BackgroundImage backgroundImage = new BackgroundImage();
 

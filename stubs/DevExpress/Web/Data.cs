@@ -7,7 +7,7 @@ using System.ComponentModel;
 
 namespace DevExpress.Web.Data
 {
-    public class ASPxDataDeletingEventArgs : CancelEventArgs
+    public partial class ASPxDataDeletingEventArgs : CancelEventArgs
     {
         private readonly OrderedDictionary values = new OrderedDictionary();
 
@@ -15,7 +15,7 @@ namespace DevExpress.Web.Data
         public OrderedDictionary Values { get { return values; } }
     }
 
-    public class ASPxDataInsertingEventArgs : CancelEventArgs
+    public partial class ASPxDataInsertingEventArgs : CancelEventArgs
     {
         private readonly OrderedDictionary newValues = new OrderedDictionary();
 
@@ -23,7 +23,7 @@ namespace DevExpress.Web.Data
         public OrderedDictionary NewValues { get { return newValues; } }
     }
 
-    public class ASPxDataUpdatingEventArgs : CancelEventArgs
+    public partial class ASPxDataUpdatingEventArgs : CancelEventArgs
     {
         private readonly OrderedDictionary newValues = new OrderedDictionary();
         private readonly OrderedDictionary keys = new OrderedDictionary();
@@ -39,40 +39,40 @@ namespace DevExpress.Web.Data
 // Namespaces that the portal's pages import without using a type of them.
 namespace DevExpress.Web.Internal
 {
-    internal static class Imported { }
+    internal static partial class Imported { }
 }
 
 namespace DevExpress.Web.Rendering
 {
-    internal static class Imported { }
+    internal static partial class Imported { }
 }
 
 namespace DevExpress.Web.Office
 {
-    internal static class Imported { }
+    internal static partial class Imported { }
 }
 
 namespace DevExpress.Web.ASPxTreeList
 {
-    internal static class Imported { }
+    internal static partial class Imported { }
 }
 
 namespace DevExpress.Data
 {
-    internal static class Imported { }
+    internal static partial class Imported { }
 }
 
 namespace DevExpress.Data.Filtering
 {
-    internal static class Imported { }
+    internal static partial class Imported { }
 }
 
 namespace DevExpress.Data.Linq
 {
-    internal static class Imported { }
+    internal static partial class Imported { }
 }
 
 namespace DevExpress.Data.Linq.Helpers
 {
-    internal static class Imported { }
+    internal static partial class Imported { }
 }

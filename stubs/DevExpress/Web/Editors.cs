@@ -28,7 +28,7 @@ namespace DevExpress.Web
     }
 
     /// <summary>Validation state shown next to an editor, as the editors' ErrorText.</summary>
-    internal static class EditorError
+    internal static partial class EditorError
     {
         public static void Write(HtmlTextWriter writer, bool isValid, string errorText)
         {
@@ -40,19 +40,19 @@ namespace DevExpress.Web
         }
     }
 
-    public class RequiredFieldSettings
+    public partial class RequiredFieldSettings
     {
         public bool IsRequired { get; set; }
         public string ErrorText { get; set; }
     }
 
-    public class ValidationSettings
+    public partial class ValidationSettings
     {
         private readonly RequiredFieldSettings requiredField = new RequiredFieldSettings();
         public RequiredFieldSettings RequiredField { get { return requiredField; } }
     }
 
-    public class ASPxLabel : Label
+    public partial class ASPxLabel : Label
     {
         /// <summary>False keeps the label on the page but hidden.</summary>
         public bool ClientVisible
@@ -68,7 +68,7 @@ namespace DevExpress.Web
         }
     }
 
-    public class ASPxTextBox : TextBox, ASPxEditBase
+    public partial class ASPxTextBox : TextBox, ASPxEditBase
     {
         private readonly ValidationSettings validationSettings = new ValidationSettings();
 
@@ -118,17 +118,17 @@ namespace DevExpress.Web
         }
     }
 
-    public class ASPxButton : Button
+    public partial class ASPxButton : Button
     {
     }
 
     /// <summary>A number typed in a text box.</summary>
-    public class ASPxSpinEdit : TextBox
+    public partial class ASPxSpinEdit : TextBox
     {
     }
 
     /// <summary>A date typed in the culture's short date format.</summary>
-    public class ASPxDateEdit : TextBox, ASPxEditBase
+    public partial class ASPxDateEdit : TextBox, ASPxEditBase
     {
         /// <summary>The date typed, or DateTime.MinValue when there is none.</summary>
         public DateTime Date
@@ -148,7 +148,7 @@ namespace DevExpress.Web
         }
     }
 
-    public class ASPxCheckBox : CheckBox, ASPxEditBase
+    public partial class ASPxCheckBox : CheckBox, ASPxEditBase
     {
         /// <summary>The value of a checked box (markup ValueChecked, e.g. "S"); true by default.</summary>
         public object ValueChecked
@@ -180,7 +180,7 @@ namespace DevExpress.Web
     }
 
     /// <summary>Several lines of text.</summary>
-    public class ASPxMemo : TextBox, ASPxEditBase
+    public partial class ASPxMemo : TextBox, ASPxEditBase
     {
         public ASPxMemo()
         {
@@ -195,7 +195,7 @@ namespace DevExpress.Web
     }
 
     /// <summary>A list of tokens typed as text separated by commas.</summary>
-    public class ASPxTokenBox : TextBox, ASPxEditBase
+    public partial class ASPxTokenBox : TextBox, ASPxEditBase
     {
         public object Value
         {
@@ -206,7 +206,7 @@ namespace DevExpress.Web
 
     /// <summary>A choice from a list (markup asp:ListItem items, or bound with TextField and
     /// ValueField); Value is the chosen item's value, null when none.</summary>
-    public class ASPxComboBox : DropDownList, ASPxEditBase
+    public partial class ASPxComboBox : DropDownList, ASPxEditBase
     {
         public string TextField
         {
@@ -236,7 +236,7 @@ namespace DevExpress.Web
         }
     }
 
-    public class ASPxRadioButtonList : RadioButtonList, ASPxEditBase
+    public partial class ASPxRadioButtonList : RadioButtonList, ASPxEditBase
     {
         public object Value
         {
@@ -245,7 +245,7 @@ namespace DevExpress.Web
         }
     }
 
-    internal static class ListEditing
+    internal static partial class ListEditing
     {
         /// <summary>Selects the item whose value (or else text) is the given one; none when no item is.</summary>
         public static void Select(ListControl list, object value)
@@ -257,7 +257,7 @@ namespace DevExpress.Web
         }
     }
 
-    public class ASPxImage : Image
+    public partial class ASPxImage : Image
     {
         /// <summary>An image with no URL shows nothing.</summary>
         protected override void Render(HtmlTextWriter writer)
@@ -267,7 +267,7 @@ namespace DevExpress.Web
     }
 
     /// <summary>An image whose bytes come from the server, written inline as a data URL.</summary>
-    public class ASPxBinaryImage : Image
+    public partial class ASPxBinaryImage : Image
     {
         public byte[] ContentBytes
         {
@@ -289,7 +289,7 @@ namespace DevExpress.Web
     }
 
     /// <summary>Named values kept across postbacks in one hidden input.</summary>
-    public class ASPxHiddenField : HiddenField
+    public partial class ASPxHiddenField : HiddenField
     {
         private NameValueCollection Values
         {
@@ -317,7 +317,7 @@ namespace DevExpress.Web
     }
 
     /// <summary>A file posted to an upload control.</summary>
-    public class UploadedFile
+    public partial class UploadedFile
     {
         private readonly HttpPostedFile postedFile;
         private readonly long maxFileSize;
@@ -346,7 +346,7 @@ namespace DevExpress.Web
 namespace DevExpress.Web.Localization
 {
     /// <summary>Texts of the controls; the portal imports the namespace only.</summary>
-    internal static class Localizer
+    internal static partial class Localizer
     {
     }
 }
@@ -354,7 +354,7 @@ namespace DevExpress.Web.Localization
 namespace DevExpress.Export
 {
     /// <summary>Grid export; the library imports the namespace only.</summary>
-    internal static class Exporter
+    internal static partial class Exporter
     {
     }
 }

@@ -24,12 +24,12 @@ namespace DevExpress.Web
         Equals
     }
 
-    public class GridViewDataColumnSettings
+    public partial class GridViewDataColumnSettings
     {
         public AutoFilterCondition AutoFilterCondition { get; set; }
     }
 
-    public class GridViewColumn
+    public partial class GridViewColumn
     {
         public GridViewColumn()
         {
@@ -41,7 +41,7 @@ namespace DevExpress.Web
         public bool Visible { get; set; }
     }
 
-    public class GridViewDataColumn : GridViewColumn
+    public partial class GridViewDataColumn : GridViewColumn
     {
         private readonly GridViewDataColumnSettings settings = new GridViewDataColumnSettings();
 
@@ -60,7 +60,7 @@ namespace DevExpress.Web
     }
 
     /// <summary>A cell of a template column: its row as the data item.</summary>
-    public class GridViewDataItemTemplateContainer : Control, INamingContainer, IDataItemContainer
+    public partial class GridViewDataItemTemplateContainer : Control, INamingContainer, IDataItemContainer
     {
         internal GridViewDataItemTemplateContainer(ASPxGridView grid, int visibleIndex, GridViewDataColumn column)
         {
@@ -80,60 +80,60 @@ namespace DevExpress.Web
         public int DisplayIndex { get { return VisibleIndex; } }
     }
 
-    public class GridViewDataTextColumn : GridViewDataColumn
+    public partial class GridViewDataTextColumn : GridViewDataColumn
     {
     }
 
-    public class GridViewColumnCollection : Collection<GridViewColumn>
+    public partial class GridViewColumnCollection : Collection<GridViewColumn>
     {
     }
 
     // Display settings that the library's presets set; plain HTML shows every row with no filters.
-    public class ASPxGridViewSettings
+    public partial class ASPxGridViewSettings
     {
         public bool ShowFooter { get; set; }
         public bool ShowHeaderFilterButton { get; set; }
         public bool ShowFilterRow { get; set; }
     }
 
-    public class GridViewHeaderFilterPopupSettings
+    public partial class GridViewHeaderFilterPopupSettings
     {
         public Unit Height { get; set; }
     }
 
-    public class ASPxGridViewPopupControlSettings
+    public partial class ASPxGridViewPopupControlSettings
     {
         private readonly GridViewHeaderFilterPopupSettings headerFilter = new GridViewHeaderFilterPopupSettings();
         public GridViewHeaderFilterPopupSettings HeaderFilter { get { return headerFilter; } }
     }
 
-    public class ASPxGridViewBehaviorSettings
+    public partial class ASPxGridViewBehaviorSettings
     {
         public bool AllowFocusedRow { get; set; }
         public bool AllowSelectSingleRowOnly { get; set; }
         public bool AllowSelectByRowClick { get; set; }
     }
 
-    public class PageSizeItemSettings
+    public partial class PageSizeItemSettings
     {
         public bool Visible { get; set; }
     }
 
-    public class ASPxGridViewPagerSettings
+    public partial class ASPxGridViewPagerSettings
     {
         private readonly PageSizeItemSettings pageSizeItemSettings = new PageSizeItemSettings();
         public PageSizeItemSettings PageSizeItemSettings { get { return pageSizeItemSettings; } }
         public int PageSize { get; set; }
     }
 
-    public class GridViewClientSideEvents
+    public partial class GridViewClientSideEvents
     {
         /// <summary>Accepted; the grid runs no client script.</summary>
         public string SelectionChanged { get; set; }
     }
 
     /// <summary>The selected rows of a grid, kept by key.</summary>
-    public class GridViewSelection
+    public partial class GridViewSelection
     {
         private readonly ASPxGridView grid;
 
@@ -152,7 +152,7 @@ namespace DevExpress.Web
 
     [ParseChildren(true)]
     [PersistChildren(false)]
-    public class ASPxGridView : DataBoundControl, IPostBackDataHandler
+    public partial class ASPxGridView : DataBoundControl, IPostBackDataHandler
     {
         private readonly GridViewColumnCollection columns = new GridViewColumnCollection();
         private readonly ASPxGridViewSettings settings = new ASPxGridViewSettings();
@@ -432,7 +432,7 @@ namespace DevExpress.Web
 
     [ParseChildren(true)]
     [PersistChildren(false)]
-    public class ASPxGridLookup : ASPxGridView, ASPxEditBase
+    public partial class ASPxGridLookup : ASPxGridView, ASPxEditBase
     {
         private readonly ValidationSettings validationSettings = new ValidationSettings();
 

@@ -15,7 +15,7 @@ using System.Web.UI.WebControls;
 namespace DevExpress.Web
 {
     /// <summary>What menu items and tree nodes share: a name, a text, a link and children.</summary>
-    public abstract class NavigationItem<T> where T : NavigationItem<T>
+    public abstract partial class NavigationItem<T> where T : NavigationItem<T>
     {
         public string Name { get; set; }
         public string Text { get; set; }
@@ -39,7 +39,7 @@ namespace DevExpress.Web
         }
     }
 
-    public abstract class NavigationItemCollection<T> : Collection<T> where T : NavigationItem<T>
+    public abstract partial class NavigationItemCollection<T> : Collection<T> where T : NavigationItem<T>
     {
         private readonly T owner;
 
@@ -92,7 +92,7 @@ namespace DevExpress.Web
     }
 
     /// <summary>Writes a list of items as nested ul/li links.</summary>
-    internal static class NavigationRender
+    internal static partial class NavigationRender
     {
         public static void Write<T>(HtmlTextWriter writer, Control owner, Collection<T> items, string path,
             T selected) where T : NavigationItem<T>
@@ -121,7 +121,7 @@ namespace DevExpress.Web
         }
     }
 
-    public class MenuItem : NavigationItem<MenuItem>
+    public partial class MenuItem : NavigationItem<MenuItem>
     {
         private readonly MenuItemCollection items;
 
@@ -136,13 +136,13 @@ namespace DevExpress.Web
         internal override Collection<MenuItem> Children { get { return items; } }
     }
 
-    public class MenuItemCollection : NavigationItemCollection<MenuItem>
+    public partial class MenuItemCollection : NavigationItemCollection<MenuItem>
     {
         public MenuItemCollection() : base(null) { }
         internal MenuItemCollection(MenuItem owner) : base(owner) { }
     }
 
-    public class MenuItemEventArgs : EventArgs
+    public partial class MenuItemEventArgs : EventArgs
     {
         public MenuItemEventArgs(MenuItem item)
         {
@@ -156,7 +156,7 @@ namespace DevExpress.Web
 
     [ParseChildren(true)]
     [PersistChildren(false)]
-    public class ASPxMenu : WebControl, IPostBackEventHandler
+    public partial class ASPxMenu : WebControl, IPostBackEventHandler
     {
         private readonly MenuItemCollection items = new MenuItemCollection();
 
@@ -180,11 +180,11 @@ namespace DevExpress.Web
     }
 
     /// <summary>A context menu; shown in place as a plain menu.</summary>
-    public class ASPxPopupMenu : ASPxMenu
+    public partial class ASPxPopupMenu : ASPxMenu
     {
     }
 
-    public class TreeViewNode : NavigationItem<TreeViewNode>
+    public partial class TreeViewNode : NavigationItem<TreeViewNode>
     {
         private readonly TreeViewNodeCollection nodes;
 
@@ -202,13 +202,13 @@ namespace DevExpress.Web
         internal override Collection<TreeViewNode> Children { get { return nodes; } }
     }
 
-    public class TreeViewNodeCollection : NavigationItemCollection<TreeViewNode>
+    public partial class TreeViewNodeCollection : NavigationItemCollection<TreeViewNode>
     {
         public TreeViewNodeCollection() : base(null) { }
         internal TreeViewNodeCollection(TreeViewNode owner) : base(owner) { }
     }
 
-    public class TreeViewNodeEventArgs : EventArgs
+    public partial class TreeViewNodeEventArgs : EventArgs
     {
         public TreeViewNodeEventArgs(TreeViewNode node)
         {
@@ -222,7 +222,7 @@ namespace DevExpress.Web
 
     [ParseChildren(true)]
     [PersistChildren(false)]
-    public class ASPxTreeView : HierarchicalDataBoundControl, IPostBackEventHandler
+    public partial class ASPxTreeView : HierarchicalDataBoundControl, IPostBackEventHandler
     {
         private readonly TreeViewNodeCollection nodes = new TreeViewNodeCollection();
         private bool bound;

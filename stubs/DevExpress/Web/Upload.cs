@@ -10,13 +10,13 @@ using System.Web.UI.WebControls;
 
 namespace DevExpress.Web
 {
-    public class UploadControlValidationSettings
+    public partial class UploadControlValidationSettings
     {
         /// <summary>The largest file accepted, in bytes; 0 accepts any size.</summary>
         public long MaxFileSize { get; set; }
     }
 
-    public class FileUploadCompleteEventArgs : EventArgs
+    public partial class FileUploadCompleteEventArgs : EventArgs
     {
         public FileUploadCompleteEventArgs(UploadedFile uploadedFile)
         {
@@ -32,7 +32,7 @@ namespace DevExpress.Web
 
     public delegate void FileUploadCompleteEventHandler(object sender, FileUploadCompleteEventArgs e);
 
-    public class ASPxUploadControl : FileUpload, IPostBackDataHandler
+    public partial class ASPxUploadControl : FileUpload, IPostBackDataHandler
     {
         private readonly UploadControlValidationSettings validationSettings = new UploadControlValidationSettings();
         private string callbackData = "";
@@ -71,12 +71,12 @@ namespace DevExpress.Web
     }
 
     /// <summary>A server callback endpoint; the page declares it and calls no member.</summary>
-    public class ASPxCallback : Control
+    public partial class ASPxCallback : Control
     {
     }
 
     /// <summary>A "loading" indicator; plain postbacks need none.</summary>
-    public class ASPxLoadingPanel : Control
+    public partial class ASPxLoadingPanel : Control
     {
     }
 }

@@ -7,7 +7,7 @@ using System.Web.UI.WebControls;
 
 namespace DevExpress.Web.ASPxHtmlEditor
 {
-    public class ASPxHtmlEditor : TextBox, DevExpress.Web.ASPxEditBase
+    public partial class ASPxHtmlEditor : TextBox, DevExpress.Web.ASPxEditBase
     {
         public ASPxHtmlEditor()
         {
