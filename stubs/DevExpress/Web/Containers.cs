@@ -162,7 +162,8 @@ namespace DevExpress.Web
         }
 
         /// <summary>Binds the controls' expressions, then fills each item's editor from the first
-        /// row of DataSource or of the DataSourceID control, when there is a row.</summary>
+        /// row of DataSource or of the DataSourceID control, or else from the data item of the
+        /// template it stands in (a grid's edit form), when there is a row.</summary>
         public override void DataBind()
         {
             base.DataBind();
@@ -187,6 +188,15 @@ namespace DevExpress.Web
         {
             IEnumerable rows = DataSource as IEnumerable;
             if (DataSource is IListSource) rows = ((IListSource)DataSource).GetList();
+            if (rows == null && DataSourceID == "")
+            {
+                for (Control parent = NamingContainer; parent != null; parent = parent.NamingContainer)
+                    if (parent is IDataItemContainer)
+                    {
+                        object item = ((IDataItemContainer)parent).DataItem;
+                        return item;
+                    }
+            }
             if (rows == null && DataSourceID != "")
             {
                 IDataSource source = NamingContainer.FindControl(DataSourceID) as IDataSource;

@@ -152,7 +152,7 @@ namespace DevExpress.Web
 
     [ParseChildren(true)]
     [PersistChildren(false)]
-    public partial class ASPxGridView : DataBoundControl, IPostBackDataHandler
+    public partial class ASPxGridView : DataBoundControl, IPostBackDataHandler, INamingContainer
     {
         private readonly GridViewColumnCollection columns = new GridViewColumnCollection();
         private readonly ASPxGridViewSettings settings = new ASPxGridViewSettings();
@@ -307,11 +307,14 @@ namespace DevExpress.Web
         protected override HtmlTextWriterTag TagKey { get { return HtmlTextWriterTag.Table; } }
 
         /// <summary>A header of the column captions, then one row a record; each record's first cell
-        /// is a link that selects and focuses it.</summary>
+        /// is a link that selects and focuses it. A command column adds the edit links, and the edit
+        /// form shows under the row being edited (or first, for a new row).</summary>
         protected override void RenderContents(HtmlTextWriter writer)
         {
             var dataColumns = new List<GridViewDataColumn>(DataColumns());
+            GridViewCommandColumn commands = CommandColumn();
             writer.RenderBeginTag(HtmlTextWriterTag.Tr);
+            if (commands != null) RenderCommandHeader(writer, commands);
             foreach (GridViewDataColumn column in dataColumns)
             {
                 writer.RenderBeginTag(HtmlTextWriterTag.Th);
@@ -319,6 +322,8 @@ namespace DevExpress.Web
                 writer.RenderEndTag();
             }
             writer.RenderEndTag();
+            int span = dataColumns.Count + (commands != null ? 1 : 0);
+            if (IsNewRowEditing) RenderEditForm(writer, span);
             ArrayList keys = SelectedKeys;
             for (int i = 0; i < VisibleRowCount; i++)
             {
@@ -327,6 +332,7 @@ namespace DevExpress.Web
                 if (css.Trim() != "") writer.AddAttribute(HtmlTextWriterAttribute.Class, css.Trim());
                 writer.AddAttribute("data-key", key ?? "");
                 writer.RenderBeginTag(HtmlTextWriterTag.Tr);
+                if (commands != null) RenderRowCommands(writer, commands, i);
                 for (int c = 0; c < dataColumns.Count; c++)
                 {
                     writer.RenderBeginTag(HtmlTextWriterTag.Td);
@@ -343,6 +349,7 @@ namespace DevExpress.Web
                     writer.RenderEndTag();
                 }
                 writer.RenderEndTag();
+                if (i == EditingRowVisibleIndex) RenderEditForm(writer, span);
             }
         }
 
@@ -460,6 +467,30 @@ namespace DevExpress.Web
             set { ViewState["AutoPostBack"] = value; }
         }
 
+        /// <summary>True keeps the value: the list is shown disabled.</summary>
+        public bool ReadOnly
+        {
+            get { return (bool?)ViewState["ReadOnly"] ?? false; }
+            set { ViewState["ReadOnly"] = value; }
+        }
+
+        /// <summary>The chosen row as the list shows it: its columns' texts.</summary>
+        public string Text
+        {
+            get
+            {
+                int index = FindVisibleIndexByKeyValue(Value);
+                return index < 0 ? "" : RowText(index);
+            }
+        }
+
+        private string RowText(int visibleIndex)
+        {
+            var texts = new List<string>();
+            foreach (GridViewDataColumn column in DataColumns()) texts.Add(TextOf(visibleIndex, column.FieldName));
+            return string.Join(" ; ", texts);
+        }
+
         public string ErrorText
         {
             get { return (string)ViewState["ErrorText"] ?? ""; }
@@ -486,7 +517,7 @@ namespace DevExpress.Web
         protected override void AddAttributesToRender(HtmlTextWriter writer)
         {
             writer.AddAttribute(HtmlTextWriterAttribute.Name, UniqueID);
-            if (!ClientEnabled) writer.AddAttribute(HtmlTextWriterAttribute.Disabled, "disabled");
+            if (!ClientEnabled || ReadOnly) writer.AddAttribute(HtmlTextWriterAttribute.Disabled, "disabled");
             if (AutoPostBack)
                 writer.AddAttribute(HtmlTextWriterAttribute.Onchange, Page.ClientScript.GetPostBackEventReference(this, ""));
             base.AddAttributesToRender(writer);
@@ -501,12 +532,10 @@ namespace DevExpress.Web
             for (int i = 0; i < VisibleRowCount; i++)
             {
                 string key = KeyOf(i);
-                var texts = new List<string>();
-                foreach (GridViewDataColumn column in DataColumns()) texts.Add(TextOf(i, column.FieldName));
                 writer.AddAttribute(HtmlTextWriterAttribute.Value, key ?? "");
                 if (key != null && key == selected) writer.AddAttribute(HtmlTextWriterAttribute.Selected, "selected");
                 writer.RenderBeginTag(HtmlTextWriterTag.Option);
-                writer.WriteEncodedText(string.Join(" ; ", texts));
+                writer.WriteEncodedText(RowText(i));
                 writer.RenderEndTag();
             }
         }
@@ -517,7 +546,8 @@ namespace DevExpress.Web
             EditorError.Write(writer, IsValid, ErrorText);
         }
 
-        /// <summary>The key of the chosen option; nothing is posted while the list is disabled.</summary>
+        /// <summary>The key of the chosen option; nothing is posted while the list is disabled or
+        /// read-only.</summary>
         public override bool LoadPostData(string postDataKey, System.Collections.Specialized.NameValueCollection postCollection)
         {
             string posted = postCollection[postDataKey];
