@@ -44,7 +44,7 @@ namespace SelveTo.Tests
         {
             var fields = FormFields();
             if (values != null)
-                foreach (var pair in values) fields[NameOf(pair.Key, fields.Keys)] = pair.Value;
+                foreach (var pair in values) fields[NameOf(pair.Key, fields.Keys) ?? Element(pair.Key)?.GetAttributeValue("name", null) ?? pair.Key] = pair.Value;
             if (button != null)
             {
                 HtmlNode node = Element(button);
@@ -162,7 +162,7 @@ namespace SelveTo.Tests
 
         private static string NameOf(string key, IEnumerable<string> names)
         {
-            return names.FirstOrDefault(n => n == key || n.EndsWith("$" + key)) ?? key;
+            return names.FirstOrDefault(n => n == key || n.EndsWith("$" + key));
         }
     }
 }

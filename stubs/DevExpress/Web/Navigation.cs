@@ -184,6 +184,11 @@ namespace DevExpress.Web
     {
     }
 
+    /// <summary>A navigation bar; only RootHospital.Master, which nothing uses, declares one.</summary>
+    public partial class ASPxNavBar : WebControl
+    {
+    }
+
     public partial class TreeViewNode : NavigationItem<TreeViewNode>
     {
         private readonly TreeViewNodeCollection nodes;
