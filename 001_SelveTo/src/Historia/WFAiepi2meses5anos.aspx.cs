@@ -185,7 +185,7 @@ namespace SelveTo.Historia
               vindmascorporal, vTipohistoId, Motivoconsulta.Text, (responsable.Text),
                (telresponsable.Text), (parentesco.Text), "", pc.Text);
             aiepi.InsertaAIEPI();
-            valor = HttpContext.Current.Session["ErrorTNSBD"].ToString();
+            valor = HttpUtility.JavaScriptStringEncode(HttpContext.Current.Session["ErrorTNSBD"].ToString());
 
             if (aiepi.historiaid != null)
             {
@@ -258,7 +258,7 @@ namespace SelveTo.Historia
              vindmascorporal, vTipohistoId, Motivoconsulta.Text, (responsable.Text),
                (telresponsable.Text), (parentesco.Text), "", pc.Text);
             aiepi.ActualizarAIEPI(VHistoriaid);
-            valor = HttpContext.Current.Session["ErrorTNSBD"].ToString();
+            valor = HttpUtility.JavaScriptStringEncode(HttpContext.Current.Session["ErrorTNSBD"].ToString());
 
             ScriptManager.RegisterStartupScript(this, typeof(Page), "", "<script type='text/javascript'> alert('" + valor + ".') </script>", false);
         }

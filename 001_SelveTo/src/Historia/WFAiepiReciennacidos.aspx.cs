@@ -214,7 +214,7 @@ namespace SelveTo.Historia
             projaieprn.fecprobableparto = fechaprobaparto;
             projaieprn.edadgestacional = EdadGestacional.Text;
 
-            pagHI = System.Web.HttpContext.Current.Session["ErrorTNSBD"].ToString();
+            pagHI = System.Web.HttpUtility.JavaScriptStringEncode(System.Web.HttpContext.Current.Session["ErrorTNSBD"].ToString());
             if (ConsultaAiepiRecienNacido.historiaid != null)
             {
                 if (vNumPS != null && vNumPS != "" && this.Diagnostico.Value != null)
@@ -331,12 +331,12 @@ namespace SelveTo.Historia
             if (ConsultaAiepiRecienNacido.historiaid != null)
             {
                 
-                pagHI = System.Web.HttpContext.Current.Session["ErrorTNSBD"].ToString();
+                pagHI = System.Web.HttpUtility.JavaScriptStringEncode(System.Web.HttpContext.Current.Session["ErrorTNSBD"].ToString());
                 ScriptManager.RegisterStartupScript(this, typeof(System.Web.UI.Page), "", "<script type='text/javascript'> alert('" + pagHI + ".') </script>", false);
             }
             else
             {
-                pagHI = System.Web.HttpContext.Current.Session["ErrorTNSBD"].ToString();
+                pagHI = System.Web.HttpUtility.JavaScriptStringEncode(System.Web.HttpContext.Current.Session["ErrorTNSBD"].ToString());
                 ScriptManager.RegisterStartupScript(this, typeof(System.Web.UI.Page), "", "<script type='text/javascript'> alert('" + pagHI + ".') </script>", false);
             }
         }

@@ -222,7 +222,7 @@ namespace SelveTo.Historia
             PACIENTE.InsertaAIEPI();
 
             string verificar;
-            verificar = System.Web.HttpContext.Current.Session["ErrorTNSBD"].ToString();
+            verificar = System.Web.HttpUtility.JavaScriptStringEncode(System.Web.HttpContext.Current.Session["ErrorTNSBD"].ToString());
 
             if (PACIENTE.historiaid != null)
             {
@@ -339,7 +339,7 @@ namespace SelveTo.Historia
 
 
             string verificar;
-            verificar = System.Web.HttpContext.Current.Session["ErrorTNSBD"].ToString();
+            verificar = System.Web.HttpUtility.JavaScriptStringEncode(System.Web.HttpContext.Current.Session["ErrorTNSBD"].ToString());
             ScriptManager.RegisterStartupScript(this, typeof(Page), "", "<script type='text/javascript'> alert('" + verificar + ".') </script>", false);
 
         }
