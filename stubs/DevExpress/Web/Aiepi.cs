@@ -7,9 +7,44 @@
 using System;
 using System.Collections.Generic;
 using System.Web.UI;
+using System.Web.UI.WebControls;
 
 namespace DevExpress.Web
 {
+    public partial class ASPxGridView
+    {
+        private SqlDataSource SqlSource
+        {
+            get { return DataSourceID == "" ? null : NamingContainer.FindControl(DataSourceID) as SqlDataSource; }
+        }
+
+        /// <summary>A grid whose SqlDataSource has no SelectCommand yet (the page sets it on a later
+        /// postback) shows no rows, as ASP.NET's data source does; Mono's would run the empty command.</summary>
+        protected override void PerformSelect()
+        {
+            SqlDataSource source = SqlSource;
+            ViewState["SinConsulta"] = source != null && source.SelectCommand == "" ? (object)true : null;
+            if (ViewState["SinConsulta"] == null)
+            {
+                base.PerformSelect();
+                return;
+            }
+            PerformDataBinding(null);
+            MarkAsDataBound();
+            OnDataBound(EventArgs.Empty);
+        }
+
+        /// <summary>Binds again, once the page has set it, to the query the data source lacked when
+        /// the grid was bound.</summary>
+        protected override void OnLoad(EventArgs e)
+        {
+            base.OnLoad(e);
+            SqlDataSource source = SqlSource;
+            if (Page.IsPostBack && ViewState["SinConsulta"] != null && source != null && source.SelectCommand != "")
+                RequiresDataBinding = true;
+        }
+    }
+
     [ValidationProperty("Value")]
     public partial class ASPxGridLookup
     {
