@@ -257,16 +257,17 @@ namespace SelveTo
             {
                 // Text columns are embedded as quoted literals escaped by SqlTexto, and the
                 // numeric columns use the named parameters bound below. fecha and hora become
-                // MM/dd/yyyy and HH:mm literals.
+                // MM/dd/yyyy and HH:mm literals, and so do the birth and last menstruation dates,
+                // which the form shows day first (SqlFecha).
                 vSql = "INSERT INTO histoclinica (CONSECUTIVO,USUAHOSID,FECHA,HORA,EDAD,DMA,PROFID,CONTAID,USUARIO,TIPOHISTOCLINICAID"
                         + ",RESPONSABLE,TELRESPONSABLE,PARENTESCO,diagid,diagid1,diagid2,diagid3,NOMBRE,GENERO,FECHANAC,TIPOIDENT,NUMIDENTIDAD,ENTIDAD"
                         + ",TIPOAFILIADO,TIPOUSUARIO,SEDEATENCION,DIRECCION,CIUDAD,TELEFONOS,IMPRESO,FECULTIMAMESTRUACION,DIAGNOSTICO)"
                         + "VALUES('" + SqlTexto(consecutivo) + "',@usuahosid,'" + fecha.ToString("MM/dd/yyyy") + "','" + hora.ToString("HH:mm")
                         + "',@edad,'" + SqlTexto(dma) + "',@profid,@contaid,'" + SqlTexto(usuario) + "',@tipohistoclinicaid"
                         + ",'" + SqlTexto(responsable) + "','" + SqlTexto(telresponsable) + "','" + SqlTexto(parentesco) + "',@diagid,@diagid1,@diagid2,@diagid3,'" + SqlTexto(nombre)
-                        + "','" + SqlTexto(genero) + "','" + SqlTexto(fechanac) + "','" + SqlTexto(tipoident) + "','" + SqlTexto(numidentidad) + "','" + SqlTexto(entidad)
+                        + "','" + SqlTexto(genero) + "'," + SqlFecha(fechanac) + ",'" + SqlTexto(tipoident) + "','" + SqlTexto(numidentidad) + "','" + SqlTexto(entidad)
                         + "','" + SqlTexto(tipoafiliado) + "', '" + SqlTexto(tipousuario) + "','" + SqlTexto(sedeatencion) + "','" + SqlTexto(direccion) + "','" + SqlTexto(ciudad)
-                        + "','" + SqlTexto(telefonos) + "','" + SqlTexto(impreso) + "','" + SqlTexto(fecultimamestruacion)+"','"+SqlTexto(diagnostico)+"')";
+                        + "','" + SqlTexto(telefonos) + "','" + SqlTexto(impreso) + "'," + SqlFecha(fecultimamestruacion)+",'"+SqlTexto(diagnostico)+"')";
                 
                 using (FbCommand cmd = new FbCommand())
                 {
@@ -1045,6 +1046,16 @@ namespace SelveTo
         private static string SqlTexto(string valor)
         {
             return valor == null ? "" : valor.Replace("'", "''");
+        }
+
+        /// <summary>
+        /// A date the form shows day first (25/03/1990, from a label or a date editor) as the quoted
+        /// MM/dd/yyyy literal the other dates of this class use; NULL when it is empty or no date.
+        /// </summary>
+        private static string SqlFecha(string valor)
+        {
+            DateTime fecha;
+            return DateTime.TryParse(valor, out fecha) ? "'" + fecha.ToString("MM/dd/yyyy") + "'" : "NULL";
         }
 
         /// <summary>

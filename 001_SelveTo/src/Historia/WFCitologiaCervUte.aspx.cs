@@ -101,7 +101,7 @@ namespace SelveTo.Historia
                     BtnFinalizar2.Visible = false;
                     BtnFinalizar1.Visible = false;
 
-                    Citologia ct = new Citologia();
+                    Citologia1 ct = new Citologia1();
                     GVHistoclinica.DataSource = (ct.ReadCitologia(VHistoriaid));
 
                     if (TNSBD.ZALTEMEX_Lockup(VHistoriaid, "HCSELF", "HISTORIAID", "CAUTCUELLOUTERINO") == "S")
