@@ -1,11 +1,16 @@
 /*
  * Part of the stand-in for DevExpress ASP.NET controls (DevExpress.Web): the members that the
- * general-health forms (AIEPI, cervical cytology, referral, counter-referral, odontogram) call and
- * the other stand-in files lack. A grid lookup's text (the selected row as its edit box shows it)
- * and its use by a RequiredFieldValidator; a dock zone's background image kept across postbacks.
+ * general-health forms (AIEPI, cervical cytology, referral, counter-referral, odontogram) call or
+ * declare and the other stand-in files lack. A grid bound to a SqlDataSource whose query the page
+ * sets on a later postback; a grid lookup's text (the selected row as its edit box shows it) and its
+ * use by a RequiredFieldValidator; a grid column that shows a value's text from a list
+ * (GridViewDataComboBoxColumn); a dock zone's background image kept across postbacks and written
+ * once as url(...).
  */
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
+using System.Web;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 
@@ -92,6 +97,82 @@ namespace DevExpress.Web
             }
             base.LoadViewState(state.First);
             BackgroundImage.ImageUrl = (string)state.Second;
+        }
+
+        /// <summary>Writes the background image as the bare address: Mono's writer puts url(...)
+        /// around it itself, so the address already in url(...) would be written url(url(...)).</summary>
+        public override void RenderBeginTag(HtmlTextWriter writer)
+        {
+            string imagen = BackgroundImage.ImageUrl;
+            if (string.IsNullOrEmpty(imagen))
+            {
+                base.RenderBeginTag(writer);
+                return;
+            }
+            writer.AddStyleAttribute(HtmlTextWriterStyle.BackgroundImage, ResolveClientUrl(imagen));
+            BackgroundImage.ImageUrl = "";
+            try
+            {
+                base.RenderBeginTag(writer);
+            }
+            finally
+            {
+                BackgroundImage.ImageUrl = imagen;
+            }
+        }
+    }
+
+    /// <summary>The list a combo box column takes its texts from.</summary>
+    public partial class ComboBoxProperties
+    {
+        public string DataSourceID { get; set; }
+        public string TextField { get; set; }
+        public string ValueField { get; set; }
+    }
+
+    /// <summary>A column whose cells show, for the row's value, the text of the list item that has
+    /// that value (the item's TextField where its ValueField is the value).</summary>
+    public partial class GridViewDataComboBoxColumn : GridViewDataColumn
+    {
+        private readonly ComboBoxProperties propertiesComboBox = new ComboBoxProperties();
+
+        public GridViewDataComboBoxColumn()
+        {
+            DataItemTemplate = new TextoDeLista(this);
+        }
+
+        [PersistenceMode(PersistenceMode.InnerProperty)]
+        public ComboBoxProperties PropertiesComboBox { get { return propertiesComboBox; } }
+
+        /// <summary>The text of the list item whose value is valor; valor itself when there is none.</summary>
+        internal string Texto(ASPxGridView grid, string valor)
+        {
+            IDataSource source = grid.NamingContainer.FindControl(propertiesComboBox.DataSourceID ?? "") as IDataSource;
+            string texto = valor;
+            if (source == null || valor == "") return texto;
+            source.GetView("").Select(DataSourceSelectArguments.Empty, filas =>
+            {
+                foreach (object fila in filas ?? new object[0])
+                    if (Convert.ToString(DataBinder.GetPropertyValue(fila, propertiesComboBox.ValueField)) == valor)
+                        texto = Convert.ToString(DataBinder.GetPropertyValue(fila, propertiesComboBox.TextField));
+            });
+            return texto;
+        }
+
+        private sealed class TextoDeLista : ITemplate
+        {
+            private readonly GridViewDataComboBoxColumn column;
+
+            public TextoDeLista(GridViewDataComboBoxColumn column)
+            {
+                this.column = column;
+            }
+
+            public void InstantiateIn(Control container)
+            {
+                GridViewDataItemTemplateContainer celda = (GridViewDataItemTemplateContainer)container;
+                container.Controls.Add(new LiteralControl(HttpUtility.HtmlEncode(column.Texto(celda.Grid, celda.Text))));
+            }
         }
     }
 }
