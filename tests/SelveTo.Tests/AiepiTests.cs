@@ -76,6 +76,22 @@ namespace SelveTo.Tests
         }
 
         [Fact]
+        public void AiepiOfAnAppointmentPutsItsDiagnosisOnTheInvoicesRips()
+        {
+            Clinic.Patient(409, "NICO", "CITA", "5550409", "M", 4);
+            Invoice(409, 409);
+            Clinic.Appointment(409, 409, 401, DateTime.Today);
+            Db.Exec("UPDATE FACTSER SET CITAID = 409 WHERE FACTSERID = 409");
+            Db.Exec("UPDATE OR INSERT INTO RIPCONSUL (RIPCID, FACTSERID, SERVICIOID, USUAHOSID) VALUES (409, 409, 401, 409) MATCHING (RIPCID)");
+            Browser browser = Portal.SignIn().Get("Historia/AtencionCitas.aspx");
+            browser.Click(browser.Row("409"));
+
+            browser.Click(browser.Node("AIEPI_2_MESES_5_AÑOS")).Post(new Dictionary<string, string> { { "Motivoconsulta", "Tos" }, { "Diagnostico", "401" } }, "BtnGuardar");
+
+            Assert.Equal(401, Convert.ToInt32(Db.Scalar("SELECT DIAGP FROM RIPCONSUL WHERE RIPCID = 409")));
+        }
+
+        [Fact]
         public void OtherAiepiFormsSaveTheirTypeAndTemplate()
         {
             Clinic.Patient(402, "LUNA", "BEBE", "5550402", "F", 0);
