@@ -228,7 +228,7 @@ namespace DevExpress.Web
         protected override void AddAttributesToRender(HtmlTextWriter writer)
         {
             if (!string.IsNullOrEmpty(backgroundImage.ImageUrl))
-                writer.AddStyleAttribute(HtmlTextWriterStyle.BackgroundImage, "url(" + ResolveClientUrl(backgroundImage.ImageUrl) + ")");
+                writer.AddStyleAttribute(HtmlTextWriterStyle.BackgroundImage, ResolveClientUrl(backgroundImage.ImageUrl));
             base.AddAttributesToRender(writer);
         }
     }

@@ -474,16 +474,6 @@ namespace DevExpress.Web
             set { ViewState["ReadOnly"] = value; }
         }
 
-        /// <summary>The chosen row as the list shows it: its columns' texts.</summary>
-        public string Text
-        {
-            get
-            {
-                int index = FindVisibleIndexByKeyValue(Value);
-                return index < 0 ? "" : RowText(index);
-            }
-        }
-
         private string RowText(int visibleIndex)
         {
             var texts = new List<string>();
