@@ -405,7 +405,7 @@ namespace SelveTo.Historia
             {
                 // The command is bound to the transaction. CrudCommand with "I" adds the header
                 // parameters as well as the shared consultation fields.
-                using (FbCommand myCommand = new FbCommand("ZALTEMEX_INS_HCCONSULNUTRICIONAL", myConnection, myTransaction))
+                using (FbCommand myCommand = new FbCommand("ZALTEMEX_INS_HCCONSULNUTRICIONA", myConnection, myTransaction))
                 {
                     //Insertar
                     myCommand.CommandType = CommandType.StoredProcedure;
@@ -471,7 +471,7 @@ namespace SelveTo.Historia
                         myCommand.ExecuteNonQuery();
                         myCommand.Dispose();
                     }
-                    using (FbCommand myCommand = new FbCommand("ZALTEMEX_UPD_HCCONSULNUTRICIONAL", myConnection, myTransaction))
+                    using (FbCommand myCommand = new FbCommand("ZALTEMEX_UPD_HCCONSULNUTRICIONA", myConnection, myTransaction))
                     {
                         myCommand.CommandType = System.Data.CommandType.StoredProcedure;
                         myCommand.Parameters.Clear();

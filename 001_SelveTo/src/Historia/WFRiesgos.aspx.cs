@@ -323,7 +323,7 @@ namespace SelveTo.Historia
                        "    (12-(EXTRACT(MONTH FROM U.FECHANAC)-EXTRACT(MONTH FROM CAST('NOW' AS DATE)))))), " +
                        "    IIF((EXTRACT(MONTH FROM CAST('NOW' AS DATE))>=EXTRACT(MONTH FROM U.FECHANAC)), IIF((EXTRACT(MONTH FROM CAST('NOW' AS DATE))>EXTRACT(MONTH FROM U.FECHANAC)), " +
                        "    (EXTRACT(YEAR FROM CAST('NOW' AS DATE))-EXTRACT(YEAR FROM U.FECHANAC)), IIF(EXTRACT(DAY FROM CAST('NOW' AS DATE))>=EXTRACT(DAY FROM U.FECHANAC), " +
-                       "    (EXTRACT(YEAR FROM CAST('NOW' AS DATE))-EXTRACT(YEAR FROM U.FECHANAC)),  (EXTRACT(YEAR FROM CAST('NOW' AS DATE))-EXTRACT(YEAR FROM U.FECHANAC))-1) " +
+                       "    (EXTRACT(YEAR FROM CAST('NOW' AS DATE))-EXTRACT(YEAR FROM U.FECHANAC)),  (EXTRACT(YEAR FROM CAST('NOW' AS DATE))-EXTRACT(YEAR FROM U.FECHANAC))-1) )" +
                        "    ,(EXTRACT(YEAR FROM CAST('NOW' AS DATE))-EXTRACT(YEAR FROM U.FECHANAC)-1))) " +
                        " ) EDAD, " +
                        " IIF( (EXTRACT(YEAR FROM CAST('NOW' AS DATE))=EXTRACT(YEAR FROM U.FECHANAC)), IIF((EXTRACT(MONTH FROM CAST('NOW' AS DATE))=EXTRACT(MONTH FROM U.FECHANAC)), " +
@@ -412,8 +412,11 @@ namespace SelveTo.Historia
                         }
                     }
 
-                    cmbcaidaprev.SelectedIndex = 0;
-                    CmbEstadoMental.SelectedIndex = 0;
+                    if (!IsPostBack)
+                    {
+                        cmbcaidaprev.SelectedIndex = 0;
+                        CmbEstadoMental.SelectedIndex = 0;
+                    }
 
 
                     BtnUpdate.Visible = false;
@@ -956,7 +959,7 @@ namespace SelveTo.Historia
 
             if (Convert.ToInt32(Vrolid) > 0 || myUsua == "ADMIN")
             {
-                VFirmDigital = TNSBD.ZALTEMEX_Lockup(VHistoriaid, "HISTORIACLINICA", "HISTORIAID", "FIRMADIG");
+                VFirmDigital = TNSBD.ZALTEMEX_Lockup(VHistoriaid, "HISTOCLINICA", "HISTORIAID", "FIRMADIG");
 
                 if (TNSBD.ZALTEMEX_LeeVar("GHCHKFIRMADIGHC") == "S")
                 {

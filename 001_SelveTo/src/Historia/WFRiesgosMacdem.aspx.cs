@@ -857,7 +857,7 @@ namespace SelveTo.Historia
             {
                 // The stored signature is read before the configuration check, although only the
                 // signature branch uses it.
-                string VfirmaActual = ClassLibraryZALTEMEX.TNSBD.ZALTEMEX_Lockup(VHistoriaid, "HISTORIACLINICA", "HISTORIAID", "FIRMADIG");
+                string VfirmaActual = ClassLibraryZALTEMEX.TNSBD.ZALTEMEX_Lockup(VHistoriaid, "HISTOCLINICA", "HISTORIAID", "FIRMADIG");
                 //si al parametrizacion indica que debe se firmada digitalmente se pregunta
                 if (ClassLibraryZALTEMEX.TNSBD.ZALTEMEX_LeeVar("GHCHKFIRMADIGHC") == "S")
                 {

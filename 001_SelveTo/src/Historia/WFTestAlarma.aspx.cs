@@ -549,7 +549,7 @@ namespace SelveTo.Historia
             VAcceso = (Convert.ToInt32(TNSBD.ZALTEMEX_QValor("SELECT COUNT(*) FROM USUARIOS U INNER JOIN DEUSUARIOS D ON U.USUID=D.USUID WHERE U.NOMBRE='" + IdUsuario.Replace("'", "''") + "' AND D.CODIGO='PS4'")) > 0) ? 1 : (IdUsuario == "ADMIN") ? 1 : 0;
             if (VAcceso != 0)
             {
-                String pfirma = TNSBD.ZALTEMEX_Lockup(VHistoriaid, "HISTORIACLINICA", "HISTORIAID", "FIRMADIG");
+                String pfirma = TNSBD.ZALTEMEX_Lockup(VHistoriaid, "HISTOCLINICA", "HISTORIAID", "FIRMADIG");
                 //valida firma digital
                 if (TNSBD.ZALTEMEX_LeeVar("GHCHKFIRMADIGHC") == "S")
                 {
