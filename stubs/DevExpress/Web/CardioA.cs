@@ -4,6 +4,9 @@
  * grid lookup's text, and memos and HTML editors whose text areas post back their text unchanged.
  */
 using System.Collections.Generic;
+using System.Web;
+using System.Web.UI;
+using System.Web.UI.WebControls;
 
 namespace DevExpress.Web
 {
@@ -23,13 +26,10 @@ namespace DevExpress.Web
             }
         }
     }
-}
 
-namespace DevExpress.Web
-{
     public partial class ASPxMemo
     {
-        protected override void Render(System.Web.UI.HtmlTextWriter writer)
+        protected override void Render(HtmlTextWriter writer)
         {
             AreaDeTexto.Render(writer, this, Text);
         }
@@ -40,10 +40,10 @@ namespace DevExpress.Web
         /// <summary>A text area with the text as it is: Mono's writer would put a line break and the
         /// page's indentation before it, which the browser posts back as part of the text, so every
         /// save would add blanks to it.</summary>
-        public static void Render(System.Web.UI.HtmlTextWriter writer, System.Web.UI.WebControls.WebControl box, string text)
+        public static void Render(HtmlTextWriter writer, WebControl box, string text)
         {
             box.RenderBeginTag(writer);
-            writer.InnerWriter.Write(System.Web.HttpUtility.HtmlEncode(text ?? ""));
+            writer.InnerWriter.Write(HttpUtility.HtmlEncode(text ?? ""));
             box.RenderEndTag(writer);
         }
     }
@@ -53,7 +53,7 @@ namespace DevExpress.Web.ASPxHtmlEditor
 {
     public partial class ASPxHtmlEditor
     {
-        protected override void Render(System.Web.UI.HtmlTextWriter writer)
+        protected override void Render(HtmlTextWriter writer)
         {
             DevExpress.Web.AreaDeTexto.Render(writer, this, Html);
         }
