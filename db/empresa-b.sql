@@ -2,30 +2,6 @@
    (WFCitologiaCervUte), referral and counter-referral, odontogram. Tables their SQL names that
    empresa.sql does not create. */
 
-/* The RIPS lines of a service invoice (FACTSER) that a history's diagnoses are copied to: the AIEPI
-   forms update them (Aiepi.ActualizarRip), WFReferencia joins RIPCONSUL to find the invoice's history
-   (HISTOCLINICA.RIPCID). */
-CREATE TABLE RIPCONSUL (
-  RIPCID INTEGER NOT NULL PRIMARY KEY,
-  FACTSERID INTEGER,
-  SERVICIOID INTEGER,
-  USUAHOSID INTEGER,
-  DIAGP INTEGER,
-  DIAGR1 INTEGER,
-  DIAGR2 INTEGER,
-  DIAGR3 INTEGER
-);
-
-CREATE TABLE RIPPROC (
-  RIPPID INTEGER NOT NULL PRIMARY KEY,
-  FACTSERID INTEGER,
-  SERVICIOID INTEGER,
-  USUAHOSID INTEGER,
-  DIAGP INTEGER,
-  DIAGREL INTEGER,
-  DIAGCOMP INTEGER
-);
-
 /* A patient's Resolution 4505 (public health report) row: a finished cytology writes its screening
    result into it (Citologia1.GeneraraRes4505). USUAID is the patient. */
 CREATE TABLE USUARES4505 (

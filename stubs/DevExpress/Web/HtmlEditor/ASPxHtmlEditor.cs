@@ -42,8 +42,7 @@ namespace DevExpress.Web.ASPxHtmlEditor
             if (!IsEnabled) writer.AddAttribute(HtmlTextWriterAttribute.Disabled, "disabled");
             ControlStyle.AddAttributesToRender(writer, this);
             writer.RenderBeginTag(HtmlTextWriterTag.Textarea);
-            writer.WriteLine();
-            HttpUtility.HtmlEncode(Text, writer);
+            writer.InnerWriter.Write(HttpUtility.HtmlEncode(Text));
             writer.RenderEndTag();
         }
 
