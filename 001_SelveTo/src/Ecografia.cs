@@ -112,21 +112,22 @@ namespace SelveTo
                     cmd.Connection = con;
                     cmd.Transaction = trans;
                     cmd.CommandText = cInsert;
-                    // Null text fields become empty strings; usuahosid, edad, tipoexamenid, profid
-                    // and contratoid are passed as they are.
+                    // Null text fields become empty strings; usuahosid, edad, tipoexamenid and
+                    // profid are passed as they are, and contratoid too unless it is the page's
+                    // "null" for no contract, which is stored as NULL.
                     cmd.Parameters.AddWithValue("@CONSECUTIVO", consecutivo ?? "");
                     cmd.Parameters.AddWithValue("@USUAHOSID", usuahosid);
-                    // Only the date part of fecha and the hours and minutes of hora are sent, as
-                    // text the database converts; 9:05 in the evening goes as 21:05.
-                    cmd.Parameters.AddWithValue("@FECHA", fecha.ToString("MM/dd/yyyy"));
+                    // Only the date part of fecha and the hours and minutes of hora are sent, the
+                    // hour as text; 9:05 in the evening goes as 21:05.
+                    cmd.Parameters.AddWithValue("@FECHA", fecha.Date);
                     cmd.Parameters.AddWithValue("@HORA", hora.ToString("HH:mm"));
                     cmd.Parameters.AddWithValue("@EDAD", edad);
                     cmd.Parameters.AddWithValue("@TIPOEXAMENID", tipoexamenid);
                     cmd.Parameters.AddWithValue("@NOMBRE", nombre ?? "");
                     cmd.Parameters.AddWithValue("@GENERO", genero ?? "");
                     // DateTime's default value formats as 01/01/0001, which is stored as DBNull;
-                    // any other birth date is sent as MM/dd/yyyy text.
-                    cmd.Parameters.AddWithValue("@FECHANAC", fechanac.ToString("MM/dd/yyyy") != "01/01/0001" ? (object)fechanac.ToString("MM/dd/yyyy") : DBNull.Value);
+                    // any other birth date is sent as a date.
+                    cmd.Parameters.AddWithValue("@FECHANAC", fechanac.ToString("MM/dd/yyyy") != "01/01/0001" ? (object)fechanac.Date : DBNull.Value);
                     cmd.Parameters.AddWithValue("@TIPOIDENT", tipoident ?? "");
                     cmd.Parameters.AddWithValue("@DOCUMENTO", numidentidad ?? "");
                     cmd.Parameters.AddWithValue("@ENTIDAD", entidad ?? "");
@@ -134,7 +135,7 @@ namespace SelveTo
                     cmd.Parameters.AddWithValue("@TELEFONO", telefono ?? "");
                     cmd.Parameters.AddWithValue("@OCUPACION", ocupacion ?? "");
                     cmd.Parameters.AddWithValue("@PROFID", profid);
-                    cmd.Parameters.AddWithValue("@CONTRATOID", contratoid);
+                    cmd.Parameters.AddWithValue("@CONTRATOID", string.Equals(contratoid, "null", StringComparison.OrdinalIgnoreCase) ? (object)DBNull.Value : contratoid);
                     cmd.Parameters.AddWithValue("@OBSERVACIONES", observaciones ?? "");
                     cmd.Parameters.AddWithValue("@RECOMENDACIONES", recomendaciones ?? "");
                     cmd.Parameters.AddWithValue("@RECOMENDACIONES2", recomendaciones2 ?? "");

@@ -235,6 +235,8 @@ namespace SelveTo
 
         private static object Valor(String valor)
         {
+            if (valor != null && valor.Trim().ToUpper() == "NULL")
+                return DBNull.Value;
             return (object)valor ?? DBNull.Value;
         }
     }
