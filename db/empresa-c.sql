@@ -22,3 +22,8 @@ CREATE TABLE USUARES4505 (
   FCITOCER DATE,
   CALMUESTRACC INTEGER
 );
+
+/* The colposcopy's update writes the biopsies' locations as text ('' when none), its insert as a
+   number or NULL: text holds both. */
+ALTER TABLE EXAMENCOLP ALTER COLUMN LOCALIZABIOPSIA TYPE VARCHAR(20);
+ALTER TABLE EXAMENCOLP ALTER COLUMN LOCALIZABIOPSIA2 TYPE VARCHAR(20);

@@ -486,6 +486,7 @@ namespace SelveTo
 
                 ClassLibraryZALTEMEX.TNSBD.AddLog("INS", "CAMBIA DE ESTADO EXAMEN DE CITOLOGIA N°. " + ClassLibraryZALTEMEX.TNSBD.ZALTEMEX_Lockup(vexamenid, "EXAMENCITO", "EXAMENCITOID", "CONSECUTIVO") + " PACIENTE: "
                 + ClassLibraryZALTEMEX.TNSBD.ZALTEMEX_Lockup(vexamenid, "EXAMENCITO", "EXAMENCITOID", "NOMBRE") + "  IDENTIFICACION: " + ClassLibraryZALTEMEX.TNSBD.ZALTEMEX_Lockup(vexamenid, "EXAMENCITO", "EXAMENCITOID", "DOCUMENTO"));
+                HttpContext.Current.Session["ErrorTNSBD"] = string.Format("{0}", "Registro Actualizado con Exito.", "");
 
             }
             catch (Exception ex)

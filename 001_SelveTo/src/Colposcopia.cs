@@ -391,7 +391,7 @@ INNER JOIN ENTIDAD E ON(U.ENTID=E.ENTID) LEFT JOIN OCUPACION O ON(U.OCUPID=O.OCU
 
     public string CreateData(string cadena)
     {
-        if (cadena != "")
+        if (cadena != "" && !string.Equals((cadena ?? "").Trim(), "NULL", StringComparison.OrdinalIgnoreCase))
             return CreateNumber(cadena);
         else
             return "NULL";

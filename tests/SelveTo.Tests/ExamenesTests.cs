@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Text.RegularExpressions;
 using Xunit;
 
@@ -45,6 +46,12 @@ namespace SelveTo.Tests
         {
             string key = table == "EXAMEN" ? "EXAMENID" : table + "ID";
             return Convert.ToString(Db.Scalar("SELECT " + column + " FROM " + table + " WHERE " + key + " = @p0", id));
+        }
+
+        /// <summary>The posted name of a control, for a check box the page shows unchecked.</summary>
+        private static string Name(Browser browser, string id)
+        {
+            return browser.Element(id).GetAttributeValue("name", id);
         }
 
         /// <summary>Presses Imprimir and returns the report class the viewer shows.</summary>
@@ -126,6 +133,122 @@ namespace SelveTo.Tests
 
             Assert.Equal("SelveTo.ZValidacion.ReporteEcografia", Print(browser));
             Assert.Contains("GESTACION DE 12 SEMANAS", browser.Html);
+        }
+
+        [Fact]
+        public void CytologyGoesFromSampleToResultsToFinished()
+        {
+            Patient(504, "ELENA", "CITOLOGIA", "F", 35);
+            Db.User(501, "CITOLOGA", "CITO", null, "PS1", "PS6", "PS5");
+            Clinic.UserProfessional("CITOLOGA", 501);
+            Clinic.Setting("GCONSECEXCIT26", "00040-26");   // ANOFIS 2026 (db/admin.sql)
+            Browser browser = Open(504, "CIT_01", "CITOLOGA", "CITO");
+            Assert.Equal("00041-26", browser.Element("consecutivo").GetAttributeValue("value", ""));
+
+            browser.Post(new Dictionary<string, string>
+            {
+                { "medicoordeno", "DR PEREZ" }, { "entidadordeno", "SALUD TOTAL" }, { "cantgestacion", "2" }, { "cmbembarazada", "2" },
+                { Name(browser, "Chkhisterectomia"), "on" }, { "fechisterectomia", "01/02/2020" }
+            }, "BtnGuardar");
+            int id = ExamId(browser);
+            Assert.Equal("00041-26|1|2|2|S", string.Join("|", Field("EXAMENCITO", "CONSECUTIVO", id), Field("EXAMENCITO", "ESTADO", id),
+                Field("EXAMENCITO", "CANTGESTACION", id), Field("EXAMENCITO", "EMBARAZADA", id), Field("EXAMENCITO", "HISTERECTOMIA", id)));
+            Assert.Equal("00041-26", TNSBDVar("GCONSECEXCIT26"));
+            Assert.Null(browser.Element("cmbcalidadmuestra"));
+
+            browser.Post(null, "BtnCambio");
+            Assert.Equal("2", Field("EXAMENCITO", "ESTADO", id));
+            browser.Post(null, "BtnFinalizar");
+            Assert.Contains("Debe Asignar un Citologo.", browser.Alerts());
+
+            browser.Post(new Dictionary<string, string>
+            {
+                { "cmbcalidadmuestra", "SA" }, { "cmbcategorizaciongen", "AE" }, { Name(browser, "chkhongos"), "on" }, { "cmbanorescamosas", "AS" },
+                { "cmbanorglandulares", "NA" }, { "observaciones", "CONTROL ANUAL" }, { "citologo", "502" }, { "fecsalida", DateTime.Today.ToString("dd/MM/yyyy") }
+            }, "BtnActualizar");
+            Assert.Equal("SA|AE|S|AS|502", string.Join("|", Field("EXAMENCITO", "CALIDADMUESTRA", id), Field("EXAMENCITO", "CATEGORIZACIONGEN", id),
+                Field("EXAMENCITO", "HONGOS", id), Field("EXAMENCITO", "ANORESCAMOSAS", id), Field("EXAMENCITO", "PROFADICID", id)));
+
+            browser.Post(null, "BtnFinalizar");
+            Assert.Equal("3", Field("EXAMENCITO", "ESTADO", id));
+            Assert.Null(browser.Element("BtnActualizar"));
+
+            Assert.Equal("SelveTo.ZValidacion.ReporteCitologia", Print(browser));
+            Assert.Contains("CONTROL ANUAL", browser.Html);
+            Assert.Equal("S", Field("EXAMENCITO", "IMPRESO", id));
+        }
+
+        [Fact]
+        public void CytologyStagesNeedPS5()
+        {
+            Patient(505, "CLARA", "ETAPAS", "F", 45);
+            Db.User(501, "CITOLOGA", "CITO", null, "PS1", "PS6", "PS5");
+            foreach (int estado in new[] { 1, 2 })
+                Db.Exec("INSERT INTO EXAMENCITO (EXAMENCITOID, CONSECUTIVO, USUAHOSID, FECHA, HORA, PROFID, ESTADO) VALUES (@p0, @p0, 505, CURRENT_DATE, '08:00', 501, @p1)", 5050 + estado, estado);
+            string url = "Historia/WFExamenCitologia.aspx?master=2&&getid=505&&contaid=&&examenid=";
+
+            Browser without = Portal.SignIn(User, Password);
+            Assert.Null(without.Get(url + "5051").Element("BtnCambio"));
+            Assert.Null(without.Get(url + "5052").Element("BtnActualizar"));
+            Assert.Null(without.Element("BtnFinalizar"));
+
+            Browser with = Portal.SignIn("CITOLOGA", "CITO");
+            Assert.NotNull(with.Get(url + "5051").Element("BtnCambio"));
+            Assert.NotNull(with.Get(url + "5052").Element("BtnActualizar"));
+            Assert.NotNull(with.Element("BtnFinalizar"));
+        }
+
+        [Fact]
+        public void ColposcopyStoresItsCodedFindingsAndPrints()
+        {
+            Patient(507, "ROSA", "COLPOSCOPIA", "F", 33);
+            Clinic.Setting("GCONSECEXCOLP", "00700");
+            Browser browser = Open(507, "COL_01");
+            Assert.Equal("00701", browser.Element("consecutivo").GetAttributeValue("value", ""));
+
+            browser.Post(new Dictionary<string, string>
+            {
+                { "g", "2" }, { "cmbcolposcopia", "1" }, { "cmbvisunion", "2" }, { "cmbtipzontrans", "3" }, { "cmbtestschiller", "1" },
+                { "cmbimpresion", "5" }, { "impotro", "METAPLASIA" }, { Name(browser, "chkleucoplasia"), "on" }, { "observaciones", "BIOPSIA TOMADA" }
+            }, "BtnGuardar");
+            int id = ExamId(browser);
+            Assert.Equal("00701|2|1|2|3|1|5|METAPLASIA|S|N", string.Join("|", new[] { "CONSECUTIVO", "G", "COLPO", "VISUNION", "TIPZONTRANS", "TESTSCHILLER",
+                "IMPRESION", "IMPOTRO", "LEUCOPLASIA", "EROSION" }.Select(c => Field("EXAMENCOLP", c, id))));
+            Assert.NotNull(browser.Element("chkleucoplasia").Attributes["checked"]);
+
+            browser.Post(new Dictionary<string, string> { { "observaciones", "BIOPSIA ENVIADA" } }, "BtnActualizar");
+            Assert.Equal("BIOPSIA ENVIADA", Field("EXAMENCOLP", "OBSERVACIONES", id));
+
+            Assert.Equal("SelveTo.ZValidacion.ReporteColposcopia", Print(browser));
+            Assert.Contains("BIOPSIA ENVIADA", browser.Html);
+        }
+
+        [Fact]
+        public void ExamFormsNeedPS6()
+        {
+            Db.User(502, "RECEPCIONISTA", "RECE", null, "PS1");
+            Browser browser = Portal.SignIn("RECEPCIONISTA", "RECE");
+            foreach (string page in new[] { "WFExamenVacunacion.aspx?vtipoex=1&&", "WFExamenPatologia.aspx?vtipoex=2&&", "WFExamenEcografia.aspx?vtipoex=3&&",
+                "WFExamenCitologia.aspx?", "WFExamenColposcopia.aspx?" })
+                Assert.Equal("/Pacientes.aspx", browser.Get("Historia/" + page + "examenid=N&&master=2&&getid=501&&contaid=").Path);
+        }
+
+        [Fact]
+        public void ExamCanBeChangedOnlyOnItsDayUntilPrinted()
+        {
+            Patient(506, "ANA", "EDICION", "F", 50);
+            var exams = new[] { new { Id = 5061, Days = 0, Impreso = "N" }, new { Id = 5062, Days = 0, Impreso = "S" }, new { Id = 5063, Days = -1, Impreso = "N" } };
+            foreach (var exam in exams)
+                Db.Exec("INSERT INTO EXAMEN (EXAMENID, CONSECUTIVO, USUAHOSID, FECHA, HORA, PROFID, TIPOEXAMENID, IMPRESO) VALUES (@p0, @p0, 506, @p1, '08:00', 501, 2, @p2)",
+                    exam.Id, DateTime.Today.AddDays(exam.Days), exam.Impreso);
+            Browser browser = Portal.SignIn(User, Password);
+
+            foreach (var exam in exams)
+            {
+                browser.Get("Historia/WFExamenPatologia.aspx?vtipoex=2&&examenid=" + exam.Id + "&&master=2&&getid=506&&contaid=");
+                Assert.Equal(exam.Id == 5061, browser.Element("BtnActualizar") != null);
+                Assert.NotNull(browser.Element("BtnImprimir"));
+            }
         }
 
         private static string TNSBDVar(string name)

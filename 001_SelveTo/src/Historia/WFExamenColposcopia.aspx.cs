@@ -477,25 +477,28 @@ namespace SelveTo.Historia
         vchkbiopsiaendo = "S";
 
       if (cmbcolposcopia.Value != null)
-        cmbcolposcopia.Value.ToString();
+        vcmbcolposcopia = cmbcolposcopia.Value.ToString();
 
       if (cmbvisunion.Value != null)
-        cmbvisunion.Value.ToString();
+        vcmbvisunion = cmbvisunion.Value.ToString();
 
       if (cmbtipzontrans.Value != null)
-        cmbtipzontrans.Value.ToString();
+        vcmbtipzontrans = cmbtipzontrans.Value.ToString();
 
       if (cmbepiescorig.Value != null)
-        cmbepiescorig.Value.ToString();
+        vcmbepiescorig = cmbepiescorig.Value.ToString();
 
       if (cmbepicolumnar.Value != null)
-        cmbepicolumnar.Value.ToString();
+        vcmbepicolumnar = cmbepicolumnar.Value.ToString();
 
       if (cmbubilesion.Value != null)
-        cmbubilesion.Value.ToString();
+        vcmbubilesion = cmbubilesion.Value.ToString();
 
       if (cmbtestschiller.Value != null)
-        cmbtestschiller.Value.ToString();
+        vcmbtestschiller = cmbtestschiller.Value.ToString();
+
+      if (cmbimpresion.Value != null)
+        vcmbimpresion = cmbimpresion.Value.ToString();
 
       if ((cmbimpresion.Value != null ? cmbimpresion.Value.ToString() : "") == "5")
         vimpotros = impotro.Text;
