@@ -1,7 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Net;
+using System.Net.Http;
+using System.Reflection;
 using System.Text.RegularExpressions;
+using HtmlAgilityPack;
 using Xunit;
 
 namespace SelveTo.Tests
@@ -52,6 +56,32 @@ namespace SelveTo.Tests
         private static string Name(Browser browser, string id)
         {
             return browser.Element(id).GetAttributeValue("name", id);
+        }
+
+        /// <summary>Posts the page's form as multipart/form-data with a file in the upload control
+        /// and presses Cargar, as a browser sends a file input (the shared helper posts urlencoded
+        /// forms only, so this one posts through its client).</summary>
+        private static Browser Upload(Browser browser, IDictionary<string, string> values, string fileName, byte[] file)
+        {
+            var content = new MultipartFormDataContent();
+            foreach (HtmlNode input in browser.Document.DocumentNode.Descendants("input"))
+            {
+                string name = input.GetAttributeValue("name", null), type = input.GetAttributeValue("type", "text");
+                if (name != null && type == "hidden") content.Add(new StringContent(WebUtility.HtmlDecode(input.GetAttributeValue("value", ""))), name);
+            }
+            foreach (var pair in values) content.Add(new StringContent(pair.Value), Name(browser, pair.Key));
+            content.Add(new StringContent("Cargar"), Name(browser, "btnUpload"));
+            content.Add(new ByteArrayContent(file), Name(browser, "uplImage"), fileName);
+            var client = (HttpClient)typeof(Browser).GetField("client", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(browser);
+            HttpResponseMessage response = client.PostAsync(browser.Url, content).Result;
+            typeof(Browser).GetMethod("Read", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(browser, new object[] { response });
+            return browser;
+        }
+
+        private static byte[] Download(Browser browser, string path)
+        {
+            string type;
+            return browser.Download(path, out type);
         }
 
         /// <summary>Presses Imprimir and returns the report class the viewer shows.</summary>
@@ -249,6 +279,98 @@ namespace SelveTo.Tests
                 Assert.Equal(exam.Id == 5061, browser.Element("BtnActualizar") != null);
                 Assert.NotNull(browser.Element("BtnImprimir"));
             }
+        }
+
+        [Fact]
+        public void ExamAttachmentIsUploadedListedAndDeleted()
+        {
+            Patient(508, "PAULA", "ADJUNTOS", "F", 29);
+            Db.Exec("INSERT INTO EXAMEN (EXAMENID, CONSECUTIVO, USUAHOSID, FECHA, HORA, PROFID, TIPOEXAMENID) VALUES (5081, 'ECO-5081', 508, CURRENT_DATE, '08:00', 501, 4)");
+            Browser browser = Portal.SignIn(User, Password).Get("WFImagenesExamenes.aspx?master=2&campo=A&Id=5081&getid=508&type=4");
+            Assert.Equal("ECO-5081", browser.Text("histoclica"));
+
+            byte[] file = { 1, 2, 3, 4 };
+            Upload(browser, new Dictionary<string, string> { { "fecha", DateTime.Today.ToString("dd/MM/yyyy") }, { "nombre", "CORTE" }, { "observacion", "SAGITAL" } }, "corte.jpg", file);
+            const string ruta = "Images/Imagenes_Adjuntas/UID508EID5081corte.jpg";
+            Assert.Equal(ruta, Db.Scalar("SELECT I.RUTA FROM IMAGEN I INNER JOIN EXAMENIMAGEN EI ON (EI.IMAGENID = I.IMAGENID) WHERE EI.EXAMENID = 5081 AND EI.TIPOEXAMEN = 4"));
+            Assert.Equal(ruta, browser.Element("Imagenes").SelectSingleNode(".//a[@target='_blank']").GetAttributeValue("href", ""));
+            Assert.Equal(file, Download(browser, ruta));
+
+            browser.Click(browser.Element("Imagenes").SelectSingleNode(".//a[@data-command='delete:0']"));
+            Assert.Empty(browser.Keys("Imagenes"));
+            Assert.Equal(0, Convert.ToInt32(Db.Scalar("SELECT COUNT(*) FROM EXAMENIMAGEN WHERE EXAMENID = 5081")));
+            Assert.Null(Db.Scalar("SELECT IMAGENID FROM IMAGEN WHERE RUTA = @p0", ruta));
+            Assert.NotEqual(file, Download(browser, ruta));
+        }
+
+        [Fact]
+        public void AttachmentLargerThanPSTAMANOARCHIVOSSIsNotSaved()
+        {
+            Patient(509, "TERESA", "LIMITE", "F", 60);
+            Db.Exec("INSERT INTO EXAMEN (EXAMENID, CONSECUTIVO, USUAHOSID, FECHA, HORA, PROFID, TIPOEXAMENID) VALUES (5091, '5091', 509, CURRENT_DATE, '08:00', 501, 2)");
+            Clinic.Setting("PSTAMANOARCHIVOSS", "1");
+            try
+            {
+                Browser browser = Portal.SignIn(User, Password).Get("WFImagenesExamenes.aspx?master=2&campo=A&Id=5091&getid=509&type=2");
+                var values = new Dictionary<string, string> { { "fecha", DateTime.Today.ToString("dd/MM/yyyy") }, { "nombre", "LAMINA" }, { "observacion", "HE" } };
+                byte[] large = new byte[1024 * 1024 + 1], small = new byte[1024];
+                Upload(browser, values, "grande.pdf", large);
+                Upload(browser, values, "pequena.pdf", small);
+
+                Assert.NotEqual(large.Length, Download(browser, "Images/Imagenes_Adjuntas/UID509EID5091grande.pdf").Length);
+                Assert.Equal(small, Download(browser, "Images/Imagenes_Adjuntas/UID509EID5091pequena.pdf"));
+            }
+            finally
+            {
+                Clinic.Setting("PSTAMANOARCHIVOSS", null);
+            }
+        }
+
+        [Fact]
+        public void HistoryAttachmentIsUploadedListedAndDeleted()
+        {
+            Patient(510, "MARTA", "HISTORIA", "F", 41);
+            Clinic.History(5101, 510, 121, 501);
+            Db.Exec("DELETE FROM HCIMAGEN WHERE HISTORIAID = 5101");
+            Browser browser = Portal.SignIn(User, Password).Get("WFImagenes.aspx?master=2&campo=A&Id=5101&getid=510");
+            Assert.Equal("5101", browser.Text("histoclica"));
+
+            Upload(browser, new Dictionary<string, string> { { "fecha", DateTime.Today.ToString("dd/MM/yyyy") }, { "nombre", "RX TORAX" }, { "observacion", "PA" } }, "rx.png", new byte[] { 9, 8, 7 });
+            object imagen = Db.Scalar("SELECT IMAGENID FROM HCIMAGEN WHERE HISTORIAID = 5101");
+            Assert.Equal("Images/Imagenes_Adjuntas/5101rx.png", Db.Scalar("SELECT RUTA FROM IMAGEN WHERE IMAGENID = @p0", imagen));
+            Assert.Equal(new List<string> { imagen.ToString() }, browser.Keys("Imagenes"));
+
+            browser.Click(browser.Element("Imagenes").SelectSingleNode(".//a[@data-command='delete:0']"));
+            Assert.Empty(browser.Keys("Imagenes"));
+            Assert.Null(Db.Scalar("SELECT IMAGENID FROM HCIMAGEN WHERE HISTORIAID = 5101"));
+            Assert.Null(Db.Scalar("SELECT IMAGENID FROM IMAGEN WHERE IMAGENID = @p0", imagen));
+        }
+
+        [Fact]
+        public void AttachmentsNodeOfCardiologyOpensThePageWithoutAHistory()
+        {
+            Patient(511, "LUZ", "CARDIO", "F", 55);
+            Browser browser = Portal.SignIn(User, Password).Get("UsuaHosp.aspx");
+            browser.Post(new Dictionary<string, string> { { "Buscar", "5550511" } }, "BtBuscar");
+            browser.Click(browser.Row("511"));
+            browser.Click(browser.Node("V38"));
+            Assert.Equal("/WFImagenes.aspx", browser.Path);
+
+            Upload(browser, new Dictionary<string, string> { { "fecha", DateTime.Today.ToString("dd/MM/yyyy") }, { "nombre", "ECG" }, { "observacion", "-" } }, "ecg.pdf", new byte[] { 1 });
+            Assert.Contains("No se puede Grabar imagen, es necesario seleccionar un Procedimiento en Editar Historia.", browser.Alerts());
+        }
+
+        [Fact]
+        public void SignaturePageShowsTheHistoryAndGivesBackItsTexts()
+        {
+            Patient(512, "NORA", "FIRMA", "F", 38);
+            Clinic.History(5121, 512, 121, 501);
+            Browser browser = Portal.SignIn(User, Password).Get("WFFirmaDigital.aspx?master=2&campo=A&Id=5121&getid=512");
+            Assert.Equal("5121", browser.Text("histoclica"));
+
+            browser.Post(new Dictionary<string, string> { { "observacionj", "{\"trazos\":[[1,2]]}" }, { "observacionh", "&lt;p&gt;Firmado&lt;/p&gt;" } }, "BtnGuardar");
+            Assert.Equal("{\"trazos\":[[1,2]]}", browser.Text("observacionj"));
+            Assert.Equal("&lt;p&gt;Firmado&lt;/p&gt;", browser.Text("observacionh"));
         }
 
         private static string TNSBDVar(string name)
