@@ -46,10 +46,11 @@ namespace SelveTo.Tests
             return int.Parse(Regex.Match(browser.Url.Query, @"examenid=(\d+)").Groups[1].Value);
         }
 
-        private static string Field(string table, string column, int id)
+        /// <summary>Columns of an exam's row, joined by "|".</summary>
+        private static string Fields(string table, int id, params string[] columns)
         {
             string key = table == "EXAMEN" ? "EXAMENID" : table + "ID";
-            return Convert.ToString(Db.Scalar("SELECT " + column + " FROM " + table + " WHERE " + key + " = @p0", id));
+            return string.Join("|", columns.Select(c => Convert.ToString(Db.Scalar("SELECT " + c + " FROM " + table + " WHERE " + key + " = @p0", id))));
         }
 
         /// <summary>The posted name of a control, for a check box the page shows unchecked.</summary>
@@ -105,17 +106,16 @@ namespace SelveTo.Tests
                 { "viadmon", "INTRAMUSCULAR" }, { "lote", "L-1" }, { "fecvencim", "31/12/2030" }, { "profadic", "502" }
             }, "BtnGuardar");
             int id = ExamId(browser);
-            Assert.Equal("1|501|501|502|INFLUENZA", string.Join("|", Field("EXAMEN", "TIPOEXAMENID", id), Field("EXAMEN", "USUAHOSID", id),
-                Field("EXAMEN", "PROFID", id), Field("EXAMEN", "PROFADICID", id), Field("EXAMEN", "BIOLOGICO", id)));
+            Assert.Equal("1|501|501|502|INFLUENZA", Fields("EXAMEN", id, "TIPOEXAMENID", "USUAHOSID", "PROFID", "PROFADICID", "BIOLOGICO"));
             Assert.Equal(new DateTime(2030, 12, 31), Db.Scalar("SELECT FECVENCIM FROM EXAMEN WHERE EXAMENID = @p0", id));
 
             browser.Post(new Dictionary<string, string> { { "lote", "L-2" } }, "BtnActualizar");
-            Assert.Equal("L-2", Field("EXAMEN", "LOTE", id));
+            Assert.Equal("L-2", Fields("EXAMEN", id, "LOTE"));
             Assert.Equal("L-2", browser.Element("lote").GetAttributeValue("value", ""));
 
             Assert.Equal("SelveTo.ZValidacion.ReporteVacunacion", Print(browser));
             Assert.Contains("INFLUENZA", browser.Html);
-            Assert.Equal("S", Field("EXAMEN", "IMPRESO", id));
+            Assert.Equal("S", Fields("EXAMEN", id, "IMPRESO"));
 
             browser.Get("Historia/HistoExamenes.aspx?master=2&&getid=501&&type=");
             Assert.Equal(new List<string> { id + "A" }, browser.Keys("GVHistoExamenesDetalle"));
@@ -135,19 +135,18 @@ namespace SelveTo.Tests
                 { "matenviado", "BIOPSIA" }, { "diagclinico", "LESION EXOFITICA" }
             }, "BtnGuardar");
             int id = ExamId(browser);
-            Assert.Equal("00501|2|502|1|CUELLO UTERINO", string.Join("|", Field("EXAMEN", "CONSECUTIVO", id), Field("EXAMEN", "TIPOEXAMENID", id),
-                Field("EXAMEN", "PROFADICID", id), Field("EXAMEN", "UNIDADENVIA", id), Field("EXAMEN", "SITMUESTRA", id)));
-            Assert.Equal("00501", TNSBDVar("GCONSECEXPAT"));
+            Assert.Equal("00501|2|502|1|CUELLO UTERINO", Fields("EXAMEN", id, "CONSECUTIVO", "TIPOEXAMENID", "PROFADICID", "UNIDADENVIA", "SITMUESTRA"));
+            Assert.Equal("00501", Setting("GCONSECEXPAT"));
 
             browser.Post(new Dictionary<string, string> { { "sitmuestra", "ENDOCERVIX" } }, "BtnActualizar");
-            Assert.Equal("ENDOCERVIX", Field("EXAMEN", "SITMUESTRA", id));
+            Assert.Equal("ENDOCERVIX", Fields("EXAMEN", id, "SITMUESTRA"));
 
             Assert.Equal("SelveTo.ZValidacion.ReportePatologia", Print(browser));
             Assert.Contains("ENDOCERVIX", browser.Html);
         }
 
         [Fact]
-        public void UltrasoundOfEachNodeIsSavedWithItsTypeAndPrinted()
+        public void UltrasoundIsSavedWithItsNodesTypeUpdatedAndPrinted()
         {
             Patient(503, "LAURA", "ECOGRAFIA", "F", 28);
             Browser browser = Open(503, "ECO_06");
@@ -155,11 +154,11 @@ namespace SelveTo.Tests
 
             browser.Post(new Dictionary<string, string> { { "observaciones", "GESTACION DE 12 SEMANAS" }, { "recomendaciones", "CONTROL PRENATAL" } }, "BtnGuardar");
             int id = ExamId(browser);
-            Assert.Equal("8", Field("EXAMEN", "TIPOEXAMENID", id));
+            Assert.Equal("8", Fields("EXAMEN", id, "TIPOEXAMENID"));
             Assert.Equal(DateTime.Today, Db.Scalar("SELECT FECHA FROM EXAMEN WHERE EXAMENID = @p0", id));
 
             browser.Post(new Dictionary<string, string> { { "recomendaciones2", "ECOGRAFIA EN 4 SEMANAS" } }, "BtnActualizar");
-            Assert.Equal("ECOGRAFIA EN 4 SEMANAS", Field("EXAMEN", "RECOMENDACIONES2", id));
+            Assert.Equal("ECOGRAFIA EN 4 SEMANAS", Fields("EXAMEN", id, "RECOMENDACIONES2"));
 
             Assert.Equal("SelveTo.ZValidacion.ReporteEcografia", Print(browser));
             Assert.Contains("GESTACION DE 12 SEMANAS", browser.Html);
@@ -181,13 +180,12 @@ namespace SelveTo.Tests
                 { Name(browser, "Chkhisterectomia"), "on" }, { "fechisterectomia", "01/02/2020" }
             }, "BtnGuardar");
             int id = ExamId(browser);
-            Assert.Equal("00041-26|1|2|2|S", string.Join("|", Field("EXAMENCITO", "CONSECUTIVO", id), Field("EXAMENCITO", "ESTADO", id),
-                Field("EXAMENCITO", "CANTGESTACION", id), Field("EXAMENCITO", "EMBARAZADA", id), Field("EXAMENCITO", "HISTERECTOMIA", id)));
-            Assert.Equal("00041-26", TNSBDVar("GCONSECEXCIT26"));
+            Assert.Equal("00041-26|1|2|2|S", Fields("EXAMENCITO", id, "CONSECUTIVO", "ESTADO", "CANTGESTACION", "EMBARAZADA", "HISTERECTOMIA"));
+            Assert.Equal("00041-26", Setting("GCONSECEXCIT26"));
             Assert.Null(browser.Element("cmbcalidadmuestra"));
 
             browser.Post(null, "BtnCambio");
-            Assert.Equal("2", Field("EXAMENCITO", "ESTADO", id));
+            Assert.Equal("2", Fields("EXAMENCITO", id, "ESTADO"));
             browser.Post(null, "BtnFinalizar");
             Assert.Contains("Debe Asignar un Citologo.", browser.Alerts());
 
@@ -196,16 +194,15 @@ namespace SelveTo.Tests
                 { "cmbcalidadmuestra", "SA" }, { "cmbcategorizaciongen", "AE" }, { Name(browser, "chkhongos"), "on" }, { "cmbanorescamosas", "AS" },
                 { "cmbanorglandulares", "NA" }, { "observaciones", "CONTROL ANUAL" }, { "citologo", "502" }, { "fecsalida", DateTime.Today.ToString("dd/MM/yyyy") }
             }, "BtnActualizar");
-            Assert.Equal("SA|AE|S|AS|502", string.Join("|", Field("EXAMENCITO", "CALIDADMUESTRA", id), Field("EXAMENCITO", "CATEGORIZACIONGEN", id),
-                Field("EXAMENCITO", "HONGOS", id), Field("EXAMENCITO", "ANORESCAMOSAS", id), Field("EXAMENCITO", "PROFADICID", id)));
+            Assert.Equal("SA|AE|S|AS|502", Fields("EXAMENCITO", id, "CALIDADMUESTRA", "CATEGORIZACIONGEN", "HONGOS", "ANORESCAMOSAS", "PROFADICID"));
 
             browser.Post(null, "BtnFinalizar");
-            Assert.Equal("3", Field("EXAMENCITO", "ESTADO", id));
+            Assert.Equal("3", Fields("EXAMENCITO", id, "ESTADO"));
             Assert.Null(browser.Element("BtnActualizar"));
 
             Assert.Equal("SelveTo.ZValidacion.ReporteCitologia", Print(browser));
             Assert.Contains("CONTROL ANUAL", browser.Html);
-            Assert.Equal("S", Field("EXAMENCITO", "IMPRESO", id));
+            Assert.Equal("S", Fields("EXAMENCITO", id, "IMPRESO"));
         }
 
         [Fact]
@@ -242,12 +239,12 @@ namespace SelveTo.Tests
                 { "cmbimpresion", "5" }, { "impotro", "METAPLASIA" }, { Name(browser, "chkleucoplasia"), "on" }, { "observaciones", "BIOPSIA TOMADA" }
             }, "BtnGuardar");
             int id = ExamId(browser);
-            Assert.Equal("00701|2|1|2|3|1|5|METAPLASIA|S|N", string.Join("|", new[] { "CONSECUTIVO", "G", "COLPO", "VISUNION", "TIPZONTRANS", "TESTSCHILLER",
-                "IMPRESION", "IMPOTRO", "LEUCOPLASIA", "EROSION" }.Select(c => Field("EXAMENCOLP", c, id))));
+            Assert.Equal("00701|2|1|2|3|1|5|METAPLASIA|S|N", Fields("EXAMENCOLP", id, "CONSECUTIVO", "G", "COLPO", "VISUNION", "TIPZONTRANS", "TESTSCHILLER",
+                "IMPRESION", "IMPOTRO", "LEUCOPLASIA", "EROSION"));
             Assert.NotNull(browser.Element("chkleucoplasia").Attributes["checked"]);
 
             browser.Post(new Dictionary<string, string> { { "observaciones", "BIOPSIA ENVIADA" } }, "BtnActualizar");
-            Assert.Equal("BIOPSIA ENVIADA", Field("EXAMENCOLP", "OBSERVACIONES", id));
+            Assert.Equal("BIOPSIA ENVIADA", Fields("EXAMENCOLP", id, "OBSERVACIONES"));
 
             Assert.Equal("SelveTo.ZValidacion.ReporteColposcopia", Print(browser));
             Assert.Contains("BIOPSIA ENVIADA", browser.Html);
@@ -373,7 +370,8 @@ namespace SelveTo.Tests
             Assert.Equal("&lt;p&gt;Firmado&lt;/p&gt;", browser.Text("observacionh"));
         }
 
-        private static string TNSBDVar(string name)
+        /// <summary>A VARIOS setting.</summary>
+        private static string Setting(string name)
         {
             return Convert.ToString(Db.Scalar("SELECT CONTENIDO FROM VARIOS WHERE VARIAB = @p0", name));
         }
