@@ -2,20 +2,6 @@
    (WFCitologiaCervUte), referral and counter-referral, odontogram. Tables their SQL names that
    empresa.sql does not create. */
 
-/* A patient's Resolution 4505 (public health report) row: a finished cytology writes its screening
-   result into it (Citologia1.GeneraraRes4505). USUAID is the patient. */
-CREATE TABLE USUARES4505 (
-  USUARESID INTEGER NOT NULL PRIMARY KEY,
-  USUAID INTEGER,
-  ENTID INTEGER,
-  CONTAID INTEGER,
-  TAMIZAJE INTEGER,
-  CITOCER INTEGER,
-  FCITOCER DATE,
-  CALMUESTRACC INTEGER,
-  HISTORIAID INTEGER
-);
-
 /* The odontogram (WFOdontograma): one row per finding on a tooth (FDI number) and surface (V, D, O,
    M, P) of a history; NOVEDADODONTO is the catalogue of findings, IMAGEN the picture the chart paints
    (../Images/Odontograma/<name>.png). */

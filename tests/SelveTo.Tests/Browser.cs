@@ -60,6 +60,20 @@ namespace SelveTo.Tests
             return Read(client.PostAsync(action, new FormUrlEncodedContent(fields)).Result);
         }
 
+        /// <summary>Posts the form back as multipart/form-data, as a browser does when a file input
+        /// holds a file, with the given values and the pressed button.</summary>
+        public Browser Upload(IDictionary<string, string> values, string button, string fileInput, string fileName, byte[] file)
+        {
+            var fields = FormFields();
+            foreach (var pair in values) fields[NameOf(pair.Key, fields.Keys) ?? Element(pair.Key)?.GetAttributeValue("name", null) ?? pair.Key] = pair.Value;
+            HtmlNode pressed = Element(button);
+            fields[pressed.GetAttributeValue("name", button)] = WebUtility.HtmlDecode(pressed.GetAttributeValue("value", ""));
+            var content = new MultipartFormDataContent();
+            foreach (var pair in fields) content.Add(new StringContent(pair.Value), pair.Key);
+            content.Add(new ByteArrayContent(file), Element(fileInput).GetAttributeValue("name", fileInput), fileName);
+            return Read(client.PostAsync(Url, content).Result);
+        }
+
         /// <summary>Follows a postback link (href javascript:__doPostBack('target','argument')), as a
         /// click on a grid row or a menu node does.</summary>
         public Browser Click(HtmlNode link)

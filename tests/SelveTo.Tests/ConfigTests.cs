@@ -10,13 +10,21 @@ namespace SelveTo.Tests
         [Fact]
         public void SettingsSaveTheReportDesignAndTheCheckBoxes()
         {
-            Browser browser = Portal.SignIn().Get("Configuracion/Configurar.aspx");
-            browser.Post(new Dictionary<string, string> { { "tiporeporte", "3" }, { "ChkNoImpFirma", "on" } }, "btnGrabar");
+            try
+            {
+                Browser browser = Portal.SignIn().Get("Configuracion/Configurar.aspx");
+                browser.Post(new Dictionary<string, string> { { "tiporeporte", "3" }, { "ChkNoImpFirma", "on" } }, "btnGrabar");
 
-            Assert.Equal("3", Setting("PSTIPOREPORTE"));
-            Assert.Equal("S", Setting("PSNOIMPFIRMAPROF"));
-            Assert.Equal("N", Setting("PSNOIMPTITULO"));
-            Assert.Equal("3", browser.Element("tiporeporte").SelectSingleNode(".//option[@selected]").GetAttributeValue("value", ""));
+                Assert.Equal("3", Setting("PSTIPOREPORTE"));
+                Assert.Equal("S", Setting("PSNOIMPFIRMAPROF"));
+                Assert.Equal("N", Setting("PSNOIMPTITULO"));
+                Assert.Equal("3", browser.Element("tiporeporte").SelectSingleNode(".//option[@selected]").GetAttributeValue("value", ""));
+            }
+            finally
+            {
+                // The other tests print with the settings unset, as a new company has them.
+                Db.Exec("DELETE FROM VARIOS WHERE VARIAB STARTING WITH 'PS' OR VARIAB IN ('EVOLALLRIP', 'TEMA1')");
+            }
         }
 
         [Fact]
