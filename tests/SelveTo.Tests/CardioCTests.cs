@@ -1,0 +1,173 @@
+using System;
+using System.Collections.Generic;
+using System.Net;
+using System.Text.RegularExpressions;
+using Xunit;
+
+namespace SelveTo.Tests
+{
+    public class CardioCTests
+    {
+        public CardioCTests()
+        {
+            Clinic.Professional(701, "ANA");
+            Clinic.UserProfessional("ADMIN", 701);
+            Db.Exec("UPDATE OR INSERT INTO DIAGNOSTICO (DIAGID, CODIGO, DESCRIPCION) VALUES (701, 'I10', 'HIPERTENSION ESENCIAL') MATCHING (DIAGID)");
+            Db.Exec("UPDATE OR INSERT INTO EXAMENES (EXAID, CODIGO, DESCRIPCION) VALUES (701, 'ECG', 'ELECTROCARDIOGRAMA') MATCHING (EXAID)");
+        }
+
+        private static Browser Open(string page, int tipo, object histoid, int patient, Browser browser = null)
+        {
+            return (browser ?? Portal.SignIn()).Get("Historia/" + page + "?vtipohc=" + tipo + "&&histoid=" + histoid + "&&master=2&&getid=" + patient + "&&contaid=");
+        }
+
+        /// <summary>A history of the patient, with its cardiology detail row.</summary>
+        private static void History(int id, int patient, int tipo, string detalle = "COLESTEROL, NTRATAMIENTO, OPINION) VALUES (@p0, '210', 'Enalapril', 'Control'")
+        {
+            Clinic.History(id, patient, tipo, 701);
+            Db.Exec("UPDATE HISTOCLINICA SET IMPRESO = NULL WHERE HISTORIAID = @p0", id);
+            Db.Exec("DELETE FROM HCINIEVOLUCION WHERE HISTORIAID = @p0", id);
+            Db.Exec("DELETE FROM HCDIAGEXAMENES WHERE HISTORIAID = @p0", id);
+            Db.Exec("INSERT INTO HCINIEVOLUCION (HISTORIAID, " + detalle + ")", id);
+        }
+
+        private static int Last(int patient, int tipo)
+        {
+            return Convert.ToInt32(Db.Scalar("SELECT MAX(HISTORIAID) FROM HISTOCLINICA WHERE USUAHOSID = @p0 AND TIPOHISTOCLINICAID = @p1", patient, tipo));
+        }
+
+        private static object Detail(string column, int historia)
+        {
+            return Db.Scalar("SELECT " + column + " FROM HCINIEVOLUCION WHERE HISTORIAID = @p0", historia);
+        }
+
+        /// <summary>Follows a grid's edit link (new, update...) of the given grid, posting the values.</summary>
+        private static Browser Command(Browser browser, string grid, string command, Dictionary<string, string> values = null)
+        {
+            var link = browser.Element(grid).SelectSingleNode(".//a[@data-command='" + command + "']");
+            Match call = Regex.Match(WebUtility.HtmlDecode(link.GetAttributeValue("href", "")), @"__doPostBack\('([^']*)','([^']*)'\)");
+            return browser.Post(values, null, call.Groups[1].Value, call.Groups[2].Value);
+        }
+
+        private static string Name(Browser browser, string id)
+        {
+            return browser.Element(id).GetAttributeValue("name", id);
+        }
+
+        [Fact]
+        public void InitialHistorySavesReopensAndUpdates()
+        {
+            Clinic.Patient(701, "MARTA", "CORAZON", "7000701", "F", 60);
+            Clinic.Contract(701);
+            Browser browser = Open("WFHistoria.aspx", 133, "N", 701);
+            Assert.Equal("SALUD TOTAL EPS", browser.Text("entidad"));
+
+            browser.Post(new Dictionary<string, string> { { "motivo", "Dolor precordial" }, { Name(browser, "angina"), "on" }, { "peso", "70" }, { "Diagnostico", "701" } }, "BTGuardar");
+
+            int id = Last(701, 133);
+            Assert.EndsWith("histoid=" + id + "&&master=2&&getid=701&&contaid=", browser.Url.Query);
+            Assert.Equal(701, Convert.ToInt32(Db.Scalar("SELECT CONTAID FROM HISTOCLINICA WHERE HISTORIAID = @p0", id)));
+            Assert.Equal("S", Detail("ANGINA", id));
+            Assert.Equal(701, Convert.ToInt32(Detail("DIAGID", id)));
+            Assert.Equal("70", browser.Element("peso").GetAttributeValue("value", ""));
+            Assert.Contains("Dolor precordial", browser.Text("motivo"));
+
+            browser.Post(new Dictionary<string, string> { { "peso", "72" } }, "BTUpdate");
+            Assert.Contains("Registro Actualizado con Exito.", browser.Alerts());
+            Assert.Equal("72", Detail("PESO", id));
+            Assert.Equal("S", Detail("ANGINA", id));
+        }
+
+        [Fact]
+        public void DiagnosisGridRowIsAddedToTheOpinion()
+        {
+            Clinic.Patient(702, "PEDRO", "GRILLA", "7000702", "M", 55);
+            History(702, 702, 133);
+            Browser browser = Open("WFHistoria.aspx", 133, 702, 702);
+
+            Command(browser, "GridDiagExamenes", "new");
+            Command(browser, "GridDiagExamenes", "update", new Dictionary<string, string>
+                { { "TDiagnostico", "701" }, { "TMes", "3" }, { "TAno", "2024" }, { "TExamen", "701" }, { "TResultados", "Ritmo sinusal" } });
+
+            Assert.Equal(1, Convert.ToInt32(Db.Scalar("SELECT COUNT(*) FROM HCDIAGEXAMENES WHERE HISTORIAID = 702 AND DIAGNOSTICOID = 701 AND MES = 3 AND FECHA = CURRENT_DATE")));
+            Assert.Single(browser.Keys("GridDiagExamenes"));
+            Assert.Contains("Control<br />-Diagnostico: I10-HIPERTENSION ESENCIAL Fecha: 3/2024", (string)Detail("OPINION", 702));
+        }
+
+        [Fact]
+        public void PrintMarksTheHistoryPrintedAndThenRefusesEdits()
+        {
+            Clinic.Patient(703, "ROSA", "IMPRIME", "7000703", "F", 50);
+            History(703, 703, 133);
+            Browser browser = Open("WFHistoria.aspx", 133, 703, 703);
+            Browser stale = Open("WFHistoria.aspx", 133, 703, 703);
+
+            browser.Post(null, "BtnImprimir");
+            Assert.Equal("/Historia/Reporte/ReportesHistoria.aspx", browser.Path);
+            if (browser.Element("DocumentViewer1_Load") != null) browser.Post(null, "DocumentViewer1_Load");
+            Assert.Contains("HISTORIA INICIAL DE CARDIOLOGÍA", WebUtility.HtmlDecode(browser.Html));
+            Assert.Equal("S", Db.Scalar("SELECT IMPRESO FROM HISTOCLINICA WHERE HISTORIAID = 703"));
+
+            Assert.Null(Open("WFHistoria.aspx", 133, 703, 703).Element("BTUpdate"));
+            stale.Post(new Dictionary<string, string> { { "peso", "90" } }, "BTUpdate");
+            Assert.Contains("La Historia Clínica se Encuentra Impresa, No se Puede Editar.", stale.Alerts());
+            Assert.Null(Detail("PESO", 703));
+        }
+
+        [Fact]
+        public void SavingNeedsPS2AndPrintingNeedsPS4()
+        {
+            Clinic.Patient(704, "LUIS", "PERMISOS", "7000704", "M", 45);
+            History(704, 704, 133);
+            Db.User(704, "CARDIOSINPS", "CARDIO", null, "PS1");
+            Clinic.UserProfessional("CARDIOSINPS", 701);
+            Browser browser = Portal.SignIn("CARDIOSINPS", "CARDIO");
+
+            Open("WFEvolucion.aspx", 134, "N", 704, browser).Post(null, "BTGuardar");
+            Assert.Contains("El usuario logueado no tiene permiso para insertar historias clínicas.", browser.Alerts());
+            Assert.Equal(0, Last(704, 134));
+
+            Open("WFHistoria.aspx", 133, 704, 704, browser).Post(null, "BtnImprimir");
+            Assert.Contains("El usuario logueado no tiene permiso para imprimir historias clínicas.", browser.Alerts());
+            Assert.Null(Db.Scalar("SELECT IMPRESO FROM HISTOCLINICA WHERE HISTORIAID = 704"));
+        }
+
+        [Fact]
+        public void EvolutionStartsFromTheLastHistoryAndAddsExams()
+        {
+            Clinic.Patient(705, "ANA", "EVOLUCION", "7000705", "F", 70);
+            History(705, 705, 133);
+            Browser browser = Open("WFEvolucion.aspx", 134, "N", 705);
+            Assert.Equal("210", browser.Element("colestotal").GetAttributeValue("value", ""));
+            Assert.Contains("Enalapril", browser.Text("tratamiento"));
+
+            browser.Post(new Dictionary<string, string> { { "evolucion", "Paciente estable" } }, "BTGuardar");
+            int id = Last(705, 134);
+            Assert.Contains("Paciente estable", (string)Detail("EVOLUCION", id));
+            Assert.Equal("210", Detail("COLESTEROL", id));
+
+            Command(browser, "GridExamenes", "new");
+            Command(browser, "GridExamenes", "update", new Dictionary<string, string>
+                { { "TExamen2", "701" }, { "TMes2", "6" }, { "TAno2", "2025" }, { "TResultados2", "Holter normal" } });
+            Assert.Equal(1, Convert.ToInt32(Db.Scalar("SELECT COUNT(*) FROM HCEXAMENES WHERE HISTORIAID = @p0 AND EXAID = 701 AND FECHA = CURRENT_DATE", id)));
+        }
+
+        [Fact]
+        public void EvolutionCopyIsANewSignedHistoryWithThePatientData()
+        {
+            Clinic.Patient(706, "EVA", "COPIA", "7000706", "F", 65);
+            History(706, 706, 134, "EVOLUCION) VALUES (@p0, 'Sin cambios'");
+            Db.Exec("UPDATE HISTOCLINICA SET GENERO = 'F', TIPOIDENT = 'CC' WHERE HISTORIAID = 706");
+            Browser browser = Open("WFEvolucion.aspx", 134, 706, 706);
+            Assert.Equal("F", browser.Text("sexo"));
+
+            browser.Post(null, "BtnCopiar");
+
+            int copy = Convert.ToInt32(Db.Scalar("SELECT MAX(HISTORIAID) FROM HISTOCLINICA WHERE USUAHOSID = 706 AND HISTORIAID <> 706"));
+            Assert.EndsWith("histoid=" + copy + "&&master=2&&getid=706&&contaid=", browser.Url.Query);
+            Assert.Equal("F", Db.Scalar("SELECT GENERO FROM HISTOCLINICA WHERE HISTORIAID = @p0", copy));
+            Assert.NotNull(Db.Scalar("SELECT FIRMADIG FROM HISTOCLINICA WHERE HISTORIAID = @p0", copy));
+            Assert.Contains("Sin cambios", (string)Detail("EVOLUCION", copy));
+        }
+    }
+}
