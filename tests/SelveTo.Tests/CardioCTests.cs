@@ -169,5 +169,82 @@ namespace SelveTo.Tests
             Assert.NotNull(Db.Scalar("SELECT FIRMADIG FROM HISTOCLINICA WHERE HISTORIAID = @p0", copy));
             Assert.Contains("Sin cambios", (string)Detail("EVOLUCION", copy));
         }
+
+        [Fact]
+        public void GammagraphySavesUpdatesAndPrints()
+        {
+            Clinic.Patient(707, "JUAN", "GAMMA", "7000707", "M", 58);
+            Browser browser = Open("WFGammagrafia.aspx", 162, "N", 707);
+            Assert.Equal("GAMMAGRAFÍA", browser.Text("Titulo"));
+
+            browser.Post(new Dictionary<string, string> { { "Farmaco", "Tecnecio 99m" }, { "Descripcion", "Captacion homogenea" } }, "BTGuardar");
+            int id = Last(707, 162);
+            Assert.Equal("Tecnecio 99m", browser.Element("Farmaco").GetAttributeValue("value", ""));
+            Assert.Equal("M", browser.Text("sexo"));
+
+            browser.Post(new Dictionary<string, string> { { "Opinion", "Sin hallazgos" } }, "BTActualizar");
+            Assert.Equal("Sin hallazgos", Db.Scalar("SELECT OPINION FROM HCGAMAGRAFIA WHERE HISTORIAID = @p0", id));
+
+            browser.Post(null, "BtnImprimir");
+            Assert.Equal("/Historia/Reporte/ReportesHistoria.aspx", browser.Path);
+            Assert.Equal("S", Db.Scalar("SELECT IMPRESO FROM HISTOCLINICA WHERE HISTORIAID = @p0", id));
+        }
+
+        [Fact]
+        public void RadioSingleDoseOpensFromTheMenuSavesUpdatesAndPrints()
+        {
+            Clinic.Patient(708, "RAUL", "RADIO", "7000708", "M", 72);
+            Db.Exec("DELETE FROM RADIO223 WHERE USUAHOSID = 708");
+            Clinic.Setting("PSPERMHISTXPACIEN", "S");
+            try
+            {
+                Browser browser = Portal.SignIn().Get("UsuaHosp.aspx");
+                browser.Post(new Dictionary<string, string> { { "Buscar", "7000708" } }, "BtBuscar");
+                browser.Click(browser.Row("708"));
+                browser.Click(browser.Node("RADIO1"));
+                Assert.Equal("/Historia/WFRadio1.aspx?vtipohc=1&&histoid=N&&master=2&&getid=708&&contaid=&&citaid=", browser.Url.PathAndQuery);
+
+                browser.Post(new Dictionary<string, string> { { "improcedimiento", "Radio 223 50 kBq/kg" }, { Name(browser, "chktactorax"), "on" },
+                    { "resultadotactorax", "Sin lesiones" }, { "psa", "4.1" } }, "BTGuardar");
+                object id = Db.Scalar("SELECT MAX(RADIO223ID) FROM RADIO223 WHERE USUAHOSID = 708 AND TIPO = '1'");
+                Assert.Equal("S", Db.Scalar("SELECT TACTORAX FROM RADIO223 WHERE RADIO223ID = @p0", id));
+
+                browser.Click(browser.Node("RADIO1"));
+                Assert.Contains("histoid=" + id + "&&", browser.Url.Query);
+                Assert.Equal("M", browser.Text("sexo"));
+                browser.Post(new Dictionary<string, string> { { "psa", "3.9" } }, "BTUpdate");
+                Assert.Equal("3.9", Db.Scalar("SELECT PSA FROM RADIO223 WHERE RADIO223ID = @p0", id));
+
+                browser.Post(null, "BtnImprimir");
+                Assert.Equal("/Historia/Reporte/ReportesRadio223.aspx", browser.Path);
+                if (browser.Element("DocumentViewer1_Load") != null) browser.Post(null, "DocumentViewer1_Load");
+                Assert.Contains("TAC de tórax: Sí - Sin lesiones", WebUtility.HtmlDecode(browser.Html));
+            }
+            finally
+            {
+                Clinic.Setting("PSPERMHISTXPACIEN", null);
+            }
+        }
+
+        [Fact]
+        public void RadioMultiDoseKeepsOneRecordPerDose()
+        {
+            Clinic.Patient(709, "LIA", "DOSIS", "7000709", "F", 68);
+            Db.Exec("DELETE FROM RADIO223 WHERE USUAHOSID = 709");
+            Browser browser = Open("WFRadio2.aspx", 1, "N", 709);
+            string dosis = Name(browser, "tipodosis");
+
+            browser.Post(new Dictionary<string, string> { { dosis, "2" } }, null, dosis);
+            Assert.Contains("histoid=N&&", browser.Url.Query);
+            browser.Post(new Dictionary<string, string> { { "improcedimiento", "Segunda dosis" }, { "psa", "5.0" } }, "BTGuardar");
+            object id = Db.Scalar("SELECT RADIO223ID FROM RADIO223 WHERE USUAHOSID = 709 AND TIPO = '2' AND TIPODOSIS = '2'");
+            Assert.NotNull(id);
+
+            browser.Post(new Dictionary<string, string> { { dosis, "1" } }, null, dosis);
+            Assert.Contains("histoid=N&&", browser.Url.Query);
+            browser.Post(new Dictionary<string, string> { { dosis, "2" } }, null, dosis);
+            Assert.Contains("histoid=" + id + "&&", browser.Url.Query);
+            Assert.Equal("5.0", browser.Element("psa").GetAttributeValue("value", ""));
+        }
     }
 }
