@@ -233,17 +233,21 @@ namespace SelveTo.Tests
             Db.Exec("DELETE FROM RADIO223 WHERE USUAHOSID = 709");
             Browser browser = Open("WFRadio2.aspx", 1, "N", 709);
             string dosis = Name(browser, "tipodosis");
+            const string Record = "SELECT RADIO223ID FROM RADIO223 WHERE USUAHOSID = 709 AND TIPO = '2' AND TIPODOSIS = @p0";
+
+            browser.Post(new Dictionary<string, string> { { "psa", "6.0" } }, "BTGuardar");
+            object first = Db.Scalar(Record, "1");
+            Assert.Contains("histoid=" + first + "&&", browser.Url.Query);
 
             browser.Post(new Dictionary<string, string> { { dosis, "2" } }, null, dosis);
             Assert.Contains("histoid=N&&", browser.Url.Query);
             browser.Post(new Dictionary<string, string> { { "improcedimiento", "Segunda dosis" }, { "psa", "5.0" } }, "BTGuardar");
-            object id = Db.Scalar("SELECT RADIO223ID FROM RADIO223 WHERE USUAHOSID = 709 AND TIPO = '2' AND TIPODOSIS = '2'");
-            Assert.NotNull(id);
+            object second = Db.Scalar(Record, "2");
 
             browser.Post(new Dictionary<string, string> { { dosis, "1" } }, null, dosis);
-            Assert.Contains("histoid=N&&", browser.Url.Query);
+            Assert.Contains("histoid=" + first + "&&", browser.Url.Query);
             browser.Post(new Dictionary<string, string> { { dosis, "2" } }, null, dosis);
-            Assert.Contains("histoid=" + id + "&&", browser.Url.Query);
+            Assert.Contains("histoid=" + second + "&&", browser.Url.Query);
             Assert.Equal("5.0", browser.Element("psa").GetAttributeValue("value", ""));
         }
     }

@@ -30,7 +30,7 @@
                 <dx:LayoutItem runat="server" FieldName="TIPODOSIS" Caption="Dosis">
                     <dx:ASPxComboBox ID="tipodosis" runat="server" AutoPostBack="true" OnSelectedIndexChanged="Dosis_SelectedIndexChanged">
                         <Items>
-                            <asp:ListItem Text="1" Value="1" />
+                            <asp:ListItem Text="1" Value="1" Selected="true" />
                             <asp:ListItem Text="2" Value="2" />
                             <asp:ListItem Text="3" Value="3" />
                             <asp:ListItem Text="4" Value="4" />
