@@ -20,7 +20,8 @@ namespace SelveTo.Tests
         /// <summary>Signs in, selects the patient and clicks the menu node.</summary>
         private static Browser Open(int patient, string node)
         {
-            Browser browser = Portal.SignIn().Get("Pacientes.aspx?getid=" + patient);
+            Browser browser = Portal.SignIn().Get("Pacientes.aspx");
+            browser.Post(new Dictionary<string, string> { { "Buscar", "5550" + patient } }, "BtBuscar");
             browser.Click(browser.Row(patient.ToString()));
             return browser.Click(browser.Node(node));
         }

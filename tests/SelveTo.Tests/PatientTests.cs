@@ -88,13 +88,15 @@ namespace SelveTo.Tests
         {
             Clinic.Patient(131, "HOMBRE", "ADULTO", "5550031", "M", 40);
             Clinic.Patient(132, "NINA", "PEQUENA", "5550032", "F", 8);
-            Browser browser = Portal.SignIn().Get("Pacientes.aspx?getid=131");
+            Browser browser = Portal.SignIn().Get("Pacientes.aspx");
+            browser.Post(new Dictionary<string, string> { { "Buscar", "5550031" } }, "BtBuscar");
             browser.Click(browser.Row("131"));
 
             browser.Click(browser.Node("ECO_01"));
             Assert.Contains("Debe Seleccionar Un Paciente Femenino Para la Ecografia.", browser.Alerts());
 
-            browser.Get("Pacientes.aspx?getid=132").Click(browser.Row("132"));
+            browser.Post(new Dictionary<string, string> { { "Buscar", "5550032" } }, "BtBuscar");
+            browser.Click(browser.Row("132"));
             browser.Click(browser.Node("COL_01"));
             Assert.Contains("Debe Seleccionar Un Paciente Mayor a 10 años.", browser.Alerts());
 

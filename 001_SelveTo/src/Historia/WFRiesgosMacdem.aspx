@@ -1,5 +1,4 @@
 <%@ Page Language="C#" MasterPageFile="~/Main.Master" AutoEventWireup="true" CodeBehind="WFRiesgosMacdem.aspx.cs" Inherits="SelveTo.Historia.WFRiesgosMacdem" %>
-<%@ Register Assembly="DevExpress" Namespace="DevExpress.Web.ASPxHtmlEditor" TagPrefix="dx" %>
 <asp:Content ContentPlaceHolderID="MainContent" runat="server">
     <dx:ASPxCallback ID="ASPxCallback1" runat="server" />
     <div id="DivGeneral" runat="server">
