@@ -175,8 +175,10 @@ namespace SelveTo
             if (!long.TryParse(historiaid, out id)) return "";
             string usuario = (HttpContext.Current.Session["UserId"] ?? "").ToString();
             string linea = "<p>" + DateTime.Now.ToString("dd/MM/yyyy HH:mm") + " - MODIFICADA POR " + HttpUtility.HtmlEncode(usuario) + "</p>";
-            return "UPDATE OR INSERT INTO HCSELF (HISTORIAID, LOGHC) SELECT H.HISTORIAID, COALESCE(S.LOGHC, '') || '" + linea.Replace("'", "''")
-                + "' FROM HISTOCLINICA H LEFT JOIN HCSELF S ON (S.HISTORIAID = H.HISTORIAID) WHERE H.HISTORIAID = " + id + " MATCHING (HISTORIAID)";
+            string texto = "'" + linea.Replace("'", "''") + "'";
+            return "MERGE INTO HCSELF S USING (SELECT HISTORIAID FROM HISTOCLINICA WHERE HISTORIAID = " + id + ") H ON (S.HISTORIAID = H.HISTORIAID)"
+                + " WHEN MATCHED THEN UPDATE SET LOGHC = COALESCE(S.LOGHC, '') || " + texto
+                + " WHEN NOT MATCHED THEN INSERT (HISTORIAID, LOGHC) VALUES (H.HISTORIAID, " + texto + ")";
         }
 
         /// <summary>Signs a history: stores in FIRMADIG the SHA-256 of its type and of every column

@@ -274,7 +274,7 @@ namespace SelveTo.Historia
                           "'Años', " +
                         "IIF(EXTRACT(DAY FROM CAST('NOW' AS DATE))>=EXTRACT(DAY FROM U.FECHANAC), " +
                       "'Años', " +
-                      "'Años')," +
+                      "'Años'))," +
                     "'Años'))" +
 
                ") TIPOEDAD  " +

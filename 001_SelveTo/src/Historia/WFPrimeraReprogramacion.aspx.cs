@@ -436,7 +436,7 @@ namespace SelveTo.Historia
                             "'Años', " +
                             "IIF(EXTRACT(DAY FROM CAST('NOW' AS DATE))>=EXTRACT(DAY FROM U.FECHANAC), " +
                             "'Años', " +
-                            "'Años')" +
+                            "'Años'))" +
                             ",'Años')) " +
                             ") TIPOEDAD " +
                         ",CAST(iif(CHAR_LENGTH(EXTRACT(DAY FROM U.FECHANAC)) = 1, " +

@@ -755,25 +755,25 @@ namespace SelveTo.Historia
                 Vcomand.Parameters.Add("PECVENTANA", cmbcalventana.Value != null ? cmbcalventana.Value.ToString().Trim() : null);
                 Vcomand.Parameters.Add("PEFORMAYTAMANO", cmbformaytam.Value != null ? cmbformaytam.Value.ToString().Trim() : null);
                 Vcomand.Parameters.Add("PECAVESFERICA", cmbcavesferica.Value != null ? cmbcavesferica.Value.ToString().Trim() : null);
-                Vcomand.Parameters.Add("PEANEURISMAAPICAL", ChkAneurismaApical.Value != null ? ChkAneurismaApical.ValueChecked.ToString().Trim() : "N");
-                Vcomand.Parameters.Add("PEANEURISMAINFEPOSTBASAL", ChkAneurismaPostBasal.Value != null ? ChkAneurismaPostBasal.ValueChecked.ToString().Trim() : "N");
+                Vcomand.Parameters.Add("PEANEURISMAAPICAL", ChkAneurismaApical.Checked ? ChkAneurismaApical.ValueChecked.ToString().Trim() : "N");
+                Vcomand.Parameters.Add("PEANEURISMAINFEPOSTBASAL", ChkAneurismaPostBasal.Checked ? ChkAneurismaPostBasal.ValueChecked.ToString().Trim() : "N");
                 Vcomand.Parameters.Add("PEESPESORPAREDES", cmbespesorparedes.Value != null ? cmbespesorparedes.Value.ToString().Trim() : null);
                 Vcomand.Parameters.Add("PEFUNCIONSISTOLICA", cmbfuncionsistolica.Value != null ? cmbfuncionsistolica.Value.ToString().Trim() : null);
                 Vcomand.Parameters.Add("PEFRACCIONEYECCION", cmbfraccioneyeccion.Value != null ? cmbfraccioneyeccion.Value.ToString().Trim() : null);
                 Vcomand.Parameters.Add("PEFUNCIONDIASTOLICA", cmbfunciondiastolica.Value != null ? cmbfunciondiastolica.Value.ToString().Trim() : null);
-                Vcomand.Parameters.Add("PETROMBOAPICAL", ChktromboApical.Value != null ? ChktromboApical.ValueChecked.ToString().Trim() : "N");
-                Vcomand.Parameters.Add("PETROMBOOTRO", Chktrombootro.Value != null ? Chktrombootro.ValueChecked.ToString().Trim() : "N");
+                Vcomand.Parameters.Add("PETROMBOAPICAL", ChktromboApical.Checked ? ChktromboApical.ValueChecked.ToString().Trim() : "N");
+                Vcomand.Parameters.Add("PETROMBOOTRO", Chktrombootro.Checked ? Chktrombootro.ValueChecked.ToString().Trim() : "N");
 
                 Vcomand.Parameters.Add("PEFORMAYTAMANOD", cmbformaytamd.Value != null ? cmbformaytamd.Value.ToString().Trim() : null);
                 Vcomand.Parameters.Add("PECAVESFERICAD", cmbcavesfericad.Value != null ? cmbcavesfericad.Value.ToString().Trim() : null);
-                Vcomand.Parameters.Add("PEANEURISMAAPICALD", ChkAneurismaApicald.Value != null ? ChkAneurismaApicald.ValueChecked.ToString().Trim() : "N");
-                Vcomand.Parameters.Add("PEANEURISMAINFEPOSTBASALD", ChkAneurismaPostBasald.Value != null ? ChkAneurismaPostBasald.ValueChecked.ToString().Trim() : "N");
+                Vcomand.Parameters.Add("PEANEURISMAAPICALD", ChkAneurismaApicald.Checked ? ChkAneurismaApicald.ValueChecked.ToString().Trim() : "N");
+                Vcomand.Parameters.Add("PEANEURISMAINFEPOSTBASALD", ChkAneurismaPostBasald.Checked ? ChkAneurismaPostBasald.ValueChecked.ToString().Trim() : "N");
                 Vcomand.Parameters.Add("PEESPESORPAREDESD", cmbespesorparedesd.Value != null ? cmbespesorparedesd.Value.ToString().Trim() : null);
                 Vcomand.Parameters.Add("PEFUNCIONSISTOLICAD", cmbfuncionsistolicad.Value != null ? cmbfuncionsistolicad.Value.ToString().Trim() : null);
                 Vcomand.Parameters.Add("PEFRACCIONEYECCIOND", cmbfraccioneyecciond.Value != null ? cmbfraccioneyecciond.Value.ToString().Trim() : null);
                 Vcomand.Parameters.Add("PEFUNCIONDIASTOLICAD", cmbfunciondiastolicad.Value != null ? cmbfunciondiastolicad.Value.ToString().Trim() : null);
-                Vcomand.Parameters.Add("PETROMBOAPICALD", ChktromboApicald.Value != null ? ChktromboApicald.ValueChecked.ToString().Trim() : "N");
-                Vcomand.Parameters.Add("PETROMBOOTROD", Chktrombootrod.Value != null ? Chktrombootrod.ValueChecked.ToString().Trim() : "N");
+                Vcomand.Parameters.Add("PETROMBOAPICALD", ChktromboApicald.Checked ? ChktromboApicald.ValueChecked.ToString().Trim() : "N");
+                Vcomand.Parameters.Add("PETROMBOOTROD", Chktrombootrod.Checked ? Chktrombootrod.ValueChecked.ToString().Trim() : "N");
             }
             else
             {
