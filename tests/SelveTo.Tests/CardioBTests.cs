@@ -18,14 +18,14 @@ namespace SelveTo.Tests
             Clinic.Contract(650);
             Clinic.Appointment(650, 650, 650, DateTime.Today);
             Db.Exec("UPDATE OR INSERT INTO DIAGNOSTICO (DIAGID, CODIGO, DESCRIPCION) VALUES (650, 'I251', 'ENFERMEDAD ATEROSCLEROTICA DEL CORAZON') MATCHING (DIAGID)");
-            Db.User(650, "CARDIOLOGO", "CARDIO", null, "PS1", "PS2", "PS4");
-            Db.User(651, "AUXILIAR", "AUXI", null, "PS1");
-            Db.User(652, "ENFERMERA", "ENFER", null, "PS1", "PS2");
-            foreach (string user in new[] { "CARDIOLOGO", "AUXILIAR", "ENFERMERA" }) Clinic.UserProfessional(user, 650);
+            Db.User(650, "HEMODINAMISTA", "HEMO", null, "PS1", "PS2", "PS4");
+            Db.User(651, "AUXCARDIO", "AUXC", null, "PS1");
+            Db.User(652, "ENFCARDIO", "ENFC", null, "PS1", "PS2");
+            foreach (string user in new[] { "HEMODINAMISTA", "AUXCARDIO", "ENFCARDIO" }) Clinic.UserProfessional(user, 650);
         }
 
         /// <summary>Picks the patient's appointment in the cardiology list and clicks the tree node.</summary>
-        private static Browser Open(string node, string user = "CARDIOLOGO", string password = "CARDIO")
+        private static Browser Open(string node, string user = "HEMODINAMISTA", string password = "HEMO")
         {
             Browser browser = Portal.SignIn(user, password).Get("ReporteEpicriTotal/AtencionCitas.aspx");
             browser.Click(browser.Row("650"));
@@ -53,11 +53,11 @@ namespace SelveTo.Tests
             Assert.Equal(tipo, Convert.ToInt32(Detalle("SELECT TIPOHISTOCLINICAID FROM HISTOCLINICA", historia)));
             Assert.Equal(650, Convert.ToInt32(Detalle("SELECT CONTAID FROM HISTOCLINICA", historia)));
             Assert.NotNull(Detalle("SELECT FIRMADIG FROM HISTOCLINICA", historia));
-            Assert.Contains(historia.ToString(), Portal.SignIn("CARDIOLOGO", "CARDIO").Get("ReporteEpicriTotal/HistoClinicaDetalle.aspx?master=2&&getid=650").Keys("GVHistoCliDetalle"));
+            Assert.Contains(historia.ToString(), Portal.SignIn("HEMODINAMISTA", "HEMO").Get("ReporteEpicriTotal/HistoClinicaDetalle.aspx?master=2&&getid=650").Keys("GVHistoCliDetalle"));
 
             browser.Get(browser.Url.PathAndQuery).Post(update, "BTActualizar");
             Assert.Contains("Registro Actualizado con Exito.", browser.Alerts());
-            Assert.Contains("MODIFICADA POR CARDIOLOGO", (string)Detalle("SELECT LOGHC FROM HCSELF", historia));
+            Assert.Contains("MODIFICADA POR HEMODINAMISTA", (string)Detalle("SELECT LOGHC FROM HCSELF", historia));
 
             browser.Post(null, "BtnImprimir");
             Assert.Equal("/Historia/Reporte/ReportesHistoria.aspx", browser.Path);
@@ -165,12 +165,12 @@ namespace SelveTo.Tests
         [Fact]
         public void SavingAndEditingNeedPS2AndPrintingPS4()
         {
-            Browser auxiliar = Open("PER_FUN_MIOCAR_REP_DIPIRI", "AUXILIAR", "AUXI");
+            Browser auxiliar = Open("PER_FUN_MIOCAR_REP_DIPIRI", "AUXCARDIO", "AUXC");
             auxiliar.Post(null, "BTGuardar");
             Assert.Contains("El usuario logueado no tiene permiso para insertar historias clínicas.", auxiliar.Alerts());
             Assert.Equal(0, Convert.ToInt32(Db.Scalar("SELECT COUNT(*) FROM HISTOCLINICA WHERE USUAHOSID = 650 AND TIPOHISTOCLINICAID = 160")));
 
-            Browser enfermera = Open("PER_FUN_MIOCAR_REP_DIPIRI", "ENFERMERA", "ENFER");
+            Browser enfermera = Open("PER_FUN_MIOCAR_REP_DIPIRI", "ENFCARDIO", "ENFC");
             enfermera.Post(new Dictionary<string, string> { { "Farmaco", "Dipiridamol" } }, "BTGuardar");
             int historia = Historia(enfermera);
             enfermera.Post(null, "BtnImprimir");
@@ -224,7 +224,7 @@ namespace SelveTo.Tests
         [Fact]
         public void EachTypeShowsItsSections()
         {
-            Browser browser = Portal.SignIn("CARDIOLOGO", "CARDIO");
+            Browser browser = Portal.SignIn("HEMODINAMISTA", "HEMO");
             Func<string, int, Browser> form = (page, tipo) =>
                 browser.Get("Historia/" + page + "?vtipohc=" + tipo + "&&histoid=N&&master=2&&getid=650&&contaid=650&&citaid=");
 
