@@ -242,7 +242,8 @@ namespace SelveTo
         }
 
         /// <summary>The body of a history's printout as HTML: each filled clinical section of
-        /// HISTOCLINICA under its caption. Sets Globales.vtituloReporte to the history's title (the
+        /// HISTOCLINICA under its caption, then the report of a cardiology procedure or study form
+        /// (ZALTEMEX_ImprimirDetalleCardio). Sets Globales.vtituloReporte to the history's title (the
         /// form's template title, else its type), left blank when VARIOS PSNOIMPTITULO is S.</summary>
         public static string ZALTEMEX_ImprimirFormato(string historiaid)
         {
@@ -262,6 +263,7 @@ namespace SelveTo
                 string columna = SeccionesHistoria[i, 0];
                 Seccion(html, SeccionesHistoria[i, 1], columna == "SIGNOS" ? Renglones(fila, SignosVitales, " &nbsp; ") : ZALTEMEX_TextoHtml(Texto(fila[columna])));
             }
+            html.Append(ZALTEMEX_ImprimirDetalleCardio(id));
             if (fila["FECANULADO"] != DBNull.Value)
                 html.Append("<p><b>HISTORIA ANULADA: ").Append(((DateTime)fila["FECANULADO"]).ToString("dd/MM/yyyy")).Append("</b></p>");
             return html.ToString();

@@ -43,8 +43,9 @@ namespace SelveTo.Tests
         }
 
         /// <summary>Opens the node's form for a new record, saves it, reopens the record by its id and
-        /// updates it, then prints it; checks the header, the list, the log and the printout.</summary>
-        private static int SaveUpdatePrint(string node, string page, int tipo, Dictionary<string, string> save, Dictionary<string, string> update)
+        /// updates it, then prints it; checks the header, the list, the log and that the printout shows
+        /// the type, the patient and the text impreso.</summary>
+        private static int SaveUpdatePrint(string node, string page, int tipo, Dictionary<string, string> save, Dictionary<string, string> update, string impreso)
         {
             Browser browser = Open(node);
             Assert.Equal("/Historia/" + page + "?vtipohc=" + tipo + "&&histoid=N&&master=2&&getid=650&&contaid=650&&citaid=650", browser.Redirects[0].PathAndQuery);
@@ -63,6 +64,7 @@ namespace SelveTo.Tests
             Assert.Equal("/Historia/Reporte/ReportesHistoria.aspx", browser.Path);
             Assert.Contains((string)Db.Scalar("SELECT DESCRIP FROM TIPOHISTOCLINICA WHERE TIPOHISTOCLINICAID = @p0", tipo), WebUtility.HtmlDecode(browser.Html));
             Assert.Contains("6500650", browser.Html);
+            Assert.Contains(impreso, WebUtility.HtmlDecode(browser.Html));
             Assert.Equal("S", Detalle("SELECT IMPRESO FROM HISTOCLINICA", historia));
             return historia;
         }
@@ -73,7 +75,7 @@ namespace SelveTo.Tests
             DateTime ps = DateTime.Today.AddDays(-1);
             int historia = SaveUpdatePrint("ARTEGRA_CORONARIA", "WFArteriografia.aspx", 141,
                 new Dictionary<string, string> { { "Peso", "72" }, { "Diagnostico", "650" }, { "FechaPS", ps.ToString("dd/MM/yyyy") }, { "Descripcion", "Acceso radial derecho" } },
-                new Dictionary<string, string> { { "Conclusiones", "Lesión severa de la DA" } });
+                new Dictionary<string, string> { { "Conclusiones", "Lesión severa de la DA" } }, "Lesión severa de la DA");
             Assert.Equal("72", Detalle("SELECT PESO FROM HCARTERIOGRAFIA", historia));
             Assert.Equal(650, Convert.ToInt32(Detalle("SELECT DIAGID FROM HCARTERIOGRAFIA", historia)));
             Assert.Contains("Acceso radial derecho", (string)Detalle("SELECT DESCRIPCION FROM HCARTERIOGRAFIA", historia));
@@ -86,7 +88,7 @@ namespace SelveTo.Tests
         {
             int historia = SaveUpdatePrint("EMBOLIZACION_CEREBRAL", "WFEmbolizacionCerebral.aspx", 146,
                 new Dictionary<string, string> { { "HoraInicio", "08:30" }, { "Procrealizados", "Embolización con coils" } },
-                new Dictionary<string, string> { { "HoraFin", "10:15" } });
+                new Dictionary<string, string> { { "HoraFin", "10:15" } }, "Embolización con coils");
             Assert.Equal("08:30", Detalle("SELECT HORAINICIO FROM HCIMPFILTROVENACAVA", historia));
             Assert.Equal("10:15", Detalle("SELECT HORAFIN FROM HCIMPFILTROVENACAVA", historia));
             Assert.Contains("Embolización con coils", (string)Detalle("SELECT PROCREALIZADOS FROM HCIMPFILTROVENACAVA", historia));
@@ -97,7 +99,7 @@ namespace SelveTo.Tests
         {
             int historia = SaveUpdatePrint("IMPLANTE_FILTRO_VENA_CAVA", "WFImplanteFiltroVenaCava.aspx", 147,
                 new Dictionary<string, string> { { "Tipoprocedimiento", "Filtro infrarrenal" }, { "Freccardiaca", "76" } },
-                new Dictionary<string, string> { { "Complicaciones", "Ninguna" } });
+                new Dictionary<string, string> { { "Complicaciones", "Ninguna" } }, "Filtro infrarrenal");
             Assert.Contains("Filtro infrarrenal", (string)Detalle("SELECT TIPPROCEDMIENTO FROM HCIMPFILTROVENACAVA", historia));
             Assert.Equal("76", Detalle("SELECT FRECCARDIACA FROM HCIMPFILTROVENACAVA", historia));
             Assert.Contains("Ninguna", (string)Detalle("SELECT COMPLICACIONES FROM HCIMPFILTROVENACAVA", historia));
@@ -108,7 +110,7 @@ namespace SelveTo.Tests
         {
             int historia = SaveUpdatePrint("IMPLANTE_MARCAPASO", "WFImplanteMarcapaso.aspx", 148,
                 new Dictionary<string, string> { { "ONDAMVVEN", "11.5" }, { "UMBRALESTVENDER2", "0.8" } },
-                new Dictionary<string, string> { { "REPROGRAMACION", "VVIR 60 lpm" } });
+                new Dictionary<string, string> { { "REPROGRAMACION", "VVIR 60 lpm" } }, "VVIR 60 lpm");
             Assert.Equal("11.5", Detalle("SELECT ONDAMVVENDER FROM HCIMPLANTEMARCAPASO", historia));
             Assert.Equal("0.8", Detalle("SELECT UMBRALESTVENDER2 FROM HCIMPLANTEMARCAPASO", historia));
             Assert.Contains("VVIR 60 lpm", (string)Detalle("SELECT REPROGRAMACION FROM HCIMPLANTEMARCAPASO", historia));
@@ -119,7 +121,7 @@ namespace SelveTo.Tests
         {
             int historia = SaveUpdatePrint("IMPLANTE_CARDIORESINCRONIZADOR", "WFImplanteCardioResincronizador.aspx", 149,
                 new Dictionary<string, string> { { "ondavenizq", "9.8" }, { "altovolvender", "55" }, { "Diagnostico", "650" } },
-                new Dictionary<string, string> { { "Sedacion", "Midazolam" } });
+                new Dictionary<string, string> { { "Sedacion", "Midazolam" } }, "I251 ENFERMEDAD ATEROSCLEROTICA DEL CORAZON");
             Assert.Equal("9.8", Detalle("SELECT ONDAMVVENIZQ FROM HCIMPLANTEMARCAPASO", historia));
             Assert.Equal("55", Detalle("SELECT IMPALTOVOLTVENDER FROM HCIMPLANTEMARCAPASO", historia));
             Assert.Equal(650, Convert.ToInt32(Detalle("SELECT DIAGID FROM HCIMPLANTEMARCAPASO", historia)));
@@ -131,7 +133,7 @@ namespace SelveTo.Tests
         {
             int historia = SaveUpdatePrint("PRIMERA_REPROGRAMACION", "WFPrimeraReprogramacion.aspx", 150,
                 new Dictionary<string, string> { { "Dispositivo", "Marcapaso bicameral" }, { "OndaMvVenIzq", "7.2" } },
-                new Dictionary<string, string> { { "Plan", "Control en seis meses" } });
+                new Dictionary<string, string> { { "Plan", "Control en seis meses" } }, "Marcapaso bicameral");
             Assert.Contains("Marcapaso bicameral", (string)Detalle("SELECT DISPOSITIVO FROM HCIMPLANTEMARCAPASO", historia));
             Assert.Equal("7.2", Detalle("SELECT ONDAMVVENIZQ FROM HCIMPLANTEMARCAPASO", historia));
             Assert.Contains("Control en seis meses", (string)Detalle("SELECT PLANN FROM HCIMPLANTEMARCAPASO", historia));
@@ -144,7 +146,7 @@ namespace SelveTo.Tests
             string aneurisma = form.Element("ChkAneurismaApical").GetAttributeValue("name", "");
             int historia = SaveUpdatePrint("ECO_DOPPLER_TRANSTORACICO2", "ecotransesofagico.aspx", 156,
                 new Dictionary<string, string> { { "VenizqDia1", "48" }, { "cmbcalventana", "REGULAR" }, { aneurisma, "on" } },
-                new Dictionary<string, string> { { "Opinion", "Función ventricular conservada" } });
+                new Dictionary<string, string> { { "Opinion", "Función ventricular conservada" } }, "Calidad de la ventana: REGULAR");
             Assert.Equal("48", Detalle("SELECT VENIZQDIA FROM HCECOCARDIOGRAMA", historia));
             Assert.Equal("REGULAR", Detalle("SELECT CVENTANA FROM HCECOCARDIOGRAMA", historia));
             Assert.Equal("S", Detalle("SELECT ANEURISMAAPICAL FROM HCECOCARDIOGRAMA", historia));
@@ -157,7 +159,7 @@ namespace SelveTo.Tests
         {
             int historia = SaveUpdatePrint("PER_FUN_MIOCAR_REP_EJER", "WFPerfusion.aspx", 161,
                 new Dictionary<string, string> { { "Esfuerzo", "Protocolo de Bruce, 9 minutos" } },
-                new Dictionary<string, string> { { "Opinion", "Sin isquemia inducible" } });
+                new Dictionary<string, string> { { "Opinion", "Sin isquemia inducible" } }, "Sin isquemia inducible");
             Assert.Contains("Protocolo de Bruce, 9 minutos", (string)Detalle("SELECT PRUESFUERZO FROM HCPERFUNSION", historia));
             Assert.Contains("Sin isquemia inducible", (string)Detalle("SELECT OPINION FROM HCPERFUNSION", historia));
         }
