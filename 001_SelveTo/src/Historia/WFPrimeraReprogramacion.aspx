@@ -1,5 +1,4 @@
 <%@ Page Language="C#" MasterPageFile="~/Main.Master" AutoEventWireup="true" CodeBehind="WFPrimeraReprogramacion.aspx.cs" Inherits="SelveTo.Historia.WFPrimeraReprogramacion" %>
-<%@ Register TagPrefix="dx" Namespace="DevExpress.Web.ASPxHtmlEditor" Assembly="DevExpress" %>
 <asp:Content ContentPlaceHolderID="MainContent" runat="server">
     <div id="DivGeneral" runat="server">
         <dx:ASPxCallback ID="ASPxCallback1" runat="server" />
