@@ -188,6 +188,20 @@ namespace SelveTo.Tests
         }
 
         [Fact]
+        public void HistoryListMarksTheHistoriesWithAttachments()
+        {
+            Clinic.Patient(162, "ADJUNTO", "HISTORIA", "5550062", "F", 30);
+            Clinic.History(1621, 162, 1, 1);
+            Clinic.History(1622, 162, 1, 1);
+            Db.Exec("DELETE FROM HCIMAGEN WHERE HISTORIAID = 1621");
+            Db.Exec("INSERT INTO HCIMAGEN (HISTORIAID, IMAGENID) VALUES (1621, 1)");
+            Browser browser = Portal.SignIn().Get("Historia/HistoClinicaDetalle.aspx?master=2&&getid=162");
+
+            Assert.NotNull(browser.Element("GVHistoCliDetalle").SelectSingleNode(".//tr[@data-key='1621']//img[contains(@src, '256.png')]"));
+            Assert.Null(browser.Element("GVHistoCliDetalle").SelectSingleNode(".//tr[@data-key='1622']//img[contains(@src, '256.png')]"));
+        }
+
+        [Fact]
         public void PhotoUrlReturnsTheStoredImage()
         {
             byte[] jpeg;

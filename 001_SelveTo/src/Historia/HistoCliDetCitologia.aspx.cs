@@ -88,7 +88,7 @@ public partial class HistoCliDetCitologia : System.Web.UI.Page
 
         try
         {
-            valor = (int)datavalue;
+            valor = Convert.ToInt32(datavalue);
         }
         catch
         {

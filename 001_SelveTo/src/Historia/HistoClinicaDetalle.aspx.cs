@@ -123,7 +123,7 @@ public partial class HistoClinicaDetalle : System.Web.UI.Page
 
         try
         {
-            valor = (int)datavalue;
+            valor = Convert.ToInt32(datavalue);
         }
         catch
         {

@@ -241,7 +241,7 @@ namespace SelveTo.Historia
 
             try
             {
-                datatype = (int)datavalue;
+                datatype = Convert.ToInt32(datavalue);
             }
             catch { datatype = 0; }
 

@@ -181,7 +181,7 @@ namespace SelveTo.ReporteEpicriTotal
             int value = 0;
             try
             {
-                value = (int)datavalue;
+                value = Convert.ToInt32(datavalue);
             }
             catch
             {
