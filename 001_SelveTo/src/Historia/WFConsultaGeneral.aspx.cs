@@ -652,7 +652,7 @@ namespace SelveTo.Historia
                         {
                             comm1.Parameters.Add(columna, histo1[columna]);
                         }
-                        comm1.Parameters["FECHA"].Value = vfecha.ToString("MM/dd/yyy");
+                        comm1.Parameters["FECHA"].Value = vfecha.ToString("d");
                         comm1.Parameters["HORA"].Value = vhora.ToString("HH:mm");
                         comm1.Parameters["USUARIO"].Value = Session["UserId"].ToString();
                         comm1.Parameters["TIPOAFILIADO"].Value = histo1["TIPOAFILIADO"].ToString().Trim();
@@ -773,7 +773,6 @@ namespace SelveTo.Historia
             Vcomand.Parameters.Add("TITULOPLANTILLA", Titulo.Text);
             Vcomand.Parameters.Add("EXAMENFISICO", MExaFisico.Text);
             Vcomand.Parameters.Add("ESCOLARIDAD", escolaridad.Text);
-            Vcomand.Parameters.Add("ADICSIGNOSV", adicsignosv.Html);
             if (Rip.Value == null) { Vcomand.Parameters.Add(Histo_rip, ""); }
             else { Vcomand.Parameters.Add(Histo_rip, Rip.Value.ToString()); }
         }
