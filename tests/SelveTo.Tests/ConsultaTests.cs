@@ -45,12 +45,20 @@ namespace SelveTo.Tests
             return Convert.ToString(Db.Scalar("SELECT " + column + " FROM HISTOCLINICA WHERE HISTORIAID = @p0", historiaid));
         }
 
-        private static void Print(Browser browser, string expected)
+        private static void Print(Browser browser, string expected, string button = "BtImprimir")
         {
-            browser.Post(null, "BtImprimir");
+            browser.Post(null, button);
             if (browser.Element("DocumentViewer1_Load") != null) browser.Post(null, "DocumentViewer1_Load");
             Assert.StartsWith("/Historia/Reporte/", browser.Path);
             Assert.Contains(expected, browser.Html);
+        }
+
+        /// <summary>Follows a grid's command link (new, edit:i, update...) posting the given values.</summary>
+        private static void Command(Browser browser, string command, Dictionary<string, string> values = null)
+        {
+            var call = Regex.Match(System.Net.WebUtility.HtmlDecode(browser.Document.DocumentNode
+                .SelectSingleNode("//a[@data-command='" + command + "']").GetAttributeValue("href", "")), @"__doPostBack\('([^']*)','([^']*)'\)");
+            browser.Post(values, null, call.Groups[1].Value, call.Groups[2].Value);
         }
 
         /// <summary>Picks an item of an auto-postback list, as choosing it does.</summary>
@@ -211,6 +219,160 @@ namespace SelveTo.Tests
             {
                 Clinic.Setting("GHCHKNOPEREVO", null);
             }
+        }
+
+        /// <summary>A service of the patient's contract (through a program) and a service invoice with
+        /// its consultation RIP, pending, of today.</summary>
+        private static void ContractServiceAndRip(int patient)
+        {
+            Db.Exec("UPDATE OR INSERT INTO SERVICIO (SERVICIOID, CODIGO, DESCRIPCION, RIP) VALUES (301, '890201', 'CONSULTA MEDICINA GENERAL', '1') MATCHING (SERVICIOID)");
+            Db.Exec("UPDATE OR INSERT INTO PROGRAMA (PROGRAMAID, DESCRIPCION) VALUES (301, 'CONSULTA EXTERNA') MATCHING (PROGRAMAID)");
+            Db.Exec("UPDATE OR INSERT INTO PROGXCONT (PROGXCONTID, CONTAID, PROGRAMAID) VALUES (@p0, @p0, 301) MATCHING (PROGXCONTID)", patient);
+            Db.Exec("UPDATE OR INSERT INTO CONTPROGSER (CONTPROGSERID, PROGXCONTID, SERVICIOID) VALUES (@p0, @p0, 301) MATCHING (CONTPROGSERID)", patient);
+            Db.Exec("UPDATE OR INSERT INTO FACTSER (FACTSERID, CODCOMP, CODPREFIJO, NUMERO, FECHA, USUAXCONID) VALUES (@p0, 'PS', 'A', @p0, CURRENT_DATE, @p0) MATCHING (FACTSERID)", patient);
+            Db.Exec("UPDATE OR INSERT INTO DEFACTSER (FACTSERID, SERVICIOID) VALUES (@p0, 301) MATCHING (FACTSERID, SERVICIOID)", patient);
+            Db.Exec("UPDATE OR INSERT INTO RIPCONSUL (RIPCID, CODIGO, FACTSERID, SERVICIOID, USUAHOSID, CONTAID, PROGRAMAID, SUCID, CODCOMP, CODPREFIJO, NUMFACT, FECHACON, REVISADO)"
+                + " VALUES (@p0, 'RC' || @p0, @p0, 301, @p0, @p0, 301, 1, 'PS', 'A', @p0, CURRENT_DATE, 'N') MATCHING (RIPCID)", patient);
+        }
+
+        [Fact]
+        public void RipsOfTheSavedConsultationAreCompletedAndTheUserGoesBack()
+        {
+            Patient(320, "NORA");
+            ContractServiceAndRip(320);
+            Clinic.Setting("GHDILIGRIPSINCITA", "S");
+            Clinic.Setting("PSMOSTRARRIP", "S");
+            try
+            {
+                Browser form = Open("WFConsultaGeneral.aspx", 121, 320);
+                form.Post(new Dictionary<string, string> { { "motivo", "Control" }, { "Rip", "320" }, { "Diagnostico", "301" } }, "BtInsertar");
+                Assert.Equal("/Historia/WFRips.aspx", form.Path);
+                Assert.Contains("ps=PSA320", form.Url.Query);
+                string historia = Query(form, "histoid");
+
+                Choose(form, "idRip", "301");
+                Assert.Equal("RIP DE CONSULTA", form.Text("lbTitulo"));
+                Assert.Equal("RC320", form.Text("consecutivo"));
+                form.Post(new Dictionary<string, string> { { "Diagnostico", "302" }, { "Finalidad", "07" }, { "TipoGiagnostico", "2" }, { "Diligenciado", "on" } }, "GuardaRips");
+                Assert.Equal("302|07|2|ADMIN", Convert.ToString(Db.Scalar("SELECT DIAGP || '|' || FINCONSUL || '|' || TIPODIAG || '|' || USUADILIGENCIA FROM RIPCONSUL WHERE RIPCID = 320")));
+
+                form.Post(null, "Volver");
+                Assert.Equal("/Historia/WFConsultaGeneral.aspx", form.Path);
+                Assert.Equal(historia, Query(form, "histoid"));
+            }
+            finally
+            {
+                Clinic.Setting("GHDILIGRIPSINCITA", null);
+                Clinic.Setting("PSMOSTRARRIP", null);
+            }
+        }
+
+        [Fact]
+        public void ProcedureSavesItsTemplateUpdatesAndPrints()
+        {
+            Patient(321, "ANDRES");
+            Db.Exec("UPDATE OR INSERT INTO PLANTILLASPORTAL (PLANILLAID, NOMPLANTILLA, TIPOMODULO, LAYOUT, INACTIVO, MDIAGNOSTICO, MEXAFISICO, EXAFISICO2) VALUES (302, 'CURACION', 'PS', '<p>Hallazgos:</p>', 'N', 'S', 'S', 'S') MATCHING (PLANILLAID)");
+            Browser form = Open("Procedimiento.aspx", 120, 321);
+
+            Choose(form, "IdPlantilla", "302");
+            Assert.Equal("CURACION", form.Text("Titulo"));
+            form.Post(new Dictionary<string, string> { { "Formato", "<p>Hallazgos: herida limpia</p>" }, { "Diagnostico", "301" }, { "peso", "70" }, { "MExaFisico", "Sin signos de infeccion" } }, "BtInsertar");
+
+            string id = Query(form, "histoid");
+            Assert.Equal("120|CURACION|302|301|70", History("TIPOHISTOCLINICAID || '|' || TITULOPLANTILLA || '|' || PLANILLAID || '|' || DIAGID || '|' || PESO", id));
+            Assert.Equal("<p>Hallazgos: herida limpia</p>", History("MOTIVOCONSULTA", id));
+
+            form.Post(new Dictionary<string, string> { { "Formato", "<p>Hallazgos: herida cerrada</p>" } }, "BTActualizar");
+            Assert.Equal("<p>Hallazgos: herida cerrada</p>", History("MOTIVOCONSULTA", id));
+            Print(form, "herida cerrada");
+        }
+
+        [Fact]
+        public void ProcedureOffersTheProfessionalsTemplatesAndAsksForTheMandatoryFields()
+        {
+            Patient(322, "TERESA");
+            Db.Exec("UPDATE OR INSERT INTO PLANTILLASPORTAL (PLANILLAID, NOMPLANTILLA, TIPOMODULO, LAYOUT, INACTIVO, CAMOBLIGATORIO) VALUES (303, 'SUTURA', 'PS', '<p>Puntos:</p>', 'N', 'Puntos:;Anestesia:') MATCHING (PLANILLAID)");
+            Db.Exec("UPDATE OR INSERT INTO PLANTILLASPORTAL (PLANILLAID, NOMPLANTILLA, TIPOMODULO, LAYOUT, INACTIVO) VALUES (304, 'DRENAJE', 'PS', '<p>Drenaje:</p>', 'N') MATCHING (PLANILLAID)");
+            Db.Exec("UPDATE OR INSERT INTO RELPROFPLANTILLASP (PROFID, PLANILLAID) VALUES (300, 303) MATCHING (PROFID, PLANILLAID)");
+            try
+            {
+                Browser form = Open("Procedimiento.aspx", 120, 322);
+                Assert.Contains("SUTURA", form.Text("IdPlantilla"));
+                Assert.DoesNotContain("DRENAJE", form.Text("IdPlantilla"));
+
+                Choose(form, "IdPlantilla", "303");
+                form.Post(new Dictionary<string, string> { { "Formato", "<p>Puntos: 3</p>" } }, "BtInsertar");
+
+                Assert.Contains("No se puede Insertar el Registro, Falta el campo Anestesia:,  son Obligatorios.", form.Alerts());
+                Assert.Equal(0, Convert.ToInt32(Db.Scalar("SELECT COUNT(*) FROM HISTOCLINICA WHERE USUAHOSID = 322")));
+            }
+            finally
+            {
+                Db.Exec("DELETE FROM RELPROFPLANTILLASP WHERE PROFID = 300");
+            }
+        }
+
+        [Fact]
+        public void MedicalOrderListsTheContractsServicesSavesThemAndTheirLines()
+        {
+            Patient(323, "HUGO");
+            ContractServiceAndRip(323);
+            Browser form = Open("WFServiciosSolicitados.aspx", 3, 323);
+
+            form.Post(new Dictionary<string, string> { { "ServiciosOrdenMed", "301" } }, "BtnAgrServ");
+            Assert.Contains("* 890201 ; CONSULTA MEDICINA GENERAL", form.Text("HServicios"));
+            form.Post(new Dictionary<string, string> { { "Diagnostico", "302" } }, "BtnGuardar");
+
+            string id = Query(form, "histoid");
+            Assert.Contains("CONSULTA MEDICINA GENERAL", History("SERVICIOS", id));
+            Assert.Equal("3|302", History("TIPOHISTOCLINICAID || '|' || DIAGID", id));
+
+            Command(form, "new");
+            Command(form, "update", new Dictionary<string, string> { { "Servicio", "301" }, { "Cantidad", "2" } });
+            Assert.Equal("301|2", Convert.ToString(Db.Scalar("SELECT SERVICIOID || '|' || CANTIDAD FROM HCSERVICIOS WHERE HISTORIAID = @p0", id)));
+            Print(form, "CONSULTA MEDICINA GENERAL", "BtnImprimir");
+        }
+
+        [Fact]
+        public void PrescriptionSavesItsMedicinesUpdatesAndPrints()
+        {
+            Patient(324, "GLORIA");
+            Db.Exec("UPDATE OR INSERT INTO GRUPMAT (GRUPMATID, CODIGO, DESCRIP) VALUES (301, 'MED', 'MEDICAMENTOS') MATCHING (GRUPMATID)");
+            Db.Exec("UPDATE OR INSERT INTO MATERIAL (MATID, CODIGO, DESCRIP, CONCENTRACION, GRUPMATID) VALUES (301, 'M301', 'ACETAMINOFEN', '500 MG', 301) MATCHING (MATID)");
+            Browser form = Open("WFFormulaMedica.aspx", 4, 324);
+
+            form.Post(new Dictionary<string, string> { { "Diagnostico", "301" }, { "vigenciapres", "30" }, { "juiciopres", "Tomar con alimentos" } }, "AgregarM");
+            string id = Query(form, "histoid");
+            Assert.Equal("4|301|30|Tomar con alimentos", History("TIPOHISTOCLINICAID || '|' || DIAGID || '|' || SRO || '|' || MOTIVO", id));
+
+            Command(form, "new");
+            Command(form, "update", new Dictionary<string, string> { { "Medicamento", "301" }, { "Formulacion", "1 tableta cada 8 horas" }, { "Cantidad", "21" } });
+            Assert.Contains("VEINTIUNO", form.Text("GridMedicamentos"));
+            Assert.Equal("301|21|VEINTIUNO", Convert.ToString(Db.Scalar("SELECT MATID || '|' || CANTIDAD || '|' || CANTIDADLETRAS FROM HISTOFORMULA WHERE HISTORIAID = @p0", id)));
+
+            form.Post(new Dictionary<string, string> { { "juiciopres", "Tomar con agua" } }, "BtnActualizar");
+            Assert.Equal("Tomar con agua", History("MOTIVO", id));
+            Print(form, "Tomar con agua", "BtnImprimir");
+            Assert.Equal("S", History("IMPRESO", id));
+        }
+
+        [Fact]
+        public void PrescriptionNeedsPS2ToSaveAndPS4ToPrint()
+        {
+            Patient(325, "OSCAR");
+            Clinic.History(325, 325, 4, 300);
+            Db.User(302, "MEDICO302", "MEDI", null, "PS1");
+            Clinic.UserProfessional("MEDICO302", 300);
+
+            Browser form = Open("WFFormulaMedica.aspx", 4, 325, "N", "MEDICO302", "MEDI");
+            form.Post(new Dictionary<string, string> { { "Diagnostico", "301" } }, "AgregarM");
+            Assert.Contains("El usuario logueado no tiene permiso para insertar historias clínicas.", form.Alerts());
+            Assert.Equal(1, Convert.ToInt32(Db.Scalar("SELECT COUNT(*) FROM HISTOCLINICA WHERE USUAHOSID = 325")));
+
+            form = Open("WFFormulaMedica.aspx", 4, 325, "325", "MEDICO302", "MEDI");
+            form.Post(null, "BtnImprimir");
+            Assert.Contains("El usuario logueado no tiene permiso para imprimir historias clínicas.", form.Alerts());
+            Assert.Equal("", History("IMPRESO", "325"));
         }
     }
 }

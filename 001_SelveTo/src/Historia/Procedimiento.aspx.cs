@@ -287,6 +287,7 @@ namespace SelveTo.Historia
                             {
                                 DataTable dtrip = ClassLibraryZALTEMEX.TNSBD.ZALTEMEX_QTConsulta("SELECT r." + vVariableID + " ripid, r.codigo, " + vVariableServ + " '" + vVariableRip + "' tipo FROM " + vVariableRip + " r, servicio s, usuahosp u ,factser f  WHERE u.usuahosid = " + vIdPaciente + " AND r.usuahosid = u.usuahosid " + vOperadorIn + " AND f.factserid=r.factserid AND r.sucid=" + HttpContext.Current.Session["SucId"] + " and " + vVariableID + "=" + RIP + "");
                                 Rip.DataSource = dtrip;
+                                Rip.DataBind();
                                 Rip.Value = Rip.GridView.GetRowValues(0, "RIPID").ToString();
                                 Rip.ReadOnly = true;
 

@@ -15,7 +15,7 @@ namespace SelveTo.ReporteEpicriTotal
     {
         OrderedDictionary newValues;
         string vIdPaciente, vprofid, VHistoriaid, vTipohistoId, vContaid, vCitaid;
-        string url, Vripid = "", vdma = "", vmaster, vtipedad = "Años";
+        string url, Vripid = null, vdma = "", vmaster, vtipedad = "Años";
         DateTime vfecha, vhora;
 
         #region EVENTOS PAGINA
@@ -93,7 +93,7 @@ namespace SelveTo.ReporteEpicriTotal
             {
                 where = "";
             }
-            string[] subcadenas = gruposMedicos.Split(delimitador);
+            string[] subcadenas = gruposMedicos.Split(new[] { delimitador }, StringSplitOptions.RemoveEmptyEntries);
             var count = subcadenas.Count();
             int totalItem = 1;
             foreach (string subcadena in subcadenas)
@@ -133,7 +133,10 @@ namespace SelveTo.ReporteEpicriTotal
                 " from histoclinica H left join RIPCONSUL R on (H.RIPCID=R.RIPCID) " +
                 " left join SERVICIO S on( R.SERVICIOID=S.SERVICIOID) LEFT JOIN CONTRATO C ON (H.CONTAID=C.CONTAID) " +
                 ", PROFESIONAL P where H.PROFID=P.PROFID AND H.HISTORIAID=" + SqlLiteral(VHistoriaid);
-                    GVHistoclinica.DataBind();
+                    if (!IsPostBack)
+                    {
+                        GVHistoclinica.DataBind();
+                    }
 
                     DataTable dt = TNSBD.ZALTEMEX_QTConsulta(FBDataMaster.SelectCommand);
                     for (int i = 0; i < dt.Rows.Count; i++)
