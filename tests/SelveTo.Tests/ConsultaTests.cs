@@ -61,6 +61,13 @@ namespace SelveTo.Tests
             browser.Post(values, null, call.Groups[1].Value, call.Groups[2].Value);
         }
 
+        /// <summary>The epicrisis popup of the history lists: from today to today, of one type.</summary>
+        private static Dictionary<string, string> Dates(string codtipo)
+        {
+            string today = DateTime.Today.ToString("dd'/'MM'/'yyyy");
+            return new Dictionary<string, string> { { "ASPxDateEdit1", today }, { "ASPxDateEdit2", today }, { "TxProcedimiento", codtipo } };
+        }
+
         /// <summary>Picks an item of an auto-postback list, as choosing it does.</summary>
         private static void Choose(Browser browser, string id, string value)
         {
@@ -373,6 +380,64 @@ namespace SelveTo.Tests
             form.Post(null, "BtnImprimir");
             Assert.Contains("El usuario logueado no tiene permiso para imprimir historias clínicas.", form.Alerts());
             Assert.Equal("", History("IMPRESO", "325"));
+        }
+
+        [Fact]
+        public void ChemotherapyProtocolSavesItsDrugsIsListedAndPrints()
+        {
+            Patient(326, "LIDIA");
+            Db.Exec("UPDATE OR INSERT INTO SERVICIO (SERVICIOID, CODIGO, DESCRIPCION, RIP) VALUES (303, 'Q303', 'CISPLATINO 50 MG', '6') MATCHING (SERVICIOID)");
+            Browser form = Open("WFProtocoloTratQuimio.aspx", 12, 326);
+
+            form.Post(new Dictionary<string, string> { { "Diagnostico", "301" }, { "Profesional", "300" }, { "Estadio", "II" }, { "Protocolo", "CISPLATINO" }, { "Modalidad", "ADYUVANTE" } }, "AgregarM");
+            string id = Query(form, "histoid");
+            Assert.Equal("12|301|300|II|CISPLATINO|ADYUVANTE", Convert.ToString(Db.Scalar("SELECT TIPOHISTOCLINICAID || '|' || DIAGID || '|' || PROFID || '|' || ESTADIO || '|' || PROTOCOLO || '|' || MODALIDAD FROM PROTOQUIMIO WHERE PROTOQUIMIOID = @p0", id)));
+
+            Command(form, "new");
+            Command(form, "update", new Dictionary<string, string> { { "NumCiclo", "1" }, { "Medicamento", "303" }, { "Dosis", "75" }, { "Via", "IV" } });
+            Assert.Equal("1|303|75|IV", Convert.ToString(Db.Scalar("SELECT NUMCICLO || '|' || SERVICIOID || '|' || DOSIS || '|' || VIA FROM DEPROTOQUIMIO WHERE PROTOQUIMIOID = @p0", id)));
+            Assert.Contains("CISPLATINO 50 MG", form.Text("GridMedicamentos"));
+
+            Assert.Contains(id, Portal.SignIn().Get("Historia/HistoTrataQuimioDetalle.aspx?master=2&&getid=326&&contaid=326").Keys("GVHistoTrataQuimioDetalle"));
+            Print(form, "CISPLATINO", "BtnImprimir");
+            Assert.Equal("S", Convert.ToString(Db.Scalar("SELECT IMPRESO FROM PROTOQUIMIO WHERE PROTOQUIMIOID = @p0", id)));
+        }
+
+        [Fact]
+        public void EpicrisisOfTheMenuAndOfTheCardiologyListShowAndPrintTheHistories()
+        {
+            Patient(327, "RAQUEL");
+            Clinic.History(327, 327, 121, 300);
+            Db.Exec("UPDATE HISTOCLINICA SET MOTIVO = 'Cefalea de tres dias' WHERE HISTORIAID = 327");
+            Browser browser = Portal.SignIn().Get("Pacientes.aspx?getid=327");
+            browser.Click(browser.Row("327"));
+
+            browser.Click(browser.Node("S03"));
+            Assert.Equal("/Historia/WFEpicrisis.aspx", browser.Path);
+            Assert.Contains("Cefalea de tres dias", browser.Text("HtmlEpicrisisTotal"));
+            browser.Post(null, "Imprimir");
+            Assert.Equal("/Historia/Reporte/ReporteEpicrisisTotal.aspx", browser.Path);
+            Assert.Contains("Cefalea de tres dias", browser.Html);
+
+            browser.Get("ReporteEpicriTotal/HistoClinicaDetalle.aspx?master=2&&getid=327").Post(Dates("CONSUL_GRAL"), "ASPxButton1");
+            Assert.Equal("/ReporteEpicriTotal/WFEpicrisis.aspx", browser.Path);
+            Assert.Contains("Cefalea de tres dias", browser.Text("HtmlEpicrisisTotal"));
+            browser.Post(null, "Imprimir");
+            Assert.Equal("/ReporteEpicriTotal/Reporte/ReporteHCFechas.aspx", browser.Path);
+            Assert.Contains("Cefalea de tres dias", browser.Html);
+        }
+
+        [Fact]
+        public void ChemotherapyEpicrisisShowsTheProtocolsBetweenTheDatesAndPrintsThem()
+        {
+            Patient(328, "DORA");
+            Db.Exec("UPDATE OR INSERT INTO PROTOQUIMIO (PROTOQUIMIOID, USUAHOSID, FECHA, HORA, TIPOHISTOCLINICAID, PROFID, PROTOCOLO) VALUES (328, 328, CURRENT_DATE, '08:00', 12, 300, 'FOLFOX') MATCHING (PROTOQUIMIOID)");
+            Browser browser = Portal.SignIn().Get("Historia/HistoTrataQuimioDetalle.aspx?master=2&&getid=328&&contaid=328").Post(Dates(""), "ASPxButton1");
+            Assert.Equal("/Historia/WFEpicrisisTratQuimio.aspx", browser.Path);
+            Assert.Contains("FOLFOX", browser.Text("HtmlEpicrisisTratQuimioTotal"));
+            browser.Post(null, "Imprimir");
+            Assert.Equal("/Historia/Reporte/ReporteTQFechas.aspx", browser.Path);
+            Assert.Contains("FOLFOX", browser.Html);
         }
     }
 }

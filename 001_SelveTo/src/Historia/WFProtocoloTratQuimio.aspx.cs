@@ -174,7 +174,6 @@ namespace SelveTo.Historia
             FBDataMaster.InsertParameters.Add("pfecha", vfecha.ToString("d"));
             vfecha = DateTime.Now;
             FBDataMaster.InsertParameters.Add("phora", vfecha.ToString("HH:mm"));
-            FBDataMaster.InsertParameters.Add("pusuahosid", vIdPaciente);
             sqlcmd += ",PESO,TALLA,SC,DIAGNOSTICO,DIAGID,ESTADIO,TUMOR,NODULO,METASTASIS,PROFID,PROTOCOLO,MODALIDAD,ESQUEMA,USUARIO,CONTAID,TIPOHISTOCLINICAID  ";
             sqlparamet += ",@ppeso,@ptalla,@psc,@pdiagnostico,@pdiagid,@pestadio,@ptumor,@pnodulo,@pmetastasis,@pprofid,@pprotocolo,@pmodalidad,@pesquema,@pusuario,@pcontaid,@ptipo";
             string diagid;

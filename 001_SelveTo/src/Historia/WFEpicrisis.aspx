@@ -1,0 +1,6 @@
+<%@ Page Language="C#" MasterPageFile="~/Main.Master" AutoEventWireup="true" ValidateRequest="false" CodeBehind="../ReporteEpicriTotal/WFEpicrisis.aspx.cs" Inherits="SelveTo.ReporteEpicriTotal.WFEpicrisis" %>
+<%@ Register TagPrefix="dx" Namespace="DevExpress.Web.ASPxHtmlEditor" Assembly="DevExpress" %>
+<asp:Content ContentPlaceHolderID="MainContent" runat="server">
+    <asp:Button ID="Imprimir" runat="server" Text="Imprimir" OnClick="Imprimir_Click" />
+    <dx:ASPxHtmlEditor ID="HtmlEpicrisisTotal" runat="server" />
+</asp:Content>

@@ -1,0 +1,6 @@
+<%@ Page Language="C#" MasterPageFile="~/MainSalud.Master" AutoEventWireup="true" ValidateRequest="false" CodeBehind="WFEpicrisisTratQuimio1.aspx.cs" Inherits="SelveTo.Historia.WFEpicrisisTratQuimio1" %>
+<%@ Register TagPrefix="dx" Namespace="DevExpress.Web.ASPxHtmlEditor" Assembly="DevExpress" %>
+<asp:Content ContentPlaceHolderID="MainContent" runat="server">
+    <asp:Button ID="Imprimir" runat="server" Text="Imprimir" OnClick="Imprimir_Click" />
+    <dx:ASPxHtmlEditor ID="HtmlEpicrisisTratQuimioTotal" runat="server" />
+</asp:Content>
