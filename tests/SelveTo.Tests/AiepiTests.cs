@@ -21,8 +21,7 @@ namespace SelveTo.Tests
         private static Browser Open(int patient, string node)
         {
             Browser browser = Portal.SignIn().Get("Pacientes.aspx");
-            browser.Post(new Dictionary<string, string> { { "Buscar", "5550" + patient } }, "BtBuscar");
-            browser.Click(browser.Row(patient.ToString()));
+            Portal.Pick(browser, "5550" + patient, patient.ToString());
             return browser.Click(browser.Node(node));
         }
 

@@ -199,8 +199,7 @@ namespace SelveTo.Tests
             try
             {
                 Browser browser = Portal.SignIn().Get("UsuaHosp.aspx");
-                browser.Post(new Dictionary<string, string> { { "Buscar", "7000708" } }, "BtBuscar");
-                browser.Click(browser.Row("708"));
+                Portal.Pick(browser, "7000708", "708");
                 browser.Click(browser.Node("RADIO1"));
                 Assert.Equal("/Historia/WFRadio1.aspx?vtipohc=1&&histoid=N&&master=2&&getid=708&&contaid=&&citaid=", browser.Url.PathAndQuery);
 

@@ -31,8 +31,7 @@ namespace SelveTo.Tests
         private static Browser Open(int patient, string node, string user = User, string password = Password)
         {
             Browser browser = Portal.SignIn(user, password).Get("Pacientes.aspx");
-            browser.Post(new Dictionary<string, string> { { "Buscar", "5550" + patient } }, "BtBuscar");
-            browser.Click(browser.Row(patient.ToString()));
+            Portal.Pick(browser, "5550" + patient, patient.ToString());
             return browser.Click(browser.Node(node));
         }
 
@@ -323,8 +322,7 @@ namespace SelveTo.Tests
         {
             Patient(511, "LUZ", "CARDIO", "F", 55);
             Browser browser = Portal.SignIn(User, Password).Get("UsuaHosp.aspx");
-            browser.Post(new Dictionary<string, string> { { "Buscar", "5550511" } }, "BtBuscar");
-            browser.Click(browser.Row("511"));
+            Portal.Pick(browser, "5550511", "511");
             browser.Click(browser.Node("V38"));
             Assert.Equal("/WFImagenes.aspx", browser.Path);
 

@@ -37,9 +37,7 @@ namespace SelveTo.Tests
         {
             Clinic.Patient(103, "ELENA", "CASTRO", "5550003", "F", 52);
             Browser browser = Portal.SignIn().Get("Pacientes.aspx");
-            browser.Post(new Dictionary<string, string> { { "Buscar", "5550003" } }, "BtBuscar");
-
-            browser.Click(browser.Row("103"));
+            Portal.Pick(browser, "5550003", "103");
             Assert.Contains("IdPaciente=103", browser.Element("Hidden1").GetAttributeValue("value", ""));
 
             browser.Post(null, "BtBuscar");
@@ -89,14 +87,12 @@ namespace SelveTo.Tests
             Clinic.Patient(131, "HOMBRE", "ADULTO", "5550031", "M", 40);
             Clinic.Patient(132, "NINA", "PEQUENA", "5550032", "F", 8);
             Browser browser = Portal.SignIn().Get("Pacientes.aspx");
-            browser.Post(new Dictionary<string, string> { { "Buscar", "5550031" } }, "BtBuscar");
-            browser.Click(browser.Row("131"));
+            Portal.Pick(browser, "5550031", "131");
 
             browser.Click(browser.Node("ECO_01"));
             Assert.Contains("Debe Seleccionar Un Paciente Femenino Para la Ecografia.", browser.Alerts());
 
-            browser.Post(new Dictionary<string, string> { { "Buscar", "5550032" } }, "BtBuscar");
-            browser.Click(browser.Row("132"));
+            Portal.Pick(browser, "5550032", "132");
             browser.Click(browser.Node("COL_01"));
             Assert.Contains("Debe Seleccionar Un Paciente Mayor a 10 años.", browser.Alerts());
 
@@ -118,8 +114,7 @@ namespace SelveTo.Tests
             Clinic.Patient(141, "CARDIO", "NINO", "5550041", "M", 10);
             Clinic.Patient(142, "CARDIO", "ADULTO", "5550042", "M", 60);
             Browser browser = Portal.SignIn().Get("UsuaHosp.aspx");
-            browser.Post(new Dictionary<string, string> { { "Buscar", "5550041" } }, "BtBuscar");
-            browser.Click(browser.Row("141"));
+            Portal.Pick(browser, "5550041", "141");
 
             browser.Click(browser.Node("RIESGO_CAIDAS_DOWNTON"));
             Assert.Contains("Debe Seleccionar una Cita para Registrar una Historia.", browser.Alerts());
@@ -132,8 +127,7 @@ namespace SelveTo.Tests
                 browser.Click(browser.Node("CONSENTIMIENTO_INF"));
                 Assert.Contains("Debe Seleccionar una Cita para Registrar un Consentimiento Informado.", browser.Alerts());
 
-                browser.Post(new Dictionary<string, string> { { "Buscar", "5550042" } }, "BtBuscar");
-                browser.Click(browser.Row("142"));
+                Portal.Pick(browser, "5550042", "142");
                 browser.Click(browser.Node("RIESGO_CAIDAS_MACDEMS"));
                 Assert.Contains("Este Usuario es mayor de 14 años. Por favor seleccione otro usuario o comuniquese con el administrador del sistema.", browser.Alerts());
 

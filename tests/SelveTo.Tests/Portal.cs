@@ -15,5 +15,13 @@ namespace SelveTo.Tests
             }, "btnNative");
             return browser;
         }
+
+        /// <summary>Picks a patient in a patient list (Pacientes, UsuaHosp): searches the document
+        /// and clicks the patient's row.</summary>
+        public static Browser Pick(Browser browser, string document, string patient)
+        {
+            browser.Post(new Dictionary<string, string> { { "Buscar", document } }, "BtBuscar");
+            return browser.Click(browser.Row(patient));
+        }
     }
 }
