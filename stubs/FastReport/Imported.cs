@@ -1,7 +1,6 @@
 /*
- * Stand-in for FastReport .NET, a commercial reporting library that no registry serves. The history
- * forms that are built import its namespaces and use none of its types, so each namespace holds one
- * placeholder.
+ * Stand-in for FastReport .NET, a commercial reporting library that no registry serves. Some pages
+ * import namespaces of it whose types they do not use: each such namespace holds one placeholder.
  */
 namespace FastReport
 {
@@ -19,6 +18,16 @@ namespace FastReport.TypeConverters
 }
 
 namespace FastReport.Web
+{
+    internal static class Imported { }
+}
+
+namespace FastReport.Export.OoXML
+{
+    internal static class Imported { }
+}
+
+namespace FastReport.Export.Mail
 {
     internal static class Imported { }
 }
