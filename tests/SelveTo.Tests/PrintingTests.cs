@@ -119,7 +119,7 @@ namespace SelveTo.Tests
         }
 
         [Fact]
-        public void HistoriesByDatesListOnlyThoseInside()
+        public void HistoriesByDatesListOnlyThoseInsideAndAnEmptyRangePrintsNone()
         {
             DateTime today = DateTime.Today;
             foreach (var history in new[] { new { Id = 2051, Days = -40, Motivo = "Consulta antigua" }, new { Id = 2052, Days = -5, Motivo = "Consulta reciente" } })
@@ -131,6 +131,11 @@ namespace SelveTo.Tests
 
             Assert.Contains("Consulta reciente", browser.Html);
             Assert.DoesNotContain("Consulta antigua", browser.Html);
+
+            browser.Get("Historia/Reporte/ReporteHCFechas.aspx?fechaini=01/01/2000&&fechafin=01/31/2000&&codtipo=&&master=2&&getid=201&&contaid=");
+            Assert.Equal(System.Net.HttpStatusCode.OK, browser.Status);
+            Assert.Equal("/Historia/Reporte/ReporteHCFechas.aspx", browser.Path);
+            Assert.DoesNotContain("Consulta reciente", browser.Html);
         }
 
         [Fact]

@@ -130,7 +130,7 @@ iif(u.estadocivil=0,'Soltero',iif(u.estadocivil=1,'Casado',iif(u.estadocivil=2,'
         {
             {
                 xrLabel6.Text = Convert.ToString(GetCurrentColumnValue("titulo"));
-                RichEncabezado.Html = GetCurrentColumnValue("contenido").ToString();
+                RichEncabezado.Html = Convert.ToString(GetCurrentColumnValue("contenido"));
                 xrLabel4.Text = Convert.ToString(GetCurrentColumnValue("NombreProf"));
                 xrLabel3.Text = Convert.ToString(GetCurrentColumnValue("especialidad"));
                 xrLabel7.Text = Convert.ToString(GetCurrentColumnValue("CCRegProf"));
