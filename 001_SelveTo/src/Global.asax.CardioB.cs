@@ -80,10 +80,11 @@ namespace SelveTo
             { "RECUPFRECCARDI", "Recuperación F.C." }, { "RECUTENARSIS", "Recuperación T.A. sistólica" }, { "RECUTENARDIAS", "Recuperación T.A. diastólica" }
         };
 
-        /// <summary>The detail table of each cardiology procedure and study form (WFArteriografia;
-        /// WFImplanteFiltroVenaCava and WFEmbolizacionCerebral; WFImplanteMarcapaso,
-        /// WFImplanteCardioResincronizador and WFPrimeraReprogramacion; WFPerfusion; ecotransesofagico)
-        /// and the sections of its printout, in the forms' order.</summary>
+        /// <summary>The detail table of each cardiology form (WFArteriografia; WFImplanteFiltroVenaCava
+        /// and WFEmbolizacionCerebral; WFImplanteMarcapaso, WFImplanteCardioResincronizador and
+        /// WFPrimeraReprogramacion; WFPerfusion; ecotransesofagico; the initial history, evolution and
+        /// priority consultation; the falls risk forms; the alarm test; the nutrition consultation;
+        /// the duplex; the gammagraphy) and the sections of its printout, in the forms' order.</summary>
         private static readonly Dictionary<string, SeccionCardio[]> ReportesCardio = new Dictionary<string, SeccionCardio[]>
         {
             { "HCARTERIOGRAFIA", new[] {
@@ -125,7 +126,27 @@ namespace SelveTo
                 new SeccionCardio("Ecocardiograma basal", "ECOBASAL"), new SeccionCardio("Ecocardiograma a dosis baja", "ECODOSISBAJA"),
                 new SeccionCardio("Ecocardiograma a dosis máxima", "ECODOSISMAX"), new SeccionCardio("Ecocardiograma en recuperación", "ECORECUPER"),
                 new SeccionCardio("Observaciones", "OBSERV"), new SeccionCardio("Hallazgos", "HALLAZGOS"),
-                new SeccionCardio("Opinión", "OPINION"), new SeccionCardio("Nota", "NOTA") } }
+                new SeccionCardio("Opinión", "OPINION"), new SeccionCardio("Nota", "NOTA") } },
+            { "HCINIEVOLUCION", new[] {
+                new SeccionCardio("Motivo de consulta", "MOTIVOCONSULTA"), new SeccionCardio("Enfermedad actual", "NENFERMEDAD"),
+                new SeccionCardio("Revisión por sistemas", "NREVISION"), new SeccionCardio("Antecedentes", "NANTECEDENTES"),
+                new SeccionCardio("Otros antecedentes", "ANTECEDENTES1"), new SeccionCardio("Examen físico", "EXAMENFIS"),
+                new SeccionCardio("Paraclínicos", "PARACLINICOS"), new SeccionCardio("Otros paraclínicos", "OTROSPARAC"),
+                new SeccionCardio("Evolución", "EVOLUCION"), new SeccionCardio("Problemas", "PROBLEMAS"),
+                new SeccionCardio("Diagnóstico", "NDIAGNOSTICO"), new SeccionCardio("Tratamiento", "NTRATAMIENTO"),
+                new SeccionCardio("Opinión", "OPINION"), new SeccionCardio("Observación", "OBSERVACION") } },
+            { "HCRIESGOS", new[] { new SeccionCardio("Resultado", "RESULTADO"), new SeccionCardio("Barreras", "BARRERA") } },
+            { "HCTESTALARMA", new[] { new SeccionCardio("Síntomas", new[,] {
+                { "OBSMAREO", "Mareo" }, { "OBSAHOGO", "Ahogo" }, { "OBSDOLTORAX", "Dolor torácico" },
+                { "OBSPALPIT", "Palpitaciones" }, { "OBSINSOMNIO", "Insomnio" } }) } },
+            { "HCCONSULNUTRICIONAL", new[] {
+                new SeccionCardio("Actividad laboral", "ACTTRABAJO"), new SeccionCardio("Actividad física", "ACTFISICA"),
+                new SeccionCardio("Exámenes de laboratorio", "EXAMENLAB"), new SeccionCardio("Estado corporal", "ESTADOCORP") } },
+            { "DUPLEXHISTOCLINICA", new[] {
+                new SeccionCardio("Indicación", "INDICACION"), new SeccionCardio("Descripción", "DESCRIP"),
+                new SeccionCardio("Conclusiones", "CONCLUSIONES"), new SeccionCardio("Recomendaciones", "RECOMENDACIONES") } },
+            { "HCGAMAGRAFIA", new[] {
+                new SeccionCardio("Fármaco", "FARMACO"), new SeccionCardio("Descripción", "DESCRIP"), new SeccionCardio("Opinión", "OPINION") } }
         };
 
         /// <summary>The procedure or study report of a cardiology history as HTML: its diagnoses and

@@ -73,7 +73,7 @@ namespace SelveTo.Tests
             Assert.Equal("4", Value("SELECT RESULTADO FROM HCRIESGOS WHERE HISTORIAID = @p0", id));
             Assert.Contains("MODIFICADA POR ADMIN", Value("SELECT LOGHC FROM HCSELF WHERE HISTORIAID = @p0", id));
 
-            Prints(browser, "BtnImprimir", id, "RIESGO DE CAÍDAS J.H. DOWNTON", "77601");
+            Prints(browser, "BtnImprimir", id, "RIESGO DE CAÍDAS J.H. DOWNTON", "77601", "Escaleras sin baranda");
         }
 
         [Fact]
