@@ -271,7 +271,7 @@ namespace SelveTo
 
         /// <summary>A query on the company database with @p0, @p1... as the given values; null
         /// when it fails (the error goes to ErrorTNSBD).</summary>
-        private static System.Data.DataTable Consulta(string sql, params object[] valores)
+        internal static System.Data.DataTable Consulta(string sql, params object[] valores)
         {
             try
             {
@@ -491,10 +491,19 @@ namespace SelveTo
         }
 
         /// <summary>A stored value as text: dates as dd/MM/yyyy, the rest trimmed.</summary>
-        private static string Texto(object valor)
+        internal static string Texto(object valor)
         {
             if (valor is DateTime) return ((DateTime)valor).ToString("dd/MM/yyyy", CultureInfo.InvariantCulture);
             return valor == null || valor == DBNull.Value ? "" : valor.ToString().Trim();
+        }
+
+        /// <summary>A report's picture: the file ruta, a path on disk or under the site (~/...); null
+        /// when ruta is empty or names no file.</summary>
+        internal static System.Drawing.Image ImagenReporte(string ruta)
+        {
+            if (string.IsNullOrEmpty(ruta)) return null;
+            if (!System.IO.File.Exists(ruta)) ruta = HttpContext.Current.Server.MapPath(ruta);
+            return System.IO.File.Exists(ruta) ? System.Drawing.Image.FromFile(ruta) : null;
         }
 
         /// <summary>Appends a caption and its HTML when the HTML is not empty.</summary>

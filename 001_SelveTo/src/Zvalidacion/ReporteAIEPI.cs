@@ -5,8 +5,6 @@ using System.Drawing.Printing;
 using System.Globalization;
 using System.Web;
 using DevExpress.XtraReports.UI;
-using FirebirdSql.Data.FirebirdClient;
-using ClassLibraryZALTEMEX;
 
 namespace SelveTo.ZValidacion
 {
@@ -77,7 +75,7 @@ namespace SelveTo.ZValidacion
             RichEncabezado.Html = Global_asax.ZALTEMEX_ImprimirFormato(vHistoriaId.ToString(CultureInfo.InvariantCulture));
             Titulo.Text = Globales.vtituloReporte;
 
-            DataTable vTabla = Consulta("SELECT H.CONSECUTIVO, H.FECHA, H.HORA, H.EDAD, H.RESPONSABLE, H.TELRESPONSABLE, H.PARENTESCO,"
+            DataTable vTabla = Global_asax.Consulta("SELECT H.CONSECUTIVO, H.FECHA, H.HORA, H.EDAD, H.RESPONSABLE, H.TELRESPONSABLE, H.PARENTESCO,"
                 + " TRIM(COALESCE(U.NOMBRE1, '') || ' ' || COALESCE(U.NOMBRE2, '') || ' ' || COALESCE(U.APELL1, '') || ' ' || COALESCE(U.APELL2, '')) NOMBRE,"
                 + " U.SEXO, U.TIPODOC, U.CEDULA, U.FECHANAC, U.DIRECCION, U.TELEFONO, EN.NOMBRE NOMENT, M.NOMBRE CIUDAD,"
                 + " IIF(U.TIPOUSUA = 0, 'Contributivo', IIF(U.TIPOUSUA = 1, 'Subsidiado', IIF(U.TIPOUSUA = 2, 'Vinculado', IIF(U.TIPOUSUA = 3, 'Particular',"
@@ -88,16 +86,16 @@ namespace SelveTo.ZValidacion
                 + " FROM HISTOCLINICA H INNER JOIN USUAHOSP U ON (H.USUAHOSID = U.USUAHOSID)"
                 + " LEFT JOIN ENTIDAD EN ON (U.ENTID = EN.ENTID) LEFT JOIN MUNICIPIO M ON (U.MUNID = M.MUNID)"
                 + " LEFT JOIN PROFESIONAL P ON (H.PROFID = P.PROFID) LEFT JOIN ESPECIALIDAD ES ON (P.ESPEID = ES.ESPEID)"
-                + " WHERE H.HISTORIAID = @HISTORIAID", vHistoriaId);
+                + " WHERE H.HISTORIAID = @p0", vHistoriaId);
             if (vTabla == null || vTabla.Rows.Count == 0) return;
             DataRow dr = vTabla.Rows[0];
 
             xnombre1.Text = dr["NOMBRE"].ToString().Replace("  ", " ");
             xnhc1.Text = dr["CONSECUTIVO"].ToString();
-            fecha.Text = (Fecha(dr["FECHA"]) + " " + dr["HORA"].ToString()).Trim();
+            fecha.Text = (Global_asax.Texto(dr["FECHA"]) + " " + dr["HORA"].ToString()).Trim();
             xgenero1.Text = dr["SEXO"].ToString();
             xtipo1.Text = (dr["TIPODOC"].ToString() + " " + dr["CEDULA"].ToString()).Trim();
-            xfechanac1.Text = Fecha(dr["FECHANAC"]);
+            xfechanac1.Text = Global_asax.Texto(dr["FECHANAC"]);
             xedad1.Text = Edad(dr["FECHANAC"], dr["FECHA"], dr["EDAD"].ToString());
             xdireccion1.Text = dr["DIRECCION"].ToString();
             xtelefono1.Text = dr["TELEFONO"].ToString();
@@ -118,25 +116,19 @@ namespace SelveTo.ZValidacion
 
         private void LogoEmpresa_BeforePrint(object sender, PrintEventArgs e)
         {
-            string vRuta = HttpContext.Current.Server.MapPath("~/Images/Reportes/LogoReporte.png");
-            if (System.IO.File.Exists(vRuta)) LogoEmpresa.Image = Image.FromFile(vRuta);
+            LogoEmpresa.Image = Global_asax.ImagenReporte("~/Images/Reportes/LogoReporte.png");
         }
 
         private void ImFirma_BeforePrint(object sender, PrintEventArgs e)
         {
+            ImFirma.Image = null;
             try
             {
-                string vRuta = System.IO.File.Exists(vGRutaFirma) ? vGRutaFirma : HttpContext.Current.Server.MapPath(vGRutaFirma);
-                if (vGRutaFirma != "" && System.IO.File.Exists(vRuta)) ImFirma.Image = Image.FromFile(vRuta);
+                ImFirma.Image = Global_asax.ImagenReporte(vGRutaFirma);
             }
             catch
             {
             }
-        }
-
-        private static string Fecha(object valor)
-        {
-            return valor is DateTime ? ((DateTime)valor).ToString("dd/MM/yyyy", CultureInfo.InvariantCulture) : valor.ToString();
         }
 
         /// <summary>The age on the day of the history: years, or months or days under a year; the
@@ -150,26 +142,6 @@ namespace SelveTo.ZValidacion
             if (meses >= 12) return (meses / 12) + " Años";
             if (meses >= 1) return meses + " Meses";
             return (dia - nacimiento).Days + " Dias";
-        }
-
-        private static DataTable Consulta(string sql, long id)
-        {
-            try
-            {
-                DataTable tabla = new DataTable();
-                using (FbConnection conexion = new FbConnection(TNSBD.ZALTEMEX_GetSetConexionString()))
-                using (FbDataAdapter adaptador = new FbDataAdapter(sql, conexion))
-                {
-                    adaptador.SelectCommand.Parameters.Add("@HISTORIAID", id);
-                    adaptador.Fill(tabla);
-                }
-                return tabla;
-            }
-            catch (Exception ex)
-            {
-                HttpContext.Current.Session["ErrorTNSBD"] = ex.Message;
-                return null;
-            }
         }
 
         protected override void Dispose(bool disposing)

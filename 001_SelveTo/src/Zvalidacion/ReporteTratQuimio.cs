@@ -98,11 +98,10 @@ namespace SelveTo.ZValidacion
 
         private void ImFirma_BeforePrint(object sender, PrintEventArgs e)
         {
-            string ruta = vGRutaFirma;
+            ImFirma.Image = null;
             try
             {
-                if (ruta != "" && !System.IO.File.Exists(ruta)) ruta = HttpContext.Current.Server.MapPath(ruta);
-                if (ruta != "" && System.IO.File.Exists(ruta)) ImFirma.Image = Image.FromFile(ruta);
+                ImFirma.Image = Global_asax.ImagenReporte(vGRutaFirma);
             }
             catch
             {
@@ -111,8 +110,7 @@ namespace SelveTo.ZValidacion
 
         private void LogoEmpresa_BeforePrint(object sender, PrintEventArgs e)
         {
-            string ruta = HttpContext.Current.Server.MapPath("~/Images/Reportes/LogoReporte.png");
-            if (System.IO.File.Exists(ruta)) LogoEmpresa.Image = Image.FromFile(ruta);
+            LogoEmpresa.Image = Global_asax.ImagenReporte("~/Images/Reportes/LogoReporte.png");
         }
 
         protected override void Dispose(bool disposing)

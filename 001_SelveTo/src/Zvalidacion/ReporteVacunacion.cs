@@ -2,12 +2,9 @@ using System;
 using System.Data;
 using System.Drawing;
 using System.Drawing.Printing;
-using System.Globalization;
 using System.Text;
 using System.Web;
 using DevExpress.XtraReports.UI;
-using FirebirdSql.Data.FirebirdClient;
-using ClassLibraryZALTEMEX;
 
 namespace SelveTo.ZValidacion
 {
@@ -71,7 +68,7 @@ namespace SelveTo.ZValidacion
             long vExamenId;
             if (!long.TryParse(HttpContext.Current.Request.QueryString["id"], out vExamenId)) return;
 
-            DataTable vTabla = Consulta("SELECT E.CONSECUTIVO, E.FECHA, E.HORA, E.EDAD, E.NOMBRE, E.GENERO, E.FECHANAC, E.TIPOIDENT, E.DOCUMENTO,"
+            DataTable vTabla = Global_asax.Consulta("SELECT E.CONSECUTIVO, E.FECHA, E.HORA, E.EDAD, E.NOMBRE, E.GENERO, E.FECHANAC, E.TIPOIDENT, E.DOCUMENTO,"
                 + " E.ENTIDAD, E.DIRECCION, E.TELEFONO, E.OCUPACION, E.SEDEATENCION, E.BIOLOGICO, E.DOSIS, E.DOSIFICACION, E.PRESENTACION,"
                 + " E.VIADMON, E.LOTE, E.FECVENCIM, E.OBSERVACIONES, E.RECOMENDACIONES, T.DESCRIPCION TIPOEXAMEN,"
                 + " TRIM(COALESCE(P.NOMBRE, '') || ' ' || COALESCE(P.APELLIDOS, '')) MEDICO, P.CEDULA CCMEDICO, P.REGPROF REGMEDICO,"
@@ -79,18 +76,18 @@ namespace SelveTo.ZValidacion
                 + " FROM EXAMEN E LEFT JOIN TIPOEXAMEN T ON (E.TIPOEXAMENID = T.TIPOEXAMENID)"
                 + " LEFT JOIN PROFESIONAL P ON (E.PROFID = P.PROFID) LEFT JOIN ESPECIALIDAD ES ON (P.ESPEID = ES.ESPEID)"
                 + " LEFT JOIN PROFESIONAL P1 ON (E.PROFADICID = P1.PROFID)"
-                + " WHERE E.EXAMENID = @EXAMENID", vExamenId);
+                + " WHERE E.EXAMENID = @p0", vExamenId);
             if (vTabla == null || vTabla.Rows.Count == 0) return;
             DataRow dr = vTabla.Rows[0];
 
             Titulo.Text = "INFORME DE " + dr["TIPOEXAMEN"].ToString();
             xconsecutivo.Text = dr["CONSECUTIVO"].ToString();
-            fecha.Text = (Fecha(dr["FECHA"]) + " " + dr["HORA"].ToString()).Trim();
+            fecha.Text = (Global_asax.Texto(dr["FECHA"]) + " " + dr["HORA"].ToString()).Trim();
             xnombre1.Text = dr["NOMBRE"].ToString();
             xgenero1.Text = dr["GENERO"].ToString();
             xnumero1.Text = (dr["TIPOIDENT"].ToString() + " " + dr["DOCUMENTO"].ToString()).Trim();
             xedad1.Text = dr["EDAD"].ToString();
-            xfechanac1.Text = Fecha(dr["FECHANAC"]);
+            xfechanac1.Text = Global_asax.Texto(dr["FECHANAC"]);
             xdireccion1.Text = dr["DIRECCION"].ToString();
             xtelefono1.Text = dr["TELEFONO"].ToString();
             xentidad1.Text = dr["ENTIDAD"].ToString();
@@ -104,7 +101,7 @@ namespace SelveTo.ZValidacion
             Dato(vHtml, "Presentación", dr["PRESENTACION"].ToString());
             Dato(vHtml, "Vía de administración", dr["VIADMON"].ToString());
             Dato(vHtml, "Lote", dr["LOTE"].ToString());
-            Dato(vHtml, "Fecha de vencimiento", Fecha(dr["FECVENCIM"]));
+            Dato(vHtml, "Fecha de vencimiento", Global_asax.Texto(dr["FECVENCIM"]));
             Dato(vHtml, "Profesional adicional", dr["PROFADIC"].ToString());
             if (dr["OBSERVACIONES"].ToString().Trim() != "")
                 vHtml.Append("<p><b>Observaciones:</b></p><div>").Append(Global_asax.ZALTEMEX_TextoHtml(dr["OBSERVACIONES"].ToString())).Append("</div>");
@@ -122,16 +119,15 @@ namespace SelveTo.ZValidacion
 
         private void LogoEmpresa_BeforePrint(object sender, PrintEventArgs e)
         {
-            string vRuta = HttpContext.Current.Server.MapPath("~/Images/Reportes/LogoReporte.png");
-            if (System.IO.File.Exists(vRuta)) LogoEmpresa.Image = Image.FromFile(vRuta);
+            LogoEmpresa.Image = Global_asax.ImagenReporte("~/Images/Reportes/LogoReporte.png");
         }
 
         private void ImFirma_BeforePrint(object sender, PrintEventArgs e)
         {
+            ImFirma.Image = null;
             try
             {
-                string vRuta = System.IO.File.Exists(vGRutaFirma) ? vGRutaFirma : HttpContext.Current.Server.MapPath(vGRutaFirma);
-                if (vGRutaFirma != "" && System.IO.File.Exists(vRuta)) ImFirma.Image = Image.FromFile(vRuta);
+                ImFirma.Image = Global_asax.ImagenReporte(vGRutaFirma);
             }
             catch
             {
@@ -142,31 +138,6 @@ namespace SelveTo.ZValidacion
         {
             if (valor.Trim() == "") return;
             html.Append("<p><b>").Append(HttpUtility.HtmlEncode(titulo)).Append(":</b> ").Append(HttpUtility.HtmlEncode(valor.Trim())).Append("</p>");
-        }
-
-        private static string Fecha(object valor)
-        {
-            return valor is DateTime ? ((DateTime)valor).ToString("dd/MM/yyyy", CultureInfo.InvariantCulture) : valor.ToString();
-        }
-
-        private static DataTable Consulta(string sql, long id)
-        {
-            try
-            {
-                DataTable tabla = new DataTable();
-                using (FbConnection conexion = new FbConnection(TNSBD.ZALTEMEX_GetSetConexionString()))
-                using (FbDataAdapter adaptador = new FbDataAdapter(sql, conexion))
-                {
-                    adaptador.SelectCommand.Parameters.Add("@EXAMENID", id);
-                    adaptador.Fill(tabla);
-                }
-                return tabla;
-            }
-            catch (Exception ex)
-            {
-                HttpContext.Current.Session["ErrorTNSBD"] = ex.Message;
-                return null;
-            }
         }
 
         protected override void Dispose(bool disposing)

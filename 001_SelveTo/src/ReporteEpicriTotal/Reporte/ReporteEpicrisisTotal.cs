@@ -2,11 +2,8 @@ using System;
 using System.Data;
 using System.Drawing;
 using System.Drawing.Printing;
-using System.Globalization;
 using System.Web;
 using DevExpress.XtraReports.UI;
-using FirebirdSql.Data.FirebirdClient;
-using ClassLibraryZALTEMEX;
 
 namespace SelveTo.ReporteEpicriTotal.Reporte
 {
@@ -59,15 +56,15 @@ namespace SelveTo.ReporteEpicriTotal.Reporte
             long vPaciente;
             if (!long.TryParse(HttpContext.Current.Request.QueryString["getid"], out vPaciente)) return;
 
-            DataTable vTabla = Consulta("SELECT TRIM(COALESCE(U.NOMBRE1, '') || ' ' || COALESCE(U.NOMBRE2, '') || ' ' || COALESCE(U.APELL1, '')"
+            DataTable vTabla = Global_asax.Consulta("SELECT TRIM(COALESCE(U.NOMBRE1, '') || ' ' || COALESCE(U.NOMBRE2, '') || ' ' || COALESCE(U.APELL1, '')"
                 + " || ' ' || COALESCE(U.APELL2, '')) NOMBRE, U.SEXO, U.TIPODOC, U.CEDULA, U.FECHANAC, U.EDAD, U.DIRECCION, U.TELEFONO, E.NOMBRE NOMENT"
-                + " FROM USUAHOSP U LEFT JOIN ENTIDAD E ON (U.ENTID = E.ENTID) WHERE U.USUAHOSID = @USUAHOSID", vPaciente);
+                + " FROM USUAHOSP U LEFT JOIN ENTIDAD E ON (U.ENTID = E.ENTID) WHERE U.USUAHOSID = @p0", vPaciente);
             if (vTabla == null || vTabla.Rows.Count == 0) return;
             DataRow dr = vTabla.Rows[0];
             xnombre1.Text = dr["NOMBRE"].ToString().Replace("  ", " ");
             xgenero1.Text = dr["SEXO"].ToString();
             xtipo1.Text = (dr["TIPODOC"].ToString() + " " + dr["CEDULA"].ToString()).Trim();
-            xfechanac1.Text = dr["FECHANAC"] is DateTime ? ((DateTime)dr["FECHANAC"]).ToString("dd/MM/yyyy", CultureInfo.InvariantCulture) : "";
+            xfechanac1.Text = Global_asax.Texto(dr["FECHANAC"]);
             xedad1.Text = Global_asax.getEdad(xfechanac1.Text, dr["EDAD"].ToString());
             xdireccion1.Text = dr["DIRECCION"].ToString();
             xtelefono1.Text = dr["TELEFONO"].ToString();
@@ -84,8 +81,7 @@ namespace SelveTo.ReporteEpicriTotal.Reporte
 
         private void LogoEmpresa_BeforePrint(object sender, PrintEventArgs e)
         {
-            string vRuta = HttpContext.Current.Server.MapPath("~/Images/Reportes/LogoReporte.png");
-            if (System.IO.File.Exists(vRuta)) LogoEmpresa.Image = Image.FromFile(vRuta);
+            LogoEmpresa.Image = Global_asax.ImagenReporte("~/Images/Reportes/LogoReporte.png");
         }
 
         private void ImFirma_BeforePrint(object sender, PrintEventArgs e)
@@ -93,32 +89,10 @@ namespace SelveTo.ReporteEpicriTotal.Reporte
             ImFirma.Image = null;
             try
             {
-                string vFirma = Convert.ToString(GetCurrentColumnValue("rutafirma"));
-                string vRuta = System.IO.File.Exists(vFirma) ? vFirma : HttpContext.Current.Server.MapPath(vFirma);
-                if (vFirma != "" && System.IO.File.Exists(vRuta)) ImFirma.Image = Image.FromFile(vRuta);
+                ImFirma.Image = Global_asax.ImagenReporte(Convert.ToString(GetCurrentColumnValue("rutafirma")));
             }
             catch
             {
-            }
-        }
-
-        private static DataTable Consulta(string sql, long id)
-        {
-            try
-            {
-                DataTable tabla = new DataTable();
-                using (FbConnection conexion = new FbConnection(TNSBD.ZALTEMEX_GetSetConexionString()))
-                using (FbDataAdapter adaptador = new FbDataAdapter(sql, conexion))
-                {
-                    adaptador.SelectCommand.Parameters.Add("@USUAHOSID", id);
-                    adaptador.Fill(tabla);
-                }
-                return tabla;
-            }
-            catch (Exception ex)
-            {
-                HttpContext.Current.Session["ErrorTNSBD"] = ex.Message;
-                return null;
             }
         }
 
