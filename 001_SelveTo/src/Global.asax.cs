@@ -102,31 +102,24 @@ namespace SelveTo
                 System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out nacimiento)
                 || nacimiento > DateTime.Today)
                 return edad;
-            DateTime hoy = DateTime.Today;
-            int meses = (hoy.Year - nacimiento.Year) * 12 + hoy.Month - nacimiento.Month - (hoy.Day < nacimiento.Day ? 1 : 0);
+            return EdadEn(nacimiento, DateTime.Today);
+        }
+
+        /// <summary>The age on dia of someone born on nacimiento: years, or months or days under a year.</summary>
+        internal static string EdadEn(DateTime nacimiento, DateTime dia)
+        {
+            int meses = (dia.Year - nacimiento.Year) * 12 + dia.Month - nacimiento.Month - (dia.Day < nacimiento.Day ? 1 : 0);
             if (meses >= 12) return (meses / 12) + " Años";
             if (meses >= 1) return meses + " Meses";
-            return (hoy - nacimiento).Days + " Dias";
+            return (dia - nacimiento).Days + " Dias";
         }
 
         /// <summary>Marks a history as annulled today and records it in the audit log; returns ""
         /// or the error.</summary>
         public static string ZALTEMEX_AnularHistoriaClinica(string historiaid, string fechahistoria, string consecutivo)
         {
-            try
-            {
-                using (FbConnection conexion = new FbConnection(TNSBD.ZALTEMEX_GetSetConexionString()))
-                using (FbCommand comando = new FbCommand("UPDATE HISTOCLINICA SET FECANULADO = CURRENT_TIMESTAMP WHERE HISTORIAID = @p0", conexion))
-                {
-                    conexion.Open();
-                    comando.Parameters.AddWithValue("@p0", historiaid);
-                    comando.ExecuteNonQuery();
-                }
-            }
-            catch (Exception ex)
-            {
-                return ex.Message;
-            }
+            if (Consulta("UPDATE HISTOCLINICA SET FECANULADO = CURRENT_TIMESTAMP WHERE HISTORIAID = @p0", historiaid) == null)
+                return HttpContext.Current.Session["ErrorTNSBD"].ToString();
             TNSBD.AddLog("ANU", "SE ANULA HISTORIA CLINICA N°. " + consecutivo + " DEL " + fechahistoria);
             return "";
         }
@@ -297,11 +290,7 @@ namespace SelveTo
         /// title is codtipo when it is given; each row's contenido is the history's printout.</summary>
         public static List<Reportes> ZALTEMEX_GenerarHCFechas(string idpaciente, string fechaini, string fechafin, string codtipo)
         {
-            DateTime? inicio = FechaMDA(fechaini);
-            DateTime? fin = FechaMDA(fechafin);
-            if ((inicio == null && !string.IsNullOrWhiteSpace(fechaini)) || (fin == null && !string.IsNullOrWhiteSpace(fechafin)))
-                return new List<Reportes>();
-            return HistoriasPaciente(idpaciente, inicio, fin, codtipo);
+            return HistoriasPaciente(idpaciente, fechaini, fechafin, codtipo);
         }
 
         /// <summary>The rows of ReporteFechas for the change log (HCSELF.LOGHC) of the patient's
@@ -526,26 +515,19 @@ namespace SelveTo
             return string.Join(separador, renglones);
         }
 
-        /// <summary>The patient's histories, oldest first, each as a report row with its printout.</summary>
-        private static List<Reportes> HistoriasPaciente(string idpaciente, DateTime? inicio, DateTime? fin, string codtipo)
+        /// <summary>The patient's histories, oldest first, each as a report row with its printout;
+        /// fechaini/fechafin (MM/dd/yyyy) limit their date, and none is listed when one cannot be read.</summary>
+        private static List<Reportes> HistoriasPaciente(string idpaciente, string fechaini, string fechafin, string codtipo)
         {
             var filas = new List<Reportes>();
             long paciente;
             if (!long.TryParse(idpaciente, out paciente)) return filas;
             var valores = new List<object> { paciente };
+            string fechas = FiltroFechasImpresion("H.FECHA", fechaini, fechafin, valores);
+            if (fechas == null) return filas;
             var sql = new StringBuilder("SELECT H.HISTORIAID, H.FECHA, H.HORA, H.PROFID, " + CamposProfesional
                 + " FROM HISTOCLINICA H LEFT JOIN TIPOHISTOCLINICA TH ON (H.TIPOHISTOCLINICAID = TH.TIPOHISTOCLINICAID)"
-                + JoinProfesional + " WHERE H.USUAHOSID = @p0");
-            if (inicio != null)
-            {
-                sql.Append(" AND H.FECHA >= @p").Append(valores.Count);
-                valores.Add(inicio.Value);
-            }
-            if (fin != null)
-            {
-                sql.Append(" AND H.FECHA <= @p").Append(valores.Count);
-                valores.Add(fin.Value);
-            }
+                + JoinProfesional + " WHERE H.USUAHOSID = @p0" + fechas);
             if (!string.IsNullOrWhiteSpace(codtipo))
             {
                 sql.Append(" AND (UPPER(TH.CODTIPO) = @p").Append(valores.Count).Append(" OR UPPER(TRIM(H.TITULOPLANTILLA)) = @p").Append(valores.Count + 1).Append(")");

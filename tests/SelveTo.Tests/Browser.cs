@@ -42,14 +42,7 @@ namespace SelveTo.Tests
         public Browser Post(IDictionary<string, string> values = null, string button = null,
             string eventTarget = null, string eventArgument = null)
         {
-            var fields = FormFields();
-            if (values != null)
-                foreach (var pair in values) fields[NameOf(pair.Key, fields.Keys) ?? Element(pair.Key)?.GetAttributeValue("name", null) ?? pair.Key] = pair.Value;
-            if (button != null)
-            {
-                HtmlNode node = Element(button);
-                fields[node.GetAttributeValue("name", button)] = WebUtility.HtmlDecode(node.GetAttributeValue("value", ""));
-            }
+            var fields = FormFields(values, button);
             if (eventTarget != null)
             {
                 fields["__EVENTTARGET"] = eventTarget;
@@ -64,10 +57,7 @@ namespace SelveTo.Tests
         /// holds a file, with the given values and the pressed button.</summary>
         public Browser Upload(IDictionary<string, string> values, string button, string fileInput, string fileName, byte[] file)
         {
-            var fields = FormFields();
-            foreach (var pair in values) fields[NameOf(pair.Key, fields.Keys) ?? Element(pair.Key)?.GetAttributeValue("name", null) ?? pair.Key] = pair.Value;
-            HtmlNode pressed = Element(button);
-            fields[pressed.GetAttributeValue("name", button)] = WebUtility.HtmlDecode(pressed.GetAttributeValue("value", ""));
+            var fields = FormFields(values, button);
             var content = new MultipartFormDataContent();
             foreach (var pair in fields) content.Add(new StringContent(pair.Value), pair.Key);
             content.Add(new ByteArrayContent(file), Element(fileInput).GetAttributeValue("name", fileInput), fileName);
@@ -151,6 +141,21 @@ namespace SelveTo.Tests
             Document = new HtmlDocument();
             Document.LoadHtml(Html);
             return this;
+        }
+
+        /// <summary>The form's fields with the given values (keys are control ids or names) and,
+        /// when named, the pressed button.</summary>
+        private Dictionary<string, string> FormFields(IDictionary<string, string> values, string button)
+        {
+            var fields = FormFields();
+            if (values != null)
+                foreach (var pair in values) fields[NameOf(pair.Key, fields.Keys) ?? Element(pair.Key)?.GetAttributeValue("name", null) ?? pair.Key] = pair.Value;
+            if (button != null)
+            {
+                HtmlNode node = Element(button);
+                fields[node.GetAttributeValue("name", button)] = WebUtility.HtmlDecode(node.GetAttributeValue("value", ""));
+            }
+            return fields;
         }
 
         private Dictionary<string, string> FormFields()

@@ -136,12 +136,7 @@ namespace SelveTo.ZValidacion
         private static string Edad(object fechanac, object fecha, string edad)
         {
             if (!(fechanac is DateTime) || !(fecha is DateTime) || (DateTime)fechanac > (DateTime)fecha) return edad;
-            DateTime nacimiento = (DateTime)fechanac;
-            DateTime dia = (DateTime)fecha;
-            int meses = (dia.Year - nacimiento.Year) * 12 + dia.Month - nacimiento.Month - (dia.Day < nacimiento.Day ? 1 : 0);
-            if (meses >= 12) return (meses / 12) + " Años";
-            if (meses >= 1) return meses + " Meses";
-            return (dia - nacimiento).Days + " Dias";
+            return Global_asax.EdadEn((DateTime)fechanac, (DateTime)fecha);
         }
 
         protected override void Dispose(bool disposing)
