@@ -80,6 +80,52 @@ namespace SelveTo
             { "RECUPFRECCARDI", "Recuperación F.C." }, { "RECUTENARSIS", "Recuperación T.A. sistólica" }, { "RECUTENARDIAS", "Recuperación T.A. diastólica" }
         };
 
+        private static readonly string[,] SignosEvolucion =
+        {
+            { "PESO", "Peso" }, { "TALLA", "Talla" }, { "ISC", "Índice de superficie corporal" }, { "IMC", "Índice de masa corporal" },
+            { "PERABDOMINAL", "Perímetro abdominal" }, { "FRECCARDIACA", "Frecuencia cardiaca" }, { "FRECRESP", "Frecuencia respiratoria" },
+            { "TEMPERATURA", "Temperatura" }, { "TENSISTOLICA", "Presión arterial sistólica" }, { "TENDIASTOLICA", "Presión arterial diastólica" }
+        };
+
+        private static readonly string[,] LaboratoriosEvolucion =
+        {
+            { "CH", "CH" }, { "LEUCOS", "Leucocitos" }, { "HB", "Hb" }, { "PLAQUETAS", "Plaquetas" }, { "PT", "PT" }, { "PCR", "PCR" }, { "INR", "INR" },
+            { "PTT", "PTT" }, { "GLICEMIAB", "Glicemia basal" }, { "GLICEMIAP", "Glicemia postprandial" }, { "HBGLUCO", "Hb glicosilada" },
+            { "COLESTEROL", "Colesterol total" }, { "HDL", "HDL" }, { "LDL", "LDL" }, { "TG", "Triglicéridos" }, { "ACIDO", "Ácido úrico" }, { "NU", "BUN" },
+            { "CREATININA", "Creatinina" }, { "SODIO", "Sodio" }, { "POTASIO", "Potasio" }, { "TGO", "TGO" }, { "TGP", "TGP" }, { "GGT", "GGT" },
+            { "BILIRRUBINA", "Bilirrubinas" }, { "PROTEINAS", "Proteínas totales" }, { "ALBUMINA", "Albúmina" }, { "GLOBULINA", "Globulina" },
+            { "TROPONINA", "Troponina" }, { "CK", "CK" }, { "CKMB", "CK-MB" }, { "CHAGAS", "Chagas" }, { "TSH", "TSH" }, { "T4", "T4 libre" },
+            { "PROSTATICO", "Antígeno prostático" }, { "PEPTIDO", "Péptido natriurético" }, { "HIV", "HIV" }, { "ANA", "ANA" },
+            { "PARORINA", "Parcial de orina" }, { "VDRL", "VDRL" }, { "RA", "RA" }, { "COPROLOGICO", "Coprológico" },
+            { "DCREATININA", "Depuración de creatinina" }, { "PROTEINURIA", "Proteinuria en 24 horas" }
+        };
+
+        private static readonly string[,] HistoriaCardiovascular =
+        {
+            { "ANGINA", "Angina" }, { "DISNEA", "Disnea" }, { "MAREO", "Mareo" }, { "SINCOPE", "Síncope" }, { "CLAUDICACION", "Claudicación" },
+            { "EDEMAS", "Edemas" }, { "PALPITACIONES", "Palpitaciones" }, { "OTROSHISTOCARDIO", "Otros" }
+        };
+
+        private static readonly string[,] FactoresRiesgo =
+        {
+            { "HTA", "HTA" }, { "HVI", "HVI" }, { "DIABETES", "Diabetes mellitus" }, { "INTOLERAGLUCO", "Intolerancia a la glucosa" },
+            { "DISLIPIDEMIA", "Dislipidemia" }, { "TABAQUISMO", "Tabaquismo" }, { "ALCOHOL", "Alcohol" }, { "FAMILIAR", "Antecedente familiar" },
+            { "CORONARIO", "Coronario" }, { "SOBREPESO", "Sobrepeso" }, { "HIPERIRUCEMIA", "Hiperuricemia" }, { "ESTRES", "Estrés" },
+            { "SEDENTARISMO", "Sedentarismo" }
+        };
+
+        private static readonly string[,] VelocidadesDuplex =
+        {
+            { "FEMCOMVPSDER", "Femoral común VPS derecho (cm/s)" }, { "FEMCOMONDADER", "Femoral común onda derecho" }, { "FEMCOMVPSIZQ", "Femoral común VPS izquierdo (cm/s)" }, { "FEMCOMONDAIZQ", "Femoral común onda izquierdo" },
+            { "FEMPROVPSDER", "Femoral profunda VPS derecho (cm/s)" }, { "FEMPROONDADER", "Femoral profunda onda derecho" }, { "FEMPROVPSIZQ", "Femoral profunda VPS izquierdo (cm/s)" }, { "FEMPROONDAIZQ", "Femoral profunda onda izquierdo" },
+            { "FEMSUPVPSDER", "Femoral superficial VPS derecho (cm/s)" }, { "FEMSUPONDADER", "Femoral superficial onda derecho" }, { "FEMSUPVPSIZQ", "Femoral superficial VPS izquierdo (cm/s)" }, { "FEMSUPONDAIZQ", "Femoral superficial onda izquierdo" },
+            { "POPVPSDER", "Poplítea VPS derecho (cm/s)" }, { "POPONDADER", "Poplítea onda derecho" }, { "POPVPSIZQ", "Poplítea VPS izquierdo (cm/s)" }, { "POPONDAIZQ", "Poplítea onda izquierdo" },
+            { "TROTIVPSDER", "Tronco tibioperoneo VPS derecho (cm/s)" }, { "TROTIONDADER", "Tronco tibioperoneo onda derecho" }, { "TROTIVPSIZQ", "Tronco tibioperoneo VPS izquierdo (cm/s)" }, { "TROTIONDAIZQ", "Tronco tibioperoneo onda izquierdo" },
+            { "TIBPOSVPSDER", "Tibial posterior VPS derecho (cm/s)" }, { "TIBPOSONDADER", "Tibial posterior onda derecho" }, { "TIBPOSVPSIZQ", "Tibial posterior VPS izquierdo (cm/s)" }, { "TIBPOSONDAIZQ", "Tibial posterior onda izquierdo" },
+            { "TIBANTVPSDER", "Tibial anterior VPS derecho (cm/s)" }, { "TIBANTONDADER", "Tibial anterior onda derecho" }, { "TIBANTVPSIZQ", "Tibial anterior VPS izquierdo (cm/s)" }, { "TIBANTONDAIZQ", "Tibial anterior onda izquierdo" },
+            { "PERVPSDER", "Peronea VPS derecho (cm/s)" }, { "PERONDADER", "Peronea onda derecho" }, { "PERVPSIZQ", "Peronea VPS izquierdo (cm/s)" }, { "PERONDAIZQ", "Peronea onda izquierdo" }
+        };
+
         /// <summary>The detail table of each cardiology form (WFArteriografia; WFImplanteFiltroVenaCava
         /// and WFEmbolizacionCerebral; WFImplanteMarcapaso, WFImplanteCardioResincronizador and
         /// WFPrimeraReprogramacion; WFPerfusion; ecotransesofagico; the initial history, evolution and
@@ -129,12 +175,15 @@ namespace SelveTo
                 new SeccionCardio("Opinión", "OPINION"), new SeccionCardio("Nota", "NOTA") } },
             { "HCINIEVOLUCION", new[] {
                 new SeccionCardio("Motivo de consulta", "MOTIVOCONSULTA"), new SeccionCardio("Enfermedad actual", "NENFERMEDAD"),
+                new SeccionCardio("Historia cardiovascular", HistoriaCardiovascular), new SeccionCardio("Factores de riesgo", FactoresRiesgo),
                 new SeccionCardio("Revisión por sistemas", "NREVISION"), new SeccionCardio("Antecedentes", "NANTECEDENTES"),
                 new SeccionCardio("Otros antecedentes", "ANTECEDENTES1"), new SeccionCardio("Examen físico", "EXAMENFIS"),
-                new SeccionCardio("Paraclínicos", "PARACLINICOS"), new SeccionCardio("Otros paraclínicos", "OTROSPARAC"),
+                new SeccionCardio("Signos vitales", SignosEvolucion), new SeccionCardio("Paraclínicos", "PARACLINICOS"),
+                new SeccionCardio("Laboratorios", LaboratoriosEvolucion), new SeccionCardio("Otros paraclínicos", "OTROSPARAC"),
                 new SeccionCardio("Evolución", "EVOLUCION"), new SeccionCardio("Problemas", "PROBLEMAS"),
                 new SeccionCardio("Diagnóstico", "NDIAGNOSTICO"), new SeccionCardio("Tratamiento", "NTRATAMIENTO"),
-                new SeccionCardio("Opinión", "OPINION"), new SeccionCardio("Observación", "OBSERVACION") } },
+                new SeccionCardio("Opinión", "OPINION"), new SeccionCardio("CHADS2", "CHADS2"), new SeccionCardio("Framingham", "FRAMINGHAM"),
+                new SeccionCardio("Observación", "OBSERVACION"), new SeccionCardio("Observación adicional", "OBSERVACIONADICIONAL") } },
             { "HCRIESGOS", new[] { new SeccionCardio("Resultado", "RESULTADO"), new SeccionCardio("Barreras", "BARRERA") } },
             { "HCTESTALARMA", new[] { new SeccionCardio("Síntomas", new[,] {
                 { "OBSMAREO", "Mareo" }, { "OBSAHOGO", "Ahogo" }, { "OBSDOLTORAX", "Dolor torácico" },
@@ -144,7 +193,7 @@ namespace SelveTo
                 new SeccionCardio("Exámenes de laboratorio", "EXAMENLAB"), new SeccionCardio("Estado corporal", "ESTADOCORP") } },
             { "DUPLEXHISTOCLINICA", new[] {
                 new SeccionCardio("Indicación", "INDICACION"), new SeccionCardio("Descripción", "DESCRIP"),
-                new SeccionCardio("Conclusiones", "CONCLUSIONES"), new SeccionCardio("Recomendaciones", "RECOMENDACIONES") } },
+                new SeccionCardio("Velocidades", VelocidadesDuplex), new SeccionCardio("Conclusiones", "CONCLUSIONES"), new SeccionCardio("Recomendaciones", "RECOMENDACIONES") } },
             { "HCGAMAGRAFIA", new[] {
                 new SeccionCardio("Fármaco", "FARMACO"), new SeccionCardio("Descripción", "DESCRIP"), new SeccionCardio("Opinión", "OPINION") } }
         };

@@ -220,6 +220,34 @@ namespace SelveTo
             { "FORMUMEDI", "Fórmula médica" }, { "SERVICIOS", "Servicios" }, { "RECOMENDACION", "Recomendaciones" }
         };
 
+        /// <summary>The sections of the forms that give HISTOCLINICA columns a meaning of their own, by
+        /// their page (TIPOHISTOCLINICA.ENLACE): the prescription keeps its validity in SRO and its
+        /// instructions in MOTIVO; the consent's text is its template's (TEXTOPLANTILLA, no caption).</summary>
+        private static readonly Dictionary<string, string[,]> SeccionesFormulario = new Dictionary<string, string[,]>(StringComparer.OrdinalIgnoreCase)
+        {
+            { "WFFormulaMedica.aspx", new[,] { { "SRO", "Vigencia de la prescripción (días)" }, { "MOTIVO", "Juicio de la prescripción" } } },
+            { "WFConsentimientoInf.aspx", new[,] { { "TEXTOPLANTILLA", "" } } }
+        };
+
+        /// <summary>The detail lines the forms save with a history, as their grids show them: caption,
+        /// query (@p0 the history), then each column and its caption.</summary>
+        private static readonly Tuple<string, string, string[,]>[] LineasHistoria =
+        {
+            Tuple.Create("Medicamentos", "SELECT M.DESCRIP, H.MEDICAMENTO, M.CONCENTRACION, M.PRESENTACION, H.FORMULACION, H.CANTIDAD, H.CANTIDADLETRAS, H.APLICACION, H.DURACION"
+                + " FROM HISTOFORMULA H LEFT JOIN MATERIAL M ON (H.MATID = M.MATID) WHERE H.HISTORIAID = @p0 ORDER BY H.HISTOFORMULAID", new[,] {
+                { "DESCRIP", "Medicamento" }, { "MEDICAMENTO", "Nombre comercial" }, { "CONCENTRACION", "Concentración" }, { "PRESENTACION", "Presentación" },
+                { "FORMULACION", "Formulación" }, { "CANTIDAD", "Cantidad" }, { "CANTIDADLETRAS", "Cantidad en letras" }, { "APLICACION", "Aplicación" }, { "DURACION", "Duración" } }),
+            Tuple.Create("Servicios", "SELECT S.DESCRIPCION, D.CANTIDAD, D.OBSERVACION FROM HCSERVICIOS D INNER JOIN SERVICIO S ON (D.SERVICIOID = S.SERVICIOID)"
+                + " WHERE D.HISTORIAID = @p0 ORDER BY D.HCSERVICIOID", new[,] { { "DESCRIPCION", "Servicio" }, { "CANTIDAD", "Cantidad" }, { "OBSERVACION", "Observación" } }),
+            Tuple.Create("Exámenes por diagnóstico", "SELECT D.DESCRIPCION NOMDIAGNOSTICO, COALESCE(H.MES, '-') || '/' || COALESCE(H.ANO, '-') FECHA, IIF(H.CONTROLADO = 'S', 'SI', 'NO') CONTROLADO,"
+                + " E.DESCRIPCION NOMEXAMEN, H.RESULTADOS FROM HCDIAGEXAMENES H INNER JOIN DIAGNOSTICO D ON (H.DIAGNOSTICOID = D.DIAGID) INNER JOIN EXAMENES E ON (H.EXAID = E.EXAID)"
+                + " WHERE H.HISTORIAID = @p0 ORDER BY H.HCDIAGEXAID", new[,] {
+                { "NOMDIAGNOSTICO", "Diagnóstico" }, { "FECHA", "Mes/Año" }, { "CONTROLADO", "Controlado" }, { "NOMEXAMEN", "Examen" }, { "RESULTADOS", "Resultados" } }),
+            Tuple.Create("Exámenes", "SELECT E.DESCRIPCION NOMEXAMEN, COALESCE(H.MES, '-') || '/' || COALESCE(H.ANO, '-') FECHA, H.RESULTADOS FROM HCEXAMENES H"
+                + " INNER JOIN EXAMENES E ON (H.EXAID = E.EXAID) WHERE H.HISTORIAID = @p0 ORDER BY H.HCEXAID", new[,] {
+                { "NOMEXAMEN", "Examen" }, { "FECHA", "Mes/Año" }, { "RESULTADOS", "Resultados" } })
+        };
+
         private static readonly string[,] SignosVitales =
         {
             { "TENSIONART", "T.A." }, { "FRECCARDIACA", "F.C." }, { "FRECRESP", "F.R." }, { "TEMPERATURA", "Temp." },
@@ -235,28 +263,34 @@ namespace SelveTo
         }
 
         /// <summary>The body of a history's printout as HTML: each filled clinical section of
-        /// HISTOCLINICA under its caption, then the report of a cardiology procedure or study form
-        /// (ZALTEMEX_ImprimirDetalleCardio). Sets Globales.vtituloReporte to the history's title (the
+        /// HISTOCLINICA under its caption (the form's own where SeccionesFormulario names it), then the
+        /// report of a cardiology procedure or study form (ZALTEMEX_ImprimirDetalleCardio) and the
+        /// detail lines its form saved (LineasHistoria). Sets Globales.vtituloReporte to the history's title (the
         /// form's template title, else its type), left blank when VARIOS PSNOIMPTITULO is S.</summary>
         public static string ZALTEMEX_ImprimirFormato(string historiaid)
         {
             Globales.vtituloReporte = "";
             long id;
             if (!long.TryParse(historiaid, out id)) return "";
-            System.Data.DataTable tabla = Consulta("SELECT H.*, TH.DESCRIP TIPODESCRIP FROM HISTOCLINICA H"
-                + " LEFT JOIN TIPOHISTOCLINICA TH ON (H.TIPOHISTOCLINICAID = TH.TIPOHISTOCLINICAID) WHERE H.HISTORIAID = @p0", id);
+            System.Data.DataTable tabla = Consulta("SELECT H.*, TH.DESCRIP TIPODESCRIP, TH.ENLACE, PP.LAYOUT TEXTOPLANTILLA FROM HISTOCLINICA H"
+                + " LEFT JOIN TIPOHISTOCLINICA TH ON (H.TIPOHISTOCLINICAID = TH.TIPOHISTOCLINICAID)"
+                + " LEFT JOIN PLANTILLASPORTAL PP ON (PP.PLANILLAID = H.PLANILLAID) WHERE H.HISTORIAID = @p0", id);
             if (tabla == null || tabla.Rows.Count == 0) return "";
             System.Data.DataRow fila = tabla.Rows[0];
             string titulo = fila["TITULOPLANTILLA"].ToString().Trim();
             TituloImpresion(titulo != "" ? titulo : fila["TIPODESCRIP"].ToString());
 
             var html = new StringBuilder();
-            for (int i = 0; i < SeccionesHistoria.GetLength(0); i++)
+            string[,] secciones;
+            if (!SeccionesFormulario.TryGetValue(Texto(fila["ENLACE"]), out secciones)) secciones = SeccionesHistoria;
+            for (int i = 0; i < secciones.GetLength(0); i++)
             {
-                string columna = SeccionesHistoria[i, 0];
-                Seccion(html, SeccionesHistoria[i, 1], columna == "SIGNOS" ? Renglones(fila, SignosVitales, " &nbsp; ") : ZALTEMEX_TextoHtml(Texto(fila[columna])));
+                string columna = secciones[i, 0];
+                Seccion(html, secciones[i, 1], columna == "SIGNOS" ? Renglones(fila, SignosVitales, " &nbsp; ") : ZALTEMEX_TextoHtml(Texto(fila[columna])));
             }
             html.Append(ZALTEMEX_ImprimirDetalleCardio(id));
+            foreach (Tuple<string, string, string[,]> lineas in LineasHistoria)
+                Seccion(html, lineas.Item1, TablaImpresion(Consulta(lineas.Item2, id), lineas.Item3));
             if (fila["FECANULADO"] != DBNull.Value)
                 html.Append("<p><b>HISTORIA ANULADA: ").Append(((DateTime)fila["FECANULADO"]).ToString("dd/MM/yyyy")).Append("</b></p>");
             return html.ToString();
@@ -499,20 +533,35 @@ namespace SelveTo
         private static void Seccion(StringBuilder html, string titulo, string contenido)
         {
             if (string.IsNullOrWhiteSpace(contenido)) return;
-            html.Append("<p><b>").Append(HttpUtility.HtmlEncode(titulo)).Append(":</b></p>");
+            if (titulo != "") html.Append("<p><b>").Append(HttpUtility.HtmlEncode(titulo)).Append(":</b></p>");
             html.Append("<div>").Append(contenido).Append("</div>");
         }
 
-        /// <summary>The filled columns of a row as "caption: value", joined by separador.</summary>
+        /// <summary>The filled columns of a row as "caption: value", joined by separador; a ticked
+        /// box (S) as its caption alone, an unticked one (N) left out.</summary>
         private static string Renglones(DataRow fila, string[,] columnas, string separador)
         {
             var renglones = new List<string>();
             for (int i = 0; i < columnas.GetLength(0); i++)
             {
                 string valor = Texto(fila[columnas[i, 0]]);
-                if (valor != "") renglones.Add(HttpUtility.HtmlEncode(columnas[i, 1] + ": " + valor));
+                if (valor != "" && valor != "N") renglones.Add(HttpUtility.HtmlEncode(columnas[i, 1] + (valor == "S" ? "" : ": " + valor)));
             }
             return string.Join(separador, renglones);
+        }
+
+        /// <summary>The rows of a query as an HTML table of the given columns under their captions; "" without rows.</summary>
+        private static string TablaImpresion(DataTable tabla, string[,] columnas)
+        {
+            if (tabla == null || tabla.Rows.Count == 0) return "";
+            var html = new StringBuilder("<table border=\"1\" cellspacing=\"0\" cellpadding=\"2\"><tr>");
+            for (int i = 0; i < columnas.GetLength(0); i++) html.Append("<th>").Append(HttpUtility.HtmlEncode(columnas[i, 1])).Append("</th>");
+            foreach (DataRow fila in tabla.Rows)
+            {
+                html.Append("</tr><tr>");
+                for (int i = 0; i < columnas.GetLength(0); i++) html.Append("<td>").Append(HttpUtility.HtmlEncode(Texto(fila[columnas[i, 0]]))).Append("</td>");
+            }
+            return html.Append("</tr></table>").ToString();
         }
 
         /// <summary>The patient's histories, oldest first, each as a report row with its printout;

@@ -124,7 +124,7 @@ namespace SelveTo.Tests
             browser.Post(new Dictionary<string, string> { { "TxtObservacionAdicional", "Control en una semana" } }, "BtnUpdate");
             Assert.Equal("Control en una semana", Value("SELECT OBSERVACIONADICIONAL FROM HCINIEVOLUCION WHERE HISTORIAID = @p0", id));
 
-            Prints(browser, "BtnImprimir", id, "CONSULTA PRIORITARIA");
+            Prints(browser, "BtnImprimir", id, "CONSULTA PRIORITARIA", "Observación adicional:</b></p><div>Control en una semana", "Peso: 72", "Factores de riesgo:</b></p><div>HTA");
         }
 
         [Fact]
@@ -169,7 +169,7 @@ namespace SelveTo.Tests
             browser.Post(new Dictionary<string, string> { { "Femcomvpsder1", "97" }, { "Conclusiones", "Sin estenosis" } }, "BTActualizar");
             Assert.Equal("97|Sin estenosis", Value("SELECT FEMCOMVPSDER || '|' || CONCLUSIONES FROM DUPLEXHISTOCLINICA WHERE HISTORIAID = @p0", id));
 
-            Prints(browser, "BtnImprimir", id, "DÚPLEX VASCULAR");
+            Prints(browser, "BtnImprimir", id, "DÚPLEX VASCULAR", "Femoral común VPS derecho (cm/s): 97", "Peronea onda izquierdo: 3");
         }
 
         [Fact]
@@ -180,7 +180,7 @@ namespace SelveTo.Tests
             Clinic.Appointment(608, 608, 1, DateTime.Today);
             Db.Exec("UPDATE OR INSERT INTO PROGRAMA (PROGRAMAID, DESCRIPCION) VALUES (608, 'CARDIOLOGIA') MATCHING (PROGRAMAID)");
             Db.Exec("UPDATE CITA SET PROGRAMAID = 608 WHERE CITAID = 608");
-            Db.Exec("UPDATE OR INSERT INTO PLANTILLASPORTAL (PLANILLAID, NOMPLANTILLA, INACTIVO) VALUES (608, 'CONSENTIMIENTO DE CATETERISMO', 'N') MATCHING (PLANILLAID)");
+            Db.Exec("UPDATE OR INSERT INTO PLANTILLASPORTAL (PLANILLAID, NOMPLANTILLA, LAYOUT, INACTIVO) VALUES (608, 'CONSENTIMIENTO DE CATETERISMO', '<p>Autorizo el cateterismo cardiaco.</p>', 'N') MATCHING (PLANILLAID)");
             Browser browser = Portal.SignIn().Get("ReporteEpicriTotal/AtencionCitas.aspx");
             browser.Click(browser.Row("608"));
             browser.Click(browser.Node("CONSENTIMIENTO_INF"));
@@ -195,7 +195,7 @@ namespace SelveTo.Tests
             Assert.Equal(DateTime.Today, Convert.ToDateTime(Db.Scalar("SELECT FECHAPS FROM HISTOCLINICA WHERE HISTORIAID = @p0", id)));
             Assert.Equal("608", Value("SELECT PLANILLAID FROM HISTOCLINICA WHERE HISTORIAID = @p0", id));
 
-            Prints(browser, "BtImprimir", id, "CONSENTIMIENTO DE CATETERISMO");
+            Prints(browser, "BtImprimir", id, "CONSENTIMIENTO DE CATETERISMO", "<p>Autorizo el cateterismo cardiaco.</p>");
         }
 
         [Fact]

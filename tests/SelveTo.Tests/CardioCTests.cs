@@ -62,7 +62,7 @@ namespace SelveTo.Tests
             Browser browser = Open("WFHistoria.aspx", 133, "N", 701);
             Assert.Equal("SALUD TOTAL EPS", browser.Text("entidad"));
 
-            browser.Post(new Dictionary<string, string> { { "motivo", "Dolor precordial" }, { Name(browser, "angina"), "on" }, { "peso", "70" }, { "Diagnostico", "701" } }, "BTGuardar");
+            browser.Post(new Dictionary<string, string> { { "motivo", "Dolor precordial" }, { Name(browser, "angina"), "on" }, { "peso", "70" }, { "colestotal", "190" }, { "Diagnostico", "701" } }, "BTGuardar");
 
             int id = Last(701, 133);
             Assert.EndsWith("histoid=" + id + "&&master=2&&getid=701&&contaid=", browser.Url.Query);
@@ -76,6 +76,13 @@ namespace SelveTo.Tests
             Assert.Contains("Registro Actualizado con Exito.", browser.Alerts());
             Assert.Equal("72", Detail("PESO", id));
             Assert.Equal("S", Detail("ANGINA", id));
+
+            browser.Post(null, "BtnImprimir");
+            if (browser.Element("DocumentViewer1_Load") != null) browser.Post(null, "DocumentViewer1_Load");
+            string printout = WebUtility.HtmlDecode(browser.Html);
+            Assert.Contains("Peso: 72", printout);
+            Assert.Contains("Colesterol total: 190", printout);
+            Assert.Contains("Historia cardiovascular:</b></p><div>Angina</div>", printout);
         }
 
         [Fact]
@@ -150,6 +157,11 @@ namespace SelveTo.Tests
             Command(browser, "GridExamenes", "update", new Dictionary<string, string>
                 { { "TExamen2", "701" }, { "TMes2", "6" }, { "TAno2", "2025" }, { "TResultados2", "Holter normal" } });
             Assert.Equal(1, Convert.ToInt32(Db.Scalar("SELECT COUNT(*) FROM HCEXAMENES WHERE HISTORIAID = @p0 AND EXAID = 701 AND FECHA = CURRENT_DATE", id)));
+
+            browser.Post(null, "BtnImprimir");
+            if (browser.Element("DocumentViewer1_Load") != null) browser.Post(null, "DocumentViewer1_Load");
+            Assert.Contains("<td>ELECTROCARDIOGRAMA</td><td>6/2025</td><td>Holter normal</td>", browser.Html);
+            Assert.Contains("Colesterol total: 210", WebUtility.HtmlDecode(browser.Html));
         }
 
         [Fact]

@@ -337,7 +337,7 @@ namespace SelveTo.Tests
             Command(form, "new");
             Command(form, "update", new Dictionary<string, string> { { "Servicio", "301" }, { "Cantidad", "2" } });
             Assert.Equal("301|2", Convert.ToString(Db.Scalar("SELECT SERVICIOID || '|' || CANTIDAD FROM HCSERVICIOS WHERE HISTORIAID = @p0", id)));
-            Print(form, "CONSULTA MEDICINA GENERAL", "BtnImprimir");
+            Print(form, "<td>CONSULTA MEDICINA GENERAL</td><td>2</td>", "BtnImprimir");
         }
 
         [Fact]
@@ -359,7 +359,12 @@ namespace SelveTo.Tests
 
             form.Post(new Dictionary<string, string> { { "juiciopres", "Tomar con agua" } }, "BtnActualizar");
             Assert.Equal("Tomar con agua", History("MOTIVO", id));
-            Print(form, "Tomar con agua", "BtnImprimir");
+            Print(form, "<td>21</td><td>VEINTIUNO</td>", "BtnImprimir");
+            string printout = System.Net.WebUtility.HtmlDecode(form.Html);
+            Assert.Contains("Juicio de la prescripción:</b></p><div>Tomar con agua", printout);
+            Assert.Contains("Vigencia de la prescripción (días):</b></p><div>30", printout);
+            Assert.Contains("<td>ACETAMINOFEN</td>", printout);
+            Assert.DoesNotContain("Signos vitales", printout);
             Assert.Equal("S", History("IMPRESO", id));
         }
 
