@@ -72,7 +72,7 @@ namespace SelveTo
                     if (vtype != null)
                     {
                         condicion = "SELECT CONSECUTIVO, EXTRACT(DAY FROM FECHA)||'/'|| iif(CHAR_LENGTH(EXTRACT(MONTH FROM FECHA)) = 1, '0'||EXTRACT(MONTH FROM FECHA),EXTRACT(MONTH FROM FECHA))||'/'||EXTRACT(YEAR FROM FECHA) FECHA,NOMBRE ";
-                        if (vtype == "1" || vtype == "2" || vtype == "3" || vtype == "4" || vtype == "5" || vtype == "6")
+                        if (vtype == "1" || vtype == "2" || vtype == "3" || vtype == "4" || vtype == "5" || vtype == "6" || vtype == "7" || vtype == "8")
                         {
                             condicion = condicion + " FROM EXAMEN WHERE EXAMENID=" + vexamenid;
                         }

@@ -253,17 +253,20 @@ namespace SelveTo.Tests
         }
 
         [Fact]
-        public void ExamAttachmentIsUploadedListedAndDeleted()
+        public void ExamAttachmentOpensFromTheExamsHistoryAndIsUploadedListedAndDeleted()
         {
             Patient(508, "PAULA", "ADJUNTOS", "F", 29);
-            Db.Exec("INSERT INTO EXAMEN (EXAMENID, CONSECUTIVO, USUAHOSID, FECHA, HORA, PROFID, TIPOEXAMENID) VALUES (5081, 'ECO-5081', 508, CURRENT_DATE, '08:00', 501, 4)");
-            Browser browser = Portal.SignIn(User, Password).Get("WFImagenesExamenes.aspx?master=2&campo=A&Id=5081&getid=508&type=4");
+            Db.Exec("INSERT INTO EXAMEN (EXAMENID, CONSECUTIVO, USUAHOSID, FECHA, HORA, PROFID, TIPOEXAMENID) VALUES (5081, 'ECO-5081', 508, CURRENT_DATE, '08:00', 501, 7)");
+            Browser browser = Portal.SignIn(User, Password).Get("Historia/HistoExamenes.aspx?master=2&&getid=508&&type=");
+            var link = browser.Document.DocumentNode.SelectSingleNode("//tr[@data-key='5081A']//a[text()='Adjuntos']");
+            browser.Get(new Uri(browser.Url, System.Net.WebUtility.HtmlDecode(link.GetAttributeValue("href", ""))).AbsoluteUri);
+            Assert.Equal("/WFImagenesExamenes.aspx", browser.Path);
             Assert.Equal("ECO-5081", browser.Text("histoclica"));
 
             byte[] file = { 1, 2, 3, 4 };
             Upload(browser, new Dictionary<string, string> { { "fecha", DateTime.Today.ToString("dd/MM/yyyy") }, { "nombre", "CORTE" }, { "observacion", "SAGITAL" } }, "corte.jpg", file);
             const string ruta = "Images/Imagenes_Adjuntas/UID508EID5081corte.jpg";
-            Assert.Equal(ruta, Db.Scalar("SELECT I.RUTA FROM IMAGEN I INNER JOIN EXAMENIMAGEN EI ON (EI.IMAGENID = I.IMAGENID) WHERE EI.EXAMENID = 5081 AND EI.TIPOEXAMEN = 4"));
+            Assert.Equal(ruta, Db.Scalar("SELECT I.RUTA FROM IMAGEN I INNER JOIN EXAMENIMAGEN EI ON (EI.IMAGENID = I.IMAGENID) WHERE EI.EXAMENID = 5081 AND EI.TIPOEXAMEN = 7"));
             Assert.Equal(ruta, browser.Element("Imagenes").SelectSingleNode(".//a[@target='_blank']").GetAttributeValue("href", ""));
             Assert.Equal(file, Download(browser, ruta));
 

@@ -16,7 +16,8 @@
                 <dx:GridViewDataTextColumn FieldName="PROFESIONAL" Caption="Profesional" />
                 <dx:GridViewDataTextColumn FieldName="ADJUNTOS" Caption="Adjuntos">
                     <DataItemTemplate>
-                        <dx:ASPxImage runat="server" ImageUrl='<%# GetImageName(Eval("ADJUNTOS")) %>' AlternateText="Adjuntos" />
+                        <asp:HyperLink runat="server" ImageUrl='<%# GetImageName(Eval("ADJUNTOS")) %>' Text="Adjuntos"
+                            NavigateUrl='<%# "~/WFImagenesExamenes.aspx?master=2&&Id=" + Eval("EXAMENID").ToString().TrimEnd("ABC".ToCharArray()) + "&&type=" + Eval("TIPOEXAMENID") + "&&getid=" + Eval("USUAHOSID") %>' />
                     </DataItemTemplate>
                 </dx:GridViewDataTextColumn>
             </Columns>
