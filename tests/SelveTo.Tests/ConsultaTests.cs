@@ -261,7 +261,9 @@ namespace SelveTo.Tests
                 Assert.Equal("RIP DE CONSULTA", form.Text("lbTitulo"));
                 Assert.Equal("RC320", form.Text("consecutivo"));
                 form.Post(new Dictionary<string, string> { { "Diagnostico", "302" }, { "Finalidad", "07" }, { "TipoGiagnostico", "2" }, { "Diligenciado", "on" } }, "GuardaRips");
-                Assert.Equal("302|07|2|ADMIN", Convert.ToString(Db.Scalar("SELECT DIAGP || '|' || FINCONSUL || '|' || TIPODIAG || '|' || USUADILIGENCIA FROM RIPCONSUL WHERE RIPCID = 320")));
+                Assert.Equal("302|7|2|ADMIN", Convert.ToString(Db.Scalar("SELECT DIAGP || '|' || FINCONSUL || '|' || TIPODIAG || '|' || USUADILIGENCIA FROM RIPCONSUL WHERE RIPCID = 320")));
+                Choose(form, "idRip", "301");
+                Assert.Equal("07", form.Element("Finalidad").SelectSingleNode(".//option[@selected]").GetAttributeValue("value", ""));
 
                 form.Post(null, "Volver");
                 Assert.Equal("/Historia/WFConsultaGeneral.aspx", form.Path);
