@@ -22,6 +22,7 @@ namespace SelveTo
         protected void Session_Start(object sender, EventArgs e)
         {
             TNSBD.ZALTEMEX_LeerADMINBD_Inf();
+            TNSBD.ZALTEMEX_SetConexionString(Session["ConfigServidor"].ToString(), Session["ConfigRutaBD"].ToString(), Session["PassFirebird"].ToString());
             Application.Lock();
             Application["OnlineUsers"] = (int)Application["OnlineUsers"] + 1;
             Application.UnLock();

@@ -61,9 +61,9 @@ namespace SelveTo.Tests
         [Fact]
         public void GuardedPageSendsVisitorWithoutSessionToLogin()
         {
-            Browser browser = new Browser().Get("Default.aspx");
-
-            Assert.Equal("/Login.aspx", browser.Path);
+            foreach (string page in new[] { "Default.aspx", "Pacientes.aspx", "Historia/HistoExamenes.aspx?master=2&&getid=1&&type=",
+                "Historia/WFConsultaGeneral.aspx?vtipohc=121&&histoid=N&&master=2&&getid=1&&contaid=" })
+                Assert.Equal("/Login.aspx", new Browser().Get(page).Path);
         }
 
         [Fact]

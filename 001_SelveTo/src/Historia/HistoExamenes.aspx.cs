@@ -27,6 +27,13 @@ namespace SelveTo.Historia
         {
             ClassLibraryZALTEMEX.TNSBD.ZALTEMEX_FijarTema();
 
+            if (!IsPostBack)
+            {
+                TNSBD.ZALTEMEX_VerificarSesion();
+                this.Page.Title = "Portal ZALTEMEX -  Histórico de Exámenes";
+
+            }
+
             if (TNSBD.ZALTEMEX_permisos("PS6", Session["TNSBD_Conexion"].ToString()) == false)
             {
                 ScriptManager.RegisterStartupScript((System.Web.UI.Page)this, typeof(System.Web.UI.Page), "", "<script type='text/javascript'> alert('Acceso Denegado para el Usuario.') </script>", false);
@@ -54,13 +61,6 @@ namespace SelveTo.Historia
                 {
                     return;
                 }
-            }
-
-            if (!IsPostBack)
-            {
-                TNSBD.ZALTEMEX_VerificarSesion();
-                this.Page.Title = "Portal ZALTEMEX -  Histórico de Exámenes";
-
             }
         }
 

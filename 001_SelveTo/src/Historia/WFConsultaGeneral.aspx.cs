@@ -53,6 +53,8 @@ namespace SelveTo.Historia
  
         protected void Page_Load(object sender, EventArgs e)
         {
+            if (!IsPostBack)
+                TNSBD.ZALTEMEX_VerificarSesion();
             CargarRips();
             Rip.DataBind();
             if (!(TNSBD.ZALTEMEX_permisos("PS6", Session["TNSBD_Conexion"].ToString())))
@@ -60,7 +62,6 @@ namespace SelveTo.Historia
             
             if(!IsPostBack)
             {
-                TNSBD.ZALTEMEX_VerificarSesion();
                 Page.Title = "Portal ZALTEMEX - Consulta General";
 
                 TNSBD.validaingresoxruta(vIdPaciente, vtipohistoid);
