@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Net;
 using System.Text.RegularExpressions;
 using Xunit;
@@ -168,6 +169,34 @@ namespace SelveTo.Tests
             Assert.Equal("F", Db.Scalar("SELECT GENERO FROM HISTOCLINICA WHERE HISTORIAID = @p0", copy));
             Assert.NotNull(Db.Scalar("SELECT FIRMADIG FROM HISTOCLINICA WHERE HISTORIAID = @p0", copy));
             Assert.Contains("Sin cambios", (string)Detail("EVOLUCION", copy));
+        }
+
+        [Fact]
+        public void ChartsShowThePatientsPickedValuesByDate()
+        {
+            Clinic.Patient(790, "OLGA", "GRAFICO", "7000790", "F", 62);
+            Clinic.Patient(791, "IVAN", "AJENO", "7000791", "M", 40);
+            History(790, 790, 133, "PESO, LDL) VALUES (@p0, '70', '130'");
+            History(791, 790, 134, "PESO, LDL) VALUES (@p0, '74', '110'");
+            History(792, 791, 133, "PESO, LDL) VALUES (@p0, '99', '190'");
+            Db.Exec("UPDATE HISTOCLINICA SET FECHA = @p0 WHERE HISTORIAID = 790", new DateTime(2026, 1, 10));
+            string hoy = DateTime.Today.ToString("dd/MM/yyyy") + " 09:30";
+
+            Browser browser = Open("WFHistoria.aspx", 133, 790, 790).Post(new Dictionary<string, string> { { "TokenExaFisico", "PESO" } }, "BtnVerGraf2");
+            Assert.Equal("/Historia/Reporte/ReportesHistoriaGraficos.aspx", browser.Path);
+            Assert.Equal(new[] { "10/01/2026 09:30", hoy, "\u25A0 Peso", "70", "74" }, ChartTexts(browser));
+
+            browser = Open("WFEvolucion.aspx", 134, 791, 790).Post(new Dictionary<string, string> { { "TokenParaCli", "LDL" } }, "BtnVerGraf1");
+            Assert.Equal(new[] { "10/01/2026 09:30", hoy, "\u25A0 LDL", "130", "110" }, ChartTexts(browser));
+
+            browser = Open("WFHistoria.aspx", 133, 790, 790).Post(null, "BtnVerGraf1");
+            Assert.Equal("No se ha seleccionado ningún valor para graficar.", browser.Text("LbMensaje"));
+            Assert.Null(browser.Element("WebChartControl1"));
+        }
+
+        private static List<string> ChartTexts(Browser browser)
+        {
+            return browser.Element("WebChartControl1").Descendants("text").Select(t => WebUtility.HtmlDecode(t.InnerText)).ToList();
         }
 
         [Fact]

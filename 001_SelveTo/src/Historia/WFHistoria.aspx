@@ -122,7 +122,20 @@
                 <dx:LayoutItem runat="server" FieldName="TEMPERATURA" Caption="Temperatura"><dx:ASPxSpinEdit ID="temperatura" runat="server" /></dx:LayoutItem>
                 <dx:LayoutItem runat="server" FieldName="TENSISTOLICA" Caption="Presión arterial sistólica"><dx:ASPxSpinEdit ID="presarsistolica" runat="server" /></dx:LayoutItem>
                 <dx:LayoutItem runat="server" FieldName="TENDIASTOLICA" Caption="Presión arterial diastólica"><dx:ASPxSpinEdit ID="presardiastolica" runat="server" /></dx:LayoutItem>
-                <dx:LayoutItem runat="server" Caption="Valores a graficar"><dx:ASPxTokenBox ID="TokenExaFisico" runat="server" /></dx:LayoutItem>
+                <dx:LayoutItem runat="server" Caption="Valores a graficar"><dx:ASPxTokenBox ID="TokenExaFisico" runat="server">
+                    <Items>
+                        <dx:ListEditItem Text="Peso" Value="PESO" />
+                        <dx:ListEditItem Text="Talla" Value="TALLA" />
+                        <dx:ListEditItem Text="Índice de superficie corporal" Value="ISC" />
+                        <dx:ListEditItem Text="Índice de masa corporal" Value="IMC" />
+                        <dx:ListEditItem Text="Perímetro abdominal" Value="PERABDOMINAL" />
+                        <dx:ListEditItem Text="Frecuencia cardiaca" Value="FRECCARDIACA" />
+                        <dx:ListEditItem Text="Frecuencia respiratoria" Value="FRECRESP" />
+                        <dx:ListEditItem Text="Temperatura" Value="TEMPERATURA" />
+                        <dx:ListEditItem Text="Presión arterial sistólica" Value="TENSISTOLICA" />
+                        <dx:ListEditItem Text="Presión arterial diastólica" Value="TENDIASTOLICA" />
+                    </Items>
+                </dx:ASPxTokenBox></dx:LayoutItem>
                 <dx:ASPxButton ID="VerGrafExaFis" runat="server" Text="Ver gráfico" />
                 <asp:Label ID="Label3" runat="server" />
                 <dx:ASPxButton ID="BtnVerGraf2" runat="server" Text="Ver gráfico" OnClick="BtnVerGrafico2_Click" />
@@ -173,7 +186,53 @@
                 <dx:LayoutItem runat="server" FieldName="DCREATININA" Caption="Depuración de creatinina"><dx:ASPxSpinEdit ID="depcreatinina" runat="server" /></dx:LayoutItem>
                 <dx:LayoutItem runat="server" FieldName="PROTEINURIA" Caption="Proteinuria en 24 horas"><dx:ASPxSpinEdit ID="prot24horas" runat="server" /></dx:LayoutItem>
                 <dx:LayoutItem runat="server" FieldName="OTROSPARAC" Caption="Otros paraclínicos"><dx:ASPxHtmlEditor ID="paraotros" runat="server" /></dx:LayoutItem>
-                <dx:LayoutItem runat="server" Caption="Valores a graficar"><dx:ASPxTokenBox ID="TokenParaCli" runat="server" /></dx:LayoutItem>
+                <dx:LayoutItem runat="server" Caption="Valores a graficar"><dx:ASPxTokenBox ID="TokenParaCli" runat="server">
+                    <Items>
+                        <dx:ListEditItem Text="CH" Value="CH" />
+                        <dx:ListEditItem Text="Leucocitos" Value="LEUCOS" />
+                        <dx:ListEditItem Text="Hb" Value="HB" />
+                        <dx:ListEditItem Text="Plaquetas" Value="PLAQUETAS" />
+                        <dx:ListEditItem Text="PT" Value="PT" />
+                        <dx:ListEditItem Text="PCR" Value="PCR" />
+                        <dx:ListEditItem Text="INR" Value="INR" />
+                        <dx:ListEditItem Text="PTT" Value="PTT" />
+                        <dx:ListEditItem Text="Glicemia basal" Value="GLICEMIAB" />
+                        <dx:ListEditItem Text="Glicemia postprandial" Value="GLICEMIAP" />
+                        <dx:ListEditItem Text="Hb glicosilada" Value="HBGLUCO" />
+                        <dx:ListEditItem Text="Colesterol total" Value="COLESTEROL" />
+                        <dx:ListEditItem Text="HDL" Value="HDL" />
+                        <dx:ListEditItem Text="LDL" Value="LDL" />
+                        <dx:ListEditItem Text="Triglicéridos" Value="TG" />
+                        <dx:ListEditItem Text="Ácido úrico" Value="ACIDO" />
+                        <dx:ListEditItem Text="BUN" Value="NU" />
+                        <dx:ListEditItem Text="Creatinina" Value="CREATININA" />
+                        <dx:ListEditItem Text="Sodio" Value="SODIO" />
+                        <dx:ListEditItem Text="Potasio" Value="POTASIO" />
+                        <dx:ListEditItem Text="TGO" Value="TGO" />
+                        <dx:ListEditItem Text="TGP" Value="TGP" />
+                        <dx:ListEditItem Text="GGT" Value="GGT" />
+                        <dx:ListEditItem Text="Bilirrubinas" Value="BILIRRUBINA" />
+                        <dx:ListEditItem Text="Proteínas totales" Value="PROTEINAS" />
+                        <dx:ListEditItem Text="Albúmina" Value="ALBUMINA" />
+                        <dx:ListEditItem Text="Globulina" Value="GLOBULINA" />
+                        <dx:ListEditItem Text="Troponina" Value="TROPONINA" />
+                        <dx:ListEditItem Text="CK" Value="CK" />
+                        <dx:ListEditItem Text="CK-MB" Value="CKMB" />
+                        <dx:ListEditItem Text="Chagas" Value="CHAGAS" />
+                        <dx:ListEditItem Text="TSH" Value="TSH" />
+                        <dx:ListEditItem Text="T4 libre" Value="T4" />
+                        <dx:ListEditItem Text="Antígeno prostático" Value="PROSTATICO" />
+                        <dx:ListEditItem Text="Péptido natriurético" Value="PEPTIDO" />
+                        <dx:ListEditItem Text="HIV" Value="HIV" />
+                        <dx:ListEditItem Text="ANA" Value="ANA" />
+                        <dx:ListEditItem Text="Parcial de orina" Value="PARORINA" />
+                        <dx:ListEditItem Text="VDRL" Value="VDRL" />
+                        <dx:ListEditItem Text="RA" Value="RA" />
+                        <dx:ListEditItem Text="Coprológico" Value="COPROLOGICO" />
+                        <dx:ListEditItem Text="Depuración de creatinina" Value="DCREATININA" />
+                        <dx:ListEditItem Text="Proteinuria en 24 horas" Value="PROTEINURIA" />
+                    </Items>
+                </dx:ASPxTokenBox></dx:LayoutItem>
                 <dx:ASPxButton ID="VerGrafPara" runat="server" Text="Ver gráfico" />
                 <asp:Label ID="Label2" runat="server" />
                 <dx:ASPxButton ID="BtnVerGraf1" runat="server" Text="Ver gráfico" OnClick="BtnVerGrafico1_Click" />

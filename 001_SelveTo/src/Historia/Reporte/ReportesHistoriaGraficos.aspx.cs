@@ -1,0 +1,126 @@
+/*
+ * The chart of the "Ver gráfico" buttons of the cardiology initial history and evolution
+ * (ReporteEpicriTotal/WFHistoria, WFEvolucion): Tipo=P the lab values picked in TokenParaCli,
+ * Tipo=E the physical exam values picked in TokenExaFisico, their HCINIEVOLUCION columns in TKN
+ * separated by commas. Each picked value becomes one line over the patient's (getid) histories
+ * with that detail, by date. PreInit and Load pick the master and check the session as ReportePag.
+ */
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Globalization;
+using System.IO;
+using System.Text.RegularExpressions;
+using System.Web;
+using DevExpress.Utils;
+using DevExpress.XtraCharts;
+using ClassLibraryZALTEMEX;
+
+namespace SelveTo.Historia.Reporte
+{
+    public partial class ReportesHistoriaGraficos : System.Web.UI.Page
+    {
+        string vIdPaciente;
+        string vContaid;
+
+        protected void Page_PreInit(object sender, EventArgs e)
+        {
+            TNSBD.ZALTEMEX_FijarTema();
+            if (Request.QueryString["master"] != null)
+            {
+                if (Request.QueryString["master"].ToString() == "1")
+                {
+                    this.MasterPageFile = "~/Edita.Master";
+                }
+                else
+                {
+                    this.MasterPageFile = "~/Main.Master";
+                }
+                if (Request.QueryString["getid"] != null)
+                {
+                    vIdPaciente = Request.QueryString["getid"];
+                }
+                if (Request.QueryString["contaid"] != null)
+                {
+                    vContaid = Request.QueryString["contaid"];
+                }
+            }
+        }
+
+        protected void Page_Load(object sender, EventArgs e)
+        {
+            if (!IsPostBack)
+            {
+                TNSBD.ZALTEMEX_VerificarSesion();
+                this.Page.Title = "Portal Salud - Gráficos";
+            }
+            else
+            {
+                if (Request.QueryString["master"] != "1")
+                {
+                    MainMaster mpMaster = (MainMaster)this.Master;
+                    mpMaster.IDusuario = vIdPaciente;
+                    mpMaster.Contratoid = vContaid;
+                }
+                else
+                {
+                    Edita mpMaster = (Edita)this.Master;
+                    mpMaster.IDusuario = vIdPaciente;
+                    mpMaster.Contratoid = vContaid;
+                }
+            }
+            Graficar();
+        }
+
+        /// <summary>The values that may be charted, column and caption: the items of the token box
+        /// of the initial history's markup (TokenParaCli for P, TokenExaFisico for E), the one list
+        /// both forms show.</summary>
+        private Dictionary<string, string> Valores(string tipo)
+        {
+            var valores = new Dictionary<string, string>();
+            string token = tipo == "P" ? "TokenParaCli" : tipo == "E" ? "TokenExaFisico" : null;
+            if (token == null) return valores;
+            string markup = File.ReadAllText(Server.MapPath("~/Historia/WFHistoria.aspx"));
+            Match caja = Regex.Match(markup, "<dx:ASPxTokenBox ID=\"" + token + "\".*?</dx:ASPxTokenBox>", RegexOptions.Singleline);
+            foreach (Match item in Regex.Matches(caja.Value, "<dx:ListEditItem Text=\"([^\"]*)\" Value=\"([^\"]*)\""))
+                valores[item.Groups[2].Value] = HttpUtility.HtmlDecode(item.Groups[1].Value);
+            return valores;
+        }
+
+        /// <summary>One line per picked value over the patient's histories, by date; says so when
+        /// no value is picked or no history has one.</summary>
+        private void Graficar()
+        {
+            Dictionary<string, string> valores = Valores(Request.QueryString["Tipo"]);
+            var columnas = new List<string>();
+            foreach (string columna in (Request.QueryString["TKN"] ?? "").Split(','))
+                if (valores.ContainsKey(columna.Trim()) && !columnas.Contains(columna.Trim())) columnas.Add(columna.Trim());
+            long paciente;
+            WebChartControl1.Visible = false;
+            if (columnas.Count == 0 || !long.TryParse(vIdPaciente, out paciente))
+            {
+                LbMensaje.Text = "No se ha seleccionado ningún valor para graficar.";
+                return;
+            }
+            DataTable historias = Global_asax.Consulta("SELECT H.FECHA, H.HORA, HI." + string.Join(", HI.", columnas)
+                + " FROM HISTOCLINICA H INNER JOIN HCINIEVOLUCION HI ON H.HISTORIAID = HI.HISTORIAID"
+                + " WHERE H.USUAHOSID = @p0 ORDER BY H.FECHA, H.HORA, H.HISTORIAID", paciente) ?? new DataTable();
+            var sinDatos = new List<string>();
+            foreach (string columna in columnas)
+            {
+                Series serie = new Series(valores[columna], ViewType.Line);
+                serie.LabelsVisibility = DefaultBoolean.True;
+                foreach (DataRow historia in historias.Rows)
+                {
+                    double valor;
+                    if (double.TryParse(Convert.ToString(historia[columna]).Trim().Replace(',', '.'), NumberStyles.Float, CultureInfo.InvariantCulture, out valor))
+                        serie.Points.Add(new SeriesPoint(Convert.ToDateTime(historia["FECHA"]).ToString("dd/MM/yyyy") + " " + historia["HORA"], valor));
+                }
+                if (serie.Points.Count == 0) sinDatos.Add(valores[columna]);
+                else WebChartControl1.Series.Add(serie);
+            }
+            WebChartControl1.Visible = WebChartControl1.Series.Count > 0;
+            if (sinDatos.Count > 0) LbMensaje.Text = "No hay historias del paciente con " + string.Join(", ", sinDatos) + ".";
+        }
+    }
+}
