@@ -52,15 +52,14 @@ namespace DevExpress.XtraCharts
     {
         private readonly SeriesPointCollection points = new SeriesPointCollection();
 
+        /// <summary>A series of the given view; Line is the only one.</summary>
         public Series(string name, ViewType view)
         {
             Name = name;
-            View = view;
             LabelsVisibility = DefaultBoolean.Default;
         }
 
         public string Name { get; set; }
-        public ViewType View { get; private set; }
         public SeriesPointCollection Points { get { return points; } }
 
         /// <summary>True writes each point's number; a line series hides them by default.</summary>
