@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Net;
 using System.Text.RegularExpressions;
 using Xunit;
 
@@ -44,7 +43,7 @@ namespace SelveTo.Tests
         /// <summary>What a surface button's script does: remembers the surface through the page method Clicked_Btn.</summary>
         private static void Surface(Browser browser, string button)
         {
-            Assert.Equal(HttpStatusCode.OK, browser.PostJson("WFOdontograma.aspx/Clicked_Btn", "{\"boton\":\"" + button + "\"}"));
+            browser.PostJson("WFOdontograma.aspx/Clicked_Btn", "{\"boton\":\"" + button + "\"}");
         }
 
         [Fact]

@@ -99,10 +99,11 @@ namespace SelveTo.Tests
                 .Select(m => m.Groups[1].Value).ToList();
         }
 
-        /// <summary>Calls a page method as a page's script does: a JSON post that leaves the page as it is.</summary>
-        public HttpStatusCode PostJson(string path, string json)
+        /// <summary>Calls a page method as a page's script does: a JSON post that leaves the page as it is; returns its answer.</summary>
+        public string PostJson(string path, string json)
         {
-            return client.PostAsync(new Uri(Url, path), new StringContent(json, System.Text.Encoding.UTF8, "application/json")).Result.StatusCode;
+            HttpResponseMessage response = client.PostAsync(new Uri(Url, path), new StringContent(json, System.Text.Encoding.UTF8, "application/json")).Result;
+            return response.EnsureSuccessStatusCode().Content.ReadAsStringAsync().Result;
         }
 
         /// <summary>The body and content type of a GET, without reading it as a page.</summary>

@@ -7,7 +7,7 @@ using Xunit;
 namespace SelveTo.Tests
 {
     /// <summary>The cardiology history forms of Main.Master's tree: each saves, reopens, updates
-    /// and prints a history of a patient of its own (600-611).</summary>
+    /// and prints a history of a patient of its own (600-612).</summary>
     public class CardioATests
     {
         public CardioATests()
@@ -155,6 +155,23 @@ namespace SelveTo.Tests
             Assert.Equal("71", Value("SELECT PESO FROM HISTOCLINICA WHERE HISTORIAID = @p0", id));
 
             Prints(browser, "BtImprimir", id, "Cateterismo sin complicaciones", "T.A.: 120/80");
+        }
+
+        /// <summary>What a template pick's script does in the procedure form and the templates page: the
+        /// picker calls it, and the page method GetDatosPlantilla answers the layout it puts in the editor.</summary>
+        [Fact]
+        public void TemplatePickFillsTheEditorWithItsLayout()
+        {
+            Db.Exec("UPDATE OR INSERT INTO PLANTILLASPORTAL (PLANILLAID, NOMPLANTILLA, LAYOUT, TIPOMODULO, INACTIVO) VALUES (612, 'CATETERISMO', 'Acceso femoral', 'PS', 'N') MATCHING (PLANILLAID)");
+            Browser browser = NewPatient(612, 60, "WFProcedimiento", 139);
+            Assert.StartsWith("Plantilla(this)", browser.Element("IdPlantilla").GetAttributeValue("onchange", ""));
+            Assert.Contains("getElementById('" + browser.Element("Formato").Id + "').value", browser.Html);
+            Assert.Contains("Acceso femoral", browser.PostJson("WFProcedimiento.aspx/GetDatosPlantilla", "{\"planillaid\":\"612\"}"));
+
+            browser.Get("Configuracion/WFPlantillas.aspx");
+            Assert.StartsWith("Plantilla(this)", browser.Element("IdPlantilla").GetAttributeValue("onchange", ""));
+            Assert.Contains("getElementById('" + browser.Element("FormPlantilla").Id + "').value = plantilla.vlayout", browser.Html);
+            Assert.Contains("Acceso femoral", browser.PostJson("WFPlantillas.aspx/GetDatosPlantilla", "{\"planillaid\":\"612\"}"));
         }
 
         [Fact]

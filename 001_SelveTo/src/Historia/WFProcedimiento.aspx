@@ -1,5 +1,15 @@
 <%@ Page Language="C#" MasterPageFile="~/Main.Master" AutoEventWireup="true" CodeBehind="WFProcedimiento.aspx.cs" Inherits="SelveTo.Historia.WFProcedimiento" %>
 <asp:Content ContentPlaceHolderID="MainContent" runat="server">
+    <script type="text/javascript">
+        // Fills the editor with the layout of the template picked (page method GetDatosPlantilla).
+        function Plantilla(lista) {
+            var peticion = new XMLHttpRequest();
+            peticion.open('POST', 'WFProcedimiento.aspx/GetDatosPlantilla', false);
+            peticion.setRequestHeader('Content-Type', 'application/json; charset=utf-8');
+            peticion.send(JSON.stringify({ planillaid: lista.value }));
+            document.getElementById('<%= Formato.ClientID %>').value = JSON.parse(JSON.parse(peticion.responseText).d)[0].vlayout;
+        }
+    </script>
     <div id="DivGeneral" runat="server">
         <dx:ASPxCallback ID="ASPxCallback1" runat="server" />
         <dx:ASPxFormLayout ID="GVHistoclinica" runat="server" DataSourceID="FBData">
@@ -68,7 +78,7 @@
                 <dx:LayoutItem runat="server" FieldName="TENSIONART" Caption="Tensión arterial"><dx:ASPxTextBox ID="presarsistolica" runat="server" /></dx:LayoutItem>
             </dx:LayoutGroup>
             <dx:LayoutGroup runat="server" Caption="Procedimiento">
-                <dx:LayoutItem runat="server" Name="plantillas" FieldName="TITULOPLANTILLA" Caption="Plantilla"><dx:ASPxComboBox ID="IdPlantilla" runat="server" DataSourceID="FBDataSource2" TextField="NOMPLANTILLA" ValueField="PLANILLAID" OnSelectedIndexChanged="IdPlantilla_SelectedIndexChanged" /></dx:LayoutItem>
+                <dx:LayoutItem runat="server" Name="plantillas" FieldName="TITULOPLANTILLA" Caption="Plantilla"><dx:ASPxComboBox ID="IdPlantilla" runat="server" DataSourceID="FBDataSource2" TextField="NOMPLANTILLA" ValueField="PLANILLAID" OnSelectedIndexChanged="IdPlantilla_SelectedIndexChanged" onchange="Plantilla(this);" /></dx:LayoutItem>
                 <dx:LayoutItem runat="server" Caption="Procedimiento"><dx:ASPxHtmlEditor ID="Formato" runat="server" /></dx:LayoutItem>
             </dx:LayoutGroup>
             <dx:ASPxButton ID="BtInsertar" runat="server" Text="Guardar" OnClick="BtInsertar_Click" />
