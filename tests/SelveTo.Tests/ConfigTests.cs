@@ -45,7 +45,7 @@ namespace SelveTo.Tests
         }
 
         [Fact]
-        public void TemplateIsCreatedChosenAndDeleted()
+        public void TemplateIsCreatedReplacedChosenAndDeleted()
         {
             Db.Exec("DELETE FROM PLANTILLASPORTAL WHERE NOMPLANTILLA = 'PRUEBA CONFIG'");
             Browser browser = Portal.SignIn().Get("Configuracion/WFPlantillas2.aspx");
@@ -55,9 +55,13 @@ namespace SelveTo.Tests
             Assert.NotNull(id);
             Assert.Equal("S", Db.Scalar("SELECT TRIAGE FROM PLANTILLASPORTAL WHERE PLANILLAID = @p0", id));
 
+            browser.Post(new Dictionary<string, string> { { "Nombre", "PRUEBA CONFIG" }, { "Grupo", "G2" }, { "FormPlantilla", "<p>Motivo: ____</p>" } }, "BtnGuardar");
+            Assert.Contains("Plantilla ya existe se reemplazara.", browser.Alerts());
+            Assert.Equal("G2", Db.Scalar("SELECT GRUPOPLANTILLA FROM PLANTILLASPORTAL WHERE PLANILLAID = @p0", id));
+
             browser = Portal.SignIn().Get("Configuracion/WFPlantillas2.aspx");
             browser.Post(new Dictionary<string, string> { { "IdPlantilla", id.ToString() } }, null, browser.Element("IdPlantilla").GetAttributeValue("name", ""));
-            Assert.Equal("G1", browser.Element("Grupo").GetAttributeValue("value", ""));
+            Assert.Equal("G2", browser.Element("Grupo").GetAttributeValue("value", ""));
             Assert.Contains("Motivo", browser.Text("FormPlantilla"));
 
             browser.Post(null, "BtnEliminar");

@@ -168,6 +168,11 @@ namespace SelveTo.Configuracion
                 if (vLayoutupdate.Length == vContenidoPlantilla.Length)
                 {
                     string QUpdateplant = "UPDATE PLANTILLASPORTAL  SET NOMPLANTILLA='" + vNombrePlantilla + "',GRUPOPLANTILLA='" + vGrupoPlantilla + "',MDIAGNOSTICO='" + vMdiagnosticos + "',MEXAFISICO='" + vExaGeneral + "', ODONTOGRAMA='" + vOdontograma + "',CAMOBLIGATORIO='" + vcamObligatorio + "',INACTIVO='" + vInactivo + "',EXAFISICO2='" + vMexafisico + "',TRIAGE='" + vTriage + "' WHERE TIPOMODULO='PS' AND PLANILLAID=" + vlayInsert;
+                    if (TNSBD.ZALTEMEX_QComando(QUpdateplant) == -1)
+                    {
+                        ScriptManager.RegisterStartupScript(this, this.GetType(), "", "<script type='text/javascript'> alert('No se pudo actualizar.') </script>", false);
+                        return;
+                    }
                 }
                 else if ((vLayoutupdate.Length) < vContenidoPlantilla.Length)
                 {
