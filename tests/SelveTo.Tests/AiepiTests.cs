@@ -217,6 +217,9 @@ namespace SelveTo.Tests
             browser.Post(null, "BtnImprimir");
             Assert.StartsWith("/Historia/Reporte/ReportesHistoria.aspx?histoid=" + id + "&&master=2", browser.Redirects[0].PathAndQuery);
             Assert.Equal("S", Db.Scalar("SELECT IMPRESO FROM HISTOCLINICA WHERE HISTORIAID = @p0", id));
+            if (browser.Element("DocumentViewer1_Load") != null) browser.Post(null, "DocumentViewer1_Load");
+            Assert.Contains("background-color:#0000ff", browser.Document.DocumentNode.SelectSingleNode("//span[@data-name='calidad1']").GetAttributeValue("style", ""));
+            Assert.Contains("LAURA", browser.Html);
         }
 
         [Fact]

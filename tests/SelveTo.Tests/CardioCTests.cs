@@ -218,6 +218,8 @@ namespace SelveTo.Tests
                 Assert.Equal("/Historia/Reporte/ReportesRadio223.aspx", browser.Path);
                 if (browser.Element("DocumentViewer1_Load") != null) browser.Post(null, "DocumentViewer1_Load");
                 Assert.Contains("TAC de tórax: Sí - Sin lesiones", WebUtility.HtmlDecode(browser.Html));
+                foreach (string label in new[] { "xnombre1", "xnumero1" })
+                    Assert.Matches("RAUL +RADIO|7000708", browser.Document.DocumentNode.SelectSingleNode("//span[@data-name='" + label + "']").InnerText);
             }
             finally
             {

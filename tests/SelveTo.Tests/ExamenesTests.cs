@@ -176,6 +176,7 @@ namespace SelveTo.Tests
 
             Assert.Equal("SelveTo.ZValidacion.ReporteCitologia", Print(browser));
             Assert.Contains("CONTROL ANUAL", browser.Html);
+            Assert.Contains("background-color:#0000ff", browser.Document.DocumentNode.SelectSingleNode("//span[@data-name='calidad2']").GetAttributeValue("style", ""));
             Assert.Equal("S", Fields("EXAMENCITO", id, "IMPRESO"));
         }
 

@@ -57,7 +57,20 @@ namespace SelveTo.ZValidacion
             sql += "        LEFT JOIN PROFESIONAL P1 ON (H.PROFADIC2ID=P1.PROFID) ";
             sql += "        WHERE H.EXAMENCITOID='" + mExamenCitoId.Replace("'", "''") + "'";
 
-            DataTable vDataAdd = ClassLibraryZALTEMEX.TNSBD.ZALTEMEX_QTConsulta(sql);
+            DataTable vDataAdd;
+            if (mExamenCitoId == "" && HttpContext.Current.Request.QueryString["histoid"] != null)
+            {
+                // A cytology history (WFCitologiaCervUte, type 126) keeps its stages in HISTOCLINICA and
+                // HCSELF, not in EXAMENCITO: read by histoid under the exam's column names.
+                vDataAdd = Global_asax.Consulta("SELECT S.*, H.CONSECUTIVO, H.FECHA FECHAELAB, H.EDAD, H.NOMBRE, H.FECHANAC, H.NUMIDENTIDAD DOCUMENTO, H.SEDEATENCION, H.FECULTIMAMESTRUACION,"
+                    + " '' ANTANORMAL, '' OTROSCATEGOGEN, '' LACTOBACILUSSP, '' NOFLORAPATOGENA, '' OTROSMICRO, '' OTROSCAMBINFLAMA, '' FECSALIDA,"
+                    + " P.PROFID, P.NOMBRE||' '||P.APELLIDOS CITOLOGO, P.CEDULA CCCIT, P.REGPROF REGCIT, P.RUTAFIRMA FIRMACIT, P.ESPEID ESPCIT,"
+                    + " P1.PROFID PROFID2, P1.NOMBRE||' '||P1.APELLIDOS PATOLOGO, P1.CEDULA CCPAT, P1.REGPROF REGPAT, P1.RUTAFIRMA FIRMAPAT, P1.ESPEID ESPPAT"
+                    + " FROM HISTOCLINICA H JOIN HCSELF S ON (S.HISTORIAID = H.HISTORIAID) LEFT JOIN PROFESIONAL P ON (H.PROFID = P.PROFID)"
+                    + " LEFT JOIN PROFESIONAL P1 ON (H.PROFADIC = P1.PROFID) WHERE H.HISTORIAID = @p0", HttpContext.Current.Request.QueryString["histoid"]);
+            }
+            else
+                vDataAdd = ClassLibraryZALTEMEX.TNSBD.ZALTEMEX_QTConsulta(sql);
 
             xrEmpresa.Text = HttpContext.Current.Session["NomEmpresa"] != null ? HttpContext.Current.Session["NomEmpresa"].ToString() : "";
 

@@ -1,5 +1,5 @@
 /*
- * Fills a printable report for one clinical history whose id comes from the request's "histoid"
+ * Fills a printable report for one Radio 223 record whose id comes from the request's "histoid"
  * query string. The report-level BeforePrint handler parses that id, loads the body HTML, chooses
  * the title control and revocation labels by history type, queries the patient header and
  * contract, and then queries the treating and additional professionals. It stores the two
@@ -121,6 +121,7 @@ namespace SelveTo.ZValidacion
             String vGProfId = "";
             String auxContra = "";
             string vGProfAdic = "";
+            string vTipoHc = "";
             LogoEmpresa.ImageUrl = "~/Images/ASPxRoundPanel/765925968/LogoReporte.jpg";
             if (System.Web.HttpContext.Current.Request.QueryString["histoid"] != null)
             {
@@ -130,8 +131,10 @@ namespace SelveTo.ZValidacion
                 // from it; for example "abc" stops the whole fill here.
                 if (!long.TryParse(auxContra, out auxHistoriaId))
                     return;
-                vGProfId = TNSBD.ZALTEMEX_Lockup(auxContra, "histoclinica", "historiaid", "profid");
-                vGProfAdic = TNSBD.ZALTEMEX_Lockup(auxContra, "histoclinica", "historiaid", "PROFADIC");                
+                // histoid is the RADIO223 record's id (WFRadio1, WFRadio2), which has no additional
+                // professional; its type is the TIPOHISTOCLINICA row coded RADIO<TIPO>.
+                vGProfId = TNSBD.ZALTEMEX_Lockup(auxContra, "RADIO223", "RADIO223ID", "PROFID");
+                vTipoHc = TNSBD.ZALTEMEX_Lockup("RADIO" + TNSBD.ZALTEMEX_Lockup(auxContra, "RADIO223", "RADIO223ID", "TIPO"), "TIPOHISTOCLINICA", "CODTIPO", "TIPOHISTOCLINICAID");
                 RichEncabezado.Html = Global_asax.ZALTEMEX_GenerarHtmlReporteRadio223(auxContra);
                 RichEncabezado.ResetTextAlignment();
             }
@@ -142,7 +145,7 @@ namespace SelveTo.ZValidacion
             // History type 132 shows the revocation labels and swaps to the rich-text title, which
             // takes the title as HTML; any other type uses the plain label and hides the
             // revocation labels.
-            if (ClassLibraryZALTEMEX.TNSBD.ZALTEMEX_Lockup(auxContra, "HISTOCLINICA", "HISTORIAID", "TIPOHISTOCLINICAID") == "132")
+            if (vTipoHc == "132")
             {
                 xrrevocacion.Visible = true;
                 xrrevocacion1.Visible = true;
@@ -159,25 +162,24 @@ namespace SelveTo.ZValidacion
 
             
             // The estadocivil codes 0 to 4 become text, and any other code gives an empty string;
-            // for example 2 becomes "Union Libre". The contract comes through a LEFT JOIN, so it
-            // can be NULL, and the occupation comes through an INNER JOIN, so a user without a
-            // matching occupation returns no row and the header keeps its designed text.
-            string SqlHistoClinica = "SELECT H.CONSECUTIVO,H.USUAHOSID,H.FECHA||H.HORA FECHA,H.HORA,H.EDAD,H.DMA,H.NOMBRE,H.GENERO SEXO,H.FECHANAC,H.TIPOIDENT TIPODOC,H.NUMIDENTIDAD CEDULA,H.ENTIDAD NOMENT,H.TIPOAFILIADO TIPOAFILIA, iif(u.estadocivil=0,'Soltero',iif(u.estadocivil=1,'Casado',iif(u.estadocivil=2,'Union Libre',iif(u.estadocivil=3,'Viudo',iif(u.estadocivil=4,'Separado',''))))) estadocivil, O.DESCRIPCION ocupadesc, H.TIPOUSUARIO TIPOUSUA,H.SEDEATENCION,H.DIRECCION,H.CIUDAD,H.TELEFONOS TELEFONO,H.RESPONSABLE,H.TELRESPONSABLE,H.PARENTESCO,C.NUMERO||' '||C.DESCRIP CONTRATO , H.FECANULADO "+
-                                      " from histoclinica H INNER JOIN USUAHOSP U ON (H.USUAHOSID= U.USUAHOSID) "+
-                                      " LEFT JOIN CONTRATO C ON (H.CONTAID=C.CONTAID) INNER JOIN OCUPACION O ON (O.OCUPID= U.OCUPID) " +
-                                      " where historiaid=" + auxContra;
+            // for example 2 becomes "Union Libre". The record holds no contract, so CONTRATO is
+            // empty; a patient without an occupation still has the header.
+            string SqlHistoClinica = "SELECT H.CONSECUTIVO,H.USUAHOSID,H.FECHA||H.HORA FECHA,H.HORA,H.EDAD,H.DMA,H.NOMBRE,H.GENERO SEXO,H.FECHANAC,H.TIPOIDENT TIPODOC,H.NUMIDENTIDAD CEDULA,H.ENTIDAD NOMENT, iif(u.tipoafilia='C','Cotizante',iif(u.tipoafilia='B','Beneficiario',iif(u.tipoafilia='A','Adicional',iif(u.tipoafilia='F','Cabeza Familia',iif(u.tipoafilia='O','Otro Miembro',''))))) TIPOAFILIA, iif(u.estadocivil=0,'Soltero',iif(u.estadocivil=1,'Casado',iif(u.estadocivil=2,'Union Libre',iif(u.estadocivil=3,'Viudo',iif(u.estadocivil=4,'Separado',''))))) estadocivil, O.DESCRIPCION ocupadesc, H.TIPOUSUARIO TIPOUSUA,H.SEDEATENCION,H.DIRECCION,H.CIUDAD,H.TELEFONOS TELEFONO,H.RESPONSABLE,H.TELRESPONSABLE,H.PARENTESCO,'' CONTRATO "+
+                                      " from RADIO223 H INNER JOIN USUAHOSP U ON (H.USUAHOSID= U.USUAHOSID) "+
+                                      " LEFT JOIN OCUPACION O ON (O.OCUPID= U.OCUPID) " +
+                                      " where H.RADIO223ID=@p0";
 
 
             // History type 131 hides the whole page header (patient panel and title), whatever the
             // title branch above chose.
-            if (TNSBD.ZALTEMEX_Lockup(auxContra, "histoclinica", "historiaid", "tipohistoclinicaid") == "131")
+            if (vTipoHc == "131")
                 PageHeader.Visible = false;
             else
                 PageHeader.Visible = true;
 
             // This sets the revocation label visibility again from a second lookup of the history
             // type, with the same outcome as the branch above.
-            if (TNSBD.ZALTEMEX_Lockup(auxContra, "histoclinica", "historiaid", "tipohistoclinicaid") == "132")
+            if (vTipoHc == "132")
             {
                 xrrevocacion.Visible = true;
                 xrrevocacion1.Visible = true;
@@ -187,7 +189,7 @@ namespace SelveTo.ZValidacion
                 xrrevocacion.Visible = false;
                 xrrevocacion1.Visible = false;
             }
-            System.Data.DataTable DataHistoClinica = TNSBD.ZALTEMEX_QTConsulta(SqlHistoClinica);
+            System.Data.DataTable DataHistoClinica = Global_asax.Consulta(SqlHistoClinica, auxContra);
             if (DataHistoClinica != null)
             {
                 foreach (System.Data.DataRow fila in DataHistoClinica.Rows)

@@ -1,7 +1,7 @@
 /*
  * Stand-in for DevExpress XtraReports, a commercial library that no registry serves: the HTML
  * output of a report run (internal), as ASPxDocumentViewer shows it. Each printed band is a div,
- * each row of it a div; labels are spans of encoded text, rich text is written as its HTML (or as
+ * each row of it a div; labels are spans of encoded text (with their background colour), rich text is written as its HTML (or as
  * the plain text of its RTF), pictures are img elements, page numbers read 1 (one HTML page).
  */
 using System.Web.UI;
@@ -66,6 +66,7 @@ namespace DevExpress.XtraReports.Native
                 default:
                     writer.AddAttribute(HtmlTextWriterAttribute.Class, "xr-text");
                     AddName(item, writer);
+                    if (item.BackColor != null) writer.AddStyleAttribute(HtmlTextWriterStyle.BackgroundColor, item.BackColor);
                     writer.RenderBeginTag(HtmlTextWriterTag.Span);
                     string[] lines = item.Content.Replace("\r\n", "\n").Replace('\r', '\n').Split('\n');
                     for (int i = 0; i < lines.Length; i++)

@@ -3,7 +3,8 @@
  * run of the stand-in (internal). A band prints by raising its BeforePrint, then that of each of
  * its controls (a panel's children too); a band or control whose handler sets e.Cancel, or that is
  * not Visible, is skipped with its children. What is left is taken as the band's items (texts,
- * rich text, pictures, page numbers), placed in rows top to bottom and, in a row, left to right.
+ * rich text, pictures, page numbers), placed in rows top to bottom and, in a row, left to right;
+ * a label keeps its background colour, and an empty label prints when it has one.
  */
 using System;
 using System.Collections;
@@ -36,6 +37,8 @@ namespace DevExpress.XtraReports.Native
         public float Height;
         /// <summary>Text (Text), HTML (Html) or the image source (Picture).</summary>
         public string Content;
+        /// <summary>A label's background colour (#rrggbb), null when it has none.</summary>
+        public string BackColor;
     }
 
     internal sealed class ReportRow
@@ -137,7 +140,9 @@ namespace DevExpress.XtraReports.Native
             item.Kind = ReportItemKind.Text;
             // Line breaks before or after the text print nothing.
             item.Content = control.Text.Trim('\r', '\n');
-            return item.Content.Trim() == "" ? null : item;
+            Color color = control.BackColor;
+            if (!color.IsEmpty && color.A != 0) item.BackColor = string.Format("#{0:x2}{1:x2}{2:x2}", color.R, color.G, color.B);
+            return item.Content.Trim() == "" && item.BackColor == null ? null : item;
         }
 
         /// <summary>The control's place in its band: its location plus that of its panels.</summary>

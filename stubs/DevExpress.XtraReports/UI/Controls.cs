@@ -3,8 +3,9 @@
  * controls (DevExpress.XtraReports.UI) that SelveTo's report classes build in their designer code:
  * labels, panels, pictures, rich text, page numbers, lines and control styles. Only the members
  * the report classes use, written from their callers. Text, rich text, pictures, visibility,
- * position and the BeforePrint event take part in a report run (see XtraReport); fonts, colours,
- * borders, padding, alignment and sizes are stored and have no effect on the output.
+ * position, a label's background colour and the BeforePrint event take part in a report run (see
+ * XtraReport); fonts, other colours, borders, padding, alignment and sizes are stored and have no
+ * effect on the output.
  */
 using System;
 using System.Collections.ObjectModel;
@@ -144,7 +145,7 @@ namespace DevExpress.XtraReports.UI
             set { height = value; }
         }
 
-        // Stored only: the output is plain HTML or text.
+        // Stored only (but BackColor, which a label prints with): the output is plain HTML or text.
         public Font Font { get; set; }
         public Color BackColor { get; set; }
         public Color BorderColor { get; set; }
