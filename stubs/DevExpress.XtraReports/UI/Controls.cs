@@ -145,7 +145,7 @@ namespace DevExpress.XtraReports.UI
             set { height = value; }
         }
 
-        // Stored only (but BackColor, which a label prints with): the output is plain HTML or text.
+        // Stored only, but for a label's BackColor: the output is plain HTML or text.
         public Font Font { get; set; }
         public Color BackColor { get; set; }
         public Color BorderColor { get; set; }
