@@ -235,6 +235,8 @@ namespace SelveTo.Tests
         public void RadioSingleDoseOpensFromTheMenuSavesUpdatesAndPrints()
         {
             Clinic.Patient(708, "RAUL", "RADIO", "7000708", "M", 72);
+            Db.Exec("UPDATE OR INSERT INTO OCUPACION (OCUPID, DESCRIPCION) VALUES (1, 'DOCENTE') MATCHING (OCUPID)");
+            Db.Exec("UPDATE USUAHOSP SET OCUPID = 1 WHERE USUAHOSID = 708");
             Db.Exec("DELETE FROM RADIO223 WHERE USUAHOSID = 708");
             Clinic.Setting("PSPERMHISTXPACIEN", "S");
             try

@@ -163,10 +163,11 @@ namespace SelveTo.ZValidacion
             
             // The estadocivil codes 0 to 4 become text, and any other code gives an empty string;
             // for example 2 becomes "Union Libre". The record holds no contract, so CONTRATO is
-            // empty; a patient without an occupation still has the header.
+            // empty, and the occupation comes through an INNER JOIN, so a user without a
+            // matching occupation returns no row and the header keeps its designed text.
             string SqlHistoClinica = "SELECT H.CONSECUTIVO,H.USUAHOSID,H.FECHA||H.HORA FECHA,H.HORA,H.EDAD,H.DMA,H.NOMBRE,H.GENERO SEXO,H.FECHANAC,H.TIPOIDENT TIPODOC,H.NUMIDENTIDAD CEDULA,H.ENTIDAD NOMENT, iif(u.tipoafilia='C','Cotizante',iif(u.tipoafilia='B','Beneficiario',iif(u.tipoafilia='A','Adicional',iif(u.tipoafilia='F','Cabeza Familia',iif(u.tipoafilia='O','Otro Miembro',''))))) TIPOAFILIA, iif(u.estadocivil=0,'Soltero',iif(u.estadocivil=1,'Casado',iif(u.estadocivil=2,'Union Libre',iif(u.estadocivil=3,'Viudo',iif(u.estadocivil=4,'Separado',''))))) estadocivil, O.DESCRIPCION ocupadesc, H.TIPOUSUARIO TIPOUSUA,H.SEDEATENCION,H.DIRECCION,H.CIUDAD,H.TELEFONOS TELEFONO,H.RESPONSABLE,H.TELRESPONSABLE,H.PARENTESCO,'' CONTRATO "+
                                       " from RADIO223 H INNER JOIN USUAHOSP U ON (H.USUAHOSID= U.USUAHOSID) "+
-                                      " LEFT JOIN OCUPACION O ON (O.OCUPID= U.OCUPID) " +
+                                      " INNER JOIN OCUPACION O ON (O.OCUPID= U.OCUPID) " +
                                       " where H.RADIO223ID=@p0";
 
 
