@@ -3,7 +3,7 @@
  * (ReporteEpicriTotal/WFHistoria, WFEvolucion): Tipo=P the lab values picked in TokenParaCli,
  * Tipo=E the physical exam values picked in TokenExaFisico, their HCINIEVOLUCION columns in TKN
  * separated by commas. Each picked value becomes one line over the patient's (getid) histories
- * with that detail, by date. PreInit and Load pick the master and check the session as ReportePag.
+ * with that detail, by date. ReportePag's PreInit and Load pick the master and check the session.
  */
 using System;
 using System.Collections.Generic;
@@ -14,61 +14,14 @@ using System.Text.RegularExpressions;
 using System.Web;
 using DevExpress.Utils;
 using DevExpress.XtraCharts;
-using ClassLibraryZALTEMEX;
 
 namespace SelveTo.Historia.Reporte
 {
-    public partial class ReportesHistoriaGraficos : System.Web.UI.Page
+    public partial class ReportesHistoriaGraficos : ReportePag
     {
-        string vIdPaciente;
-        string vContaid;
-
-        protected void Page_PreInit(object sender, EventArgs e)
+        protected override void OnLoad(EventArgs e)
         {
-            TNSBD.ZALTEMEX_FijarTema();
-            if (Request.QueryString["master"] != null)
-            {
-                if (Request.QueryString["master"].ToString() == "1")
-                {
-                    this.MasterPageFile = "~/Edita.Master";
-                }
-                else
-                {
-                    this.MasterPageFile = "~/Main.Master";
-                }
-                if (Request.QueryString["getid"] != null)
-                {
-                    vIdPaciente = Request.QueryString["getid"];
-                }
-                if (Request.QueryString["contaid"] != null)
-                {
-                    vContaid = Request.QueryString["contaid"];
-                }
-            }
-        }
-
-        protected void Page_Load(object sender, EventArgs e)
-        {
-            if (!IsPostBack)
-            {
-                TNSBD.ZALTEMEX_VerificarSesion();
-                this.Page.Title = "Portal Salud - Gráficos";
-            }
-            else
-            {
-                if (Request.QueryString["master"] != "1")
-                {
-                    MainMaster mpMaster = (MainMaster)this.Master;
-                    mpMaster.IDusuario = vIdPaciente;
-                    mpMaster.Contratoid = vContaid;
-                }
-                else
-                {
-                    Edita mpMaster = (Edita)this.Master;
-                    mpMaster.IDusuario = vIdPaciente;
-                    mpMaster.Contratoid = vContaid;
-                }
-            }
+            base.OnLoad(e);
             Graficar();
         }
 
@@ -97,7 +50,7 @@ namespace SelveTo.Historia.Reporte
                 if (valores.ContainsKey(columna.Trim()) && !columnas.Contains(columna.Trim())) columnas.Add(columna.Trim());
             long paciente;
             WebChartControl1.Visible = false;
-            if (columnas.Count == 0 || !long.TryParse(vIdPaciente, out paciente))
+            if (columnas.Count == 0 || !long.TryParse(Request.QueryString["getid"], out paciente))
             {
                 LbMensaje.Text = "No se ha seleccionado ningún valor para graficar.";
                 return;
