@@ -80,14 +80,16 @@ namespace SelveTo
             { "RECUPFRECCARDI", "Recuperación F.C." }, { "RECUTENARSIS", "Recuperación T.A. sistólica" }, { "RECUTENARDIAS", "Recuperación T.A. diastólica" }
         };
 
-        private static readonly string[,] SignosEvolucion =
+        /// <summary>The vital signs and lab values of HCINIEVOLUCION, as the initial history and evolution
+        /// print them; also the values their "Ver gráfico" token boxes list (ReportesHistoriaGraficos).</summary>
+        internal static readonly string[,] SignosEvolucion =
         {
             { "PESO", "Peso" }, { "TALLA", "Talla" }, { "ISC", "Índice de superficie corporal" }, { "IMC", "Índice de masa corporal" },
             { "PERABDOMINAL", "Perímetro abdominal" }, { "FRECCARDIACA", "Frecuencia cardiaca" }, { "FRECRESP", "Frecuencia respiratoria" },
             { "TEMPERATURA", "Temperatura" }, { "TENSISTOLICA", "Presión arterial sistólica" }, { "TENDIASTOLICA", "Presión arterial diastólica" }
         };
 
-        private static readonly string[,] LaboratoriosEvolucion =
+        internal static readonly string[,] LaboratoriosEvolucion =
         {
             { "CH", "CH" }, { "LEUCOS", "Leucocitos" }, { "HB", "Hb" }, { "PLAQUETAS", "Plaquetas" }, { "PT", "PT" }, { "PCR", "PCR" }, { "INR", "INR" },
             { "PTT", "PTT" }, { "GLICEMIAB", "Glicemia basal" }, { "GLICEMIAP", "Glicemia postprandial" }, { "HBGLUCO", "Hb glicosilada" },

@@ -9,9 +9,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Globalization;
-using System.IO;
-using System.Text.RegularExpressions;
-using System.Web;
 using DevExpress.Utils;
 using DevExpress.XtraCharts;
 
@@ -25,18 +22,13 @@ namespace SelveTo.Historia.Reporte
             Graficar();
         }
 
-        /// <summary>The values that may be charted, column and caption: the items of the token box
-        /// of the initial history's markup (TokenParaCli for P, TokenExaFisico for E), the one list
-        /// both forms show.</summary>
-        private Dictionary<string, string> Valores(string tipo)
+        /// <summary>The values that may be charted, column and caption: the token boxes' items, which
+        /// are the lab values (P) and vital signs (E) that the initial history and evolution print.</summary>
+        private static Dictionary<string, string> Valores(string tipo)
         {
             var valores = new Dictionary<string, string>();
-            string token = tipo == "P" ? "TokenParaCli" : tipo == "E" ? "TokenExaFisico" : null;
-            if (token == null) return valores;
-            string markup = File.ReadAllText(Server.MapPath("~/Historia/WFHistoria.aspx"));
-            Match caja = Regex.Match(markup, "<dx:ASPxTokenBox ID=\"" + token + "\".*?</dx:ASPxTokenBox>", RegexOptions.Singleline);
-            foreach (Match item in Regex.Matches(caja.Value, "<dx:ListEditItem Text=\"([^\"]*)\" Value=\"([^\"]*)\""))
-                valores[item.Groups[2].Value] = HttpUtility.HtmlDecode(item.Groups[1].Value);
+            string[,] tabla = tipo == "P" ? Global_asax.LaboratoriosEvolucion : tipo == "E" ? Global_asax.SignosEvolucion : new string[0, 2];
+            for (int i = 0; i < tabla.GetLength(0); i++) valores[tabla[i, 0]] = tabla[i, 1];
             return valores;
         }
 
