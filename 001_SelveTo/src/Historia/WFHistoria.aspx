@@ -124,16 +124,16 @@
                 <dx:LayoutItem runat="server" FieldName="TENDIASTOLICA" Caption="Presión arterial diastólica"><dx:ASPxSpinEdit ID="presardiastolica" runat="server" /></dx:LayoutItem>
                 <dx:LayoutItem runat="server" Caption="Valores a graficar"><dx:ASPxTokenBox ID="TokenExaFisico" runat="server">
                     <Items>
-                        <dx:ListEditItem Text="Peso" Value="PESO" />
-                        <dx:ListEditItem Text="Talla" Value="TALLA" />
-                        <dx:ListEditItem Text="Índice de superficie corporal" Value="ISC" />
-                        <dx:ListEditItem Text="Índice de masa corporal" Value="IMC" />
-                        <dx:ListEditItem Text="Perímetro abdominal" Value="PERABDOMINAL" />
-                        <dx:ListEditItem Text="Frecuencia cardiaca" Value="FRECCARDIACA" />
-                        <dx:ListEditItem Text="Frecuencia respiratoria" Value="FRECRESP" />
-                        <dx:ListEditItem Text="Temperatura" Value="TEMPERATURA" />
-                        <dx:ListEditItem Text="Presión arterial sistólica" Value="TENSISTOLICA" />
-                        <dx:ListEditItem Text="Presión arterial diastólica" Value="TENDIASTOLICA" />
+                        <asp:ListItem Text="Peso" Value="PESO" />
+                        <asp:ListItem Text="Talla" Value="TALLA" />
+                        <asp:ListItem Text="Índice de superficie corporal" Value="ISC" />
+                        <asp:ListItem Text="Índice de masa corporal" Value="IMC" />
+                        <asp:ListItem Text="Perímetro abdominal" Value="PERABDOMINAL" />
+                        <asp:ListItem Text="Frecuencia cardiaca" Value="FRECCARDIACA" />
+                        <asp:ListItem Text="Frecuencia respiratoria" Value="FRECRESP" />
+                        <asp:ListItem Text="Temperatura" Value="TEMPERATURA" />
+                        <asp:ListItem Text="Presión arterial sistólica" Value="TENSISTOLICA" />
+                        <asp:ListItem Text="Presión arterial diastólica" Value="TENDIASTOLICA" />
                     </Items>
                 </dx:ASPxTokenBox></dx:LayoutItem>
                 <dx:ASPxButton ID="VerGrafExaFis" runat="server" Text="Ver gráfico" />
@@ -188,49 +188,49 @@
                 <dx:LayoutItem runat="server" FieldName="OTROSPARAC" Caption="Otros paraclínicos"><dx:ASPxHtmlEditor ID="paraotros" runat="server" /></dx:LayoutItem>
                 <dx:LayoutItem runat="server" Caption="Valores a graficar"><dx:ASPxTokenBox ID="TokenParaCli" runat="server">
                     <Items>
-                        <dx:ListEditItem Text="CH" Value="CH" />
-                        <dx:ListEditItem Text="Leucocitos" Value="LEUCOS" />
-                        <dx:ListEditItem Text="Hb" Value="HB" />
-                        <dx:ListEditItem Text="Plaquetas" Value="PLAQUETAS" />
-                        <dx:ListEditItem Text="PT" Value="PT" />
-                        <dx:ListEditItem Text="PCR" Value="PCR" />
-                        <dx:ListEditItem Text="INR" Value="INR" />
-                        <dx:ListEditItem Text="PTT" Value="PTT" />
-                        <dx:ListEditItem Text="Glicemia basal" Value="GLICEMIAB" />
-                        <dx:ListEditItem Text="Glicemia postprandial" Value="GLICEMIAP" />
-                        <dx:ListEditItem Text="Hb glicosilada" Value="HBGLUCO" />
-                        <dx:ListEditItem Text="Colesterol total" Value="COLESTEROL" />
-                        <dx:ListEditItem Text="HDL" Value="HDL" />
-                        <dx:ListEditItem Text="LDL" Value="LDL" />
-                        <dx:ListEditItem Text="Triglicéridos" Value="TG" />
-                        <dx:ListEditItem Text="Ácido úrico" Value="ACIDO" />
-                        <dx:ListEditItem Text="BUN" Value="NU" />
-                        <dx:ListEditItem Text="Creatinina" Value="CREATININA" />
-                        <dx:ListEditItem Text="Sodio" Value="SODIO" />
-                        <dx:ListEditItem Text="Potasio" Value="POTASIO" />
-                        <dx:ListEditItem Text="TGO" Value="TGO" />
-                        <dx:ListEditItem Text="TGP" Value="TGP" />
-                        <dx:ListEditItem Text="GGT" Value="GGT" />
-                        <dx:ListEditItem Text="Bilirrubinas" Value="BILIRRUBINA" />
-                        <dx:ListEditItem Text="Proteínas totales" Value="PROTEINAS" />
-                        <dx:ListEditItem Text="Albúmina" Value="ALBUMINA" />
-                        <dx:ListEditItem Text="Globulina" Value="GLOBULINA" />
-                        <dx:ListEditItem Text="Troponina" Value="TROPONINA" />
-                        <dx:ListEditItem Text="CK" Value="CK" />
-                        <dx:ListEditItem Text="CK-MB" Value="CKMB" />
-                        <dx:ListEditItem Text="Chagas" Value="CHAGAS" />
-                        <dx:ListEditItem Text="TSH" Value="TSH" />
-                        <dx:ListEditItem Text="T4 libre" Value="T4" />
-                        <dx:ListEditItem Text="Antígeno prostático" Value="PROSTATICO" />
-                        <dx:ListEditItem Text="Péptido natriurético" Value="PEPTIDO" />
-                        <dx:ListEditItem Text="HIV" Value="HIV" />
-                        <dx:ListEditItem Text="ANA" Value="ANA" />
-                        <dx:ListEditItem Text="Parcial de orina" Value="PARORINA" />
-                        <dx:ListEditItem Text="VDRL" Value="VDRL" />
-                        <dx:ListEditItem Text="RA" Value="RA" />
-                        <dx:ListEditItem Text="Coprológico" Value="COPROLOGICO" />
-                        <dx:ListEditItem Text="Depuración de creatinina" Value="DCREATININA" />
-                        <dx:ListEditItem Text="Proteinuria en 24 horas" Value="PROTEINURIA" />
+                        <asp:ListItem Text="CH" Value="CH" />
+                        <asp:ListItem Text="Leucocitos" Value="LEUCOS" />
+                        <asp:ListItem Text="Hb" Value="HB" />
+                        <asp:ListItem Text="Plaquetas" Value="PLAQUETAS" />
+                        <asp:ListItem Text="PT" Value="PT" />
+                        <asp:ListItem Text="PCR" Value="PCR" />
+                        <asp:ListItem Text="INR" Value="INR" />
+                        <asp:ListItem Text="PTT" Value="PTT" />
+                        <asp:ListItem Text="Glicemia basal" Value="GLICEMIAB" />
+                        <asp:ListItem Text="Glicemia postprandial" Value="GLICEMIAP" />
+                        <asp:ListItem Text="Hb glicosilada" Value="HBGLUCO" />
+                        <asp:ListItem Text="Colesterol total" Value="COLESTEROL" />
+                        <asp:ListItem Text="HDL" Value="HDL" />
+                        <asp:ListItem Text="LDL" Value="LDL" />
+                        <asp:ListItem Text="Triglicéridos" Value="TG" />
+                        <asp:ListItem Text="Ácido úrico" Value="ACIDO" />
+                        <asp:ListItem Text="BUN" Value="NU" />
+                        <asp:ListItem Text="Creatinina" Value="CREATININA" />
+                        <asp:ListItem Text="Sodio" Value="SODIO" />
+                        <asp:ListItem Text="Potasio" Value="POTASIO" />
+                        <asp:ListItem Text="TGO" Value="TGO" />
+                        <asp:ListItem Text="TGP" Value="TGP" />
+                        <asp:ListItem Text="GGT" Value="GGT" />
+                        <asp:ListItem Text="Bilirrubinas" Value="BILIRRUBINA" />
+                        <asp:ListItem Text="Proteínas totales" Value="PROTEINAS" />
+                        <asp:ListItem Text="Albúmina" Value="ALBUMINA" />
+                        <asp:ListItem Text="Globulina" Value="GLOBULINA" />
+                        <asp:ListItem Text="Troponina" Value="TROPONINA" />
+                        <asp:ListItem Text="CK" Value="CK" />
+                        <asp:ListItem Text="CK-MB" Value="CKMB" />
+                        <asp:ListItem Text="Chagas" Value="CHAGAS" />
+                        <asp:ListItem Text="TSH" Value="TSH" />
+                        <asp:ListItem Text="T4 libre" Value="T4" />
+                        <asp:ListItem Text="Antígeno prostático" Value="PROSTATICO" />
+                        <asp:ListItem Text="Péptido natriurético" Value="PEPTIDO" />
+                        <asp:ListItem Text="HIV" Value="HIV" />
+                        <asp:ListItem Text="ANA" Value="ANA" />
+                        <asp:ListItem Text="Parcial de orina" Value="PARORINA" />
+                        <asp:ListItem Text="VDRL" Value="VDRL" />
+                        <asp:ListItem Text="RA" Value="RA" />
+                        <asp:ListItem Text="Coprológico" Value="COPROLOGICO" />
+                        <asp:ListItem Text="Depuración de creatinina" Value="DCREATININA" />
+                        <asp:ListItem Text="Proteinuria en 24 horas" Value="PROTEINURIA" />
                     </Items>
                 </dx:ASPxTokenBox></dx:LayoutItem>
                 <dx:ASPxButton ID="VerGrafPara" runat="server" Text="Ver gráfico" />

@@ -5,11 +5,10 @@
  * server events fire through ordinary Web Forms postbacks; the output is plain HTML.
  */
 using System;
-using System.Collections.Generic;
-using System.Collections.ObjectModel;
 using System.Collections.Specialized;
 using System.Globalization;
 using System.IO;
+using System.Linq;
 using System.Web;
 using System.Web.UI;
 using System.Web.UI.WebControls;
@@ -196,25 +195,19 @@ namespace DevExpress.Web
         }
     }
 
-    /// <summary>Tokens picked from the markup's items, shown as a list of several choices; Value
-    /// (and Text) is the picked items' values separated by commas, "" when none is picked.</summary>
-    [ParseChildren(true)]
-    [PersistChildren(false)]
-    public partial class ASPxTokenBox : WebControl, IPostBackDataHandler, ASPxEditBase
+    /// <summary>Tokens picked from the markup's asp:ListItem items, shown as a list of several
+    /// choices; Value (and Text) is the picked items' values separated by commas, "" when none is picked.</summary>
+    public partial class ASPxTokenBox : ListBox, ASPxEditBase
     {
-        private readonly ListEditItemCollection items = new ListEditItemCollection();
-
-        public ASPxTokenBox() : base(HtmlTextWriterTag.Select)
+        public ASPxTokenBox()
         {
+            SelectionMode = ListSelectionMode.Multiple;
         }
 
-        [PersistenceMode(PersistenceMode.InnerProperty)]
-        public ListEditItemCollection Items { get { return items; } }
-
-        public string Text
+        public override string Text
         {
-            get { return (string)ViewState["Text"] ?? ""; }
-            set { ViewState["Text"] = value ?? ""; }
+            get { return string.Join(",", GetSelectedIndices().Select(i => Items[i].Value)); }
+            set { foreach (ListItem item in Items) item.Selected = (value ?? "").Split(',').Contains(item.Value); }
         }
 
         public object Value
@@ -222,55 +215,6 @@ namespace DevExpress.Web
             get { return Text; }
             set { Text = value == null ? "" : value.ToString(); }
         }
-
-        protected override void OnPreRender(EventArgs e)
-        {
-            base.OnPreRender(e);
-            // A list with nothing picked posts nothing, so the page is asked to read it on every postback.
-            Page.RegisterRequiresPostBack(this);
-        }
-
-        public bool LoadPostData(string postDataKey, NameValueCollection postCollection)
-        {
-            string[] picked = postCollection.GetValues(postDataKey);
-            Text = picked == null ? "" : string.Join(",", picked);
-            return false;
-        }
-
-        public void RaisePostDataChangedEvent()
-        {
-        }
-
-        protected override void AddAttributesToRender(HtmlTextWriter writer)
-        {
-            writer.AddAttribute(HtmlTextWriterAttribute.Name, UniqueID);
-            writer.AddAttribute(HtmlTextWriterAttribute.Multiple, "multiple");
-            base.AddAttributesToRender(writer);
-        }
-
-        protected override void RenderContents(HtmlTextWriter writer)
-        {
-            var picked = new List<string>(Text.Split(','));
-            foreach (ListEditItem item in items)
-            {
-                writer.AddAttribute(HtmlTextWriterAttribute.Value, item.Value);
-                if (picked.Contains(item.Value)) writer.AddAttribute(HtmlTextWriterAttribute.Selected, "selected");
-                writer.RenderBeginTag(HtmlTextWriterTag.Option);
-                writer.WriteEncodedText(item.Text);
-                writer.RenderEndTag();
-            }
-        }
-    }
-
-    /// <summary>An item of a list editor's markup (Text shown, Value kept).</summary>
-    public partial class ListEditItem
-    {
-        public string Text { get; set; }
-        public string Value { get; set; }
-    }
-
-    public partial class ListEditItemCollection : Collection<ListEditItem>
-    {
     }
 
     /// <summary>A choice from a list (markup asp:ListItem items, or bound with TextField and
