@@ -911,23 +911,12 @@ namespace SelveTo
             Seccion(html, "Modalidad", ZALTEMEX_TextoHtml(fila["MODALIDAD"].ToString().Trim()));
             Seccion(html, "Esquema", ZALTEMEX_TextoHtml(fila["ESQUEMA"].ToString().Trim()));
 
-            System.Data.DataTable lineas = Consulta("SELECT DE.FECHA, DE.NUMCICLO, S.DESCRIPCION, S.NOMCOMERCIAL, DE.DOSIS, DE.UNIDAD, DE.VIA,"
+            Seccion(html, "Medicamentos", TablaImpresion(Consulta("SELECT DE.FECHA, DE.NUMCICLO, COALESCE(S.DESCRIPCION, '')"
+                + " || IIF(TRIM(COALESCE(S.NOMCOMERCIAL, '')) = '', '', ' (' || TRIM(S.NOMCOMERCIAL) || ')') MEDICAMENTO, DE.DOSIS, DE.UNIDAD, DE.VIA,"
                 + " DE.INFUSION, DE.TIEMPOINFUSION, DE.DIAS FROM DEPROTOQUIMIO DE LEFT JOIN SERVICIO S ON (DE.SERVICIOID = S.SERVICIOID)"
-                + " WHERE DE.PROTOQUIMIOID = @p0 ORDER BY DE.FECHA, DE.NUMCICLO, DE.DEPROTOQUIMIOID", fila["PROTOQUIMIOID"]);
-            if (lineas == null || lineas.Rows.Count == 0) return html.ToString();
-            html.Append("<p><b>Medicamentos:</b></p><table border=\"1\" cellspacing=\"0\" cellpadding=\"2\"><tr><th>Fecha</th><th>Ciclo</th>"
-                + "<th>Medicamento</th><th>Dosis</th><th>Unidad</th><th>Vía</th><th>Infusión</th><th>Tiempo de infusión</th><th>Días</th></tr>");
-            foreach (System.Data.DataRow linea in lineas.Rows)
-            {
-                string medicamento = linea["DESCRIPCION"].ToString();
-                if (linea["NOMCOMERCIAL"].ToString().Trim() != "") medicamento += " (" + linea["NOMCOMERCIAL"].ToString().Trim() + ")";
-                html.Append("<tr>");
-                foreach (string valor in new[] { Texto(linea["FECHA"]), linea["NUMCICLO"].ToString(), medicamento, linea["DOSIS"].ToString(),
-                    linea["UNIDAD"].ToString(), linea["VIA"].ToString(), linea["INFUSION"].ToString(), linea["TIEMPOINFUSION"].ToString(), linea["DIAS"].ToString() })
-                    html.Append("<td>").Append(HttpUtility.HtmlEncode(valor)).Append("</td>");
-                html.Append("</tr>");
-            }
-            html.Append("</table>");
+                + " WHERE DE.PROTOQUIMIOID = @p0 ORDER BY DE.FECHA, DE.NUMCICLO, DE.DEPROTOQUIMIOID", fila["PROTOQUIMIOID"]), new[,] {
+                { "FECHA", "Fecha" }, { "NUMCICLO", "Ciclo" }, { "MEDICAMENTO", "Medicamento" }, { "DOSIS", "Dosis" }, { "UNIDAD", "Unidad" },
+                { "VIA", "Vía" }, { "INFUSION", "Infusión" }, { "TIEMPOINFUSION", "Tiempo de infusión" }, { "DIAS", "Días" } }));
             return html.ToString();
         }
 

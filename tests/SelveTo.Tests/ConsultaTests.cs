@@ -406,7 +406,7 @@ namespace SelveTo.Tests
             Assert.Contains("CISPLATINO 50 MG", form.Text("GridMedicamentos"));
 
             Assert.Contains(id, Portal.SignIn().Get("Historia/HistoTrataQuimioDetalle.aspx?master=2&&getid=326&&contaid=326").Keys("GVHistoTrataQuimioDetalle"));
-            Print(form, "CISPLATINO", "BtnImprimir");
+            Print(form, "<td>CISPLATINO 50 MG</td><td>75</td>", "BtnImprimir");
             Assert.Equal("S", Convert.ToString(Db.Scalar("SELECT IMPRESO FROM PROTOQUIMIO WHERE PROTOQUIMIOID = @p0", id)));
         }
 
