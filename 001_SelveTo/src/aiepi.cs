@@ -155,7 +155,7 @@ namespace SelveTo
         /// the column receives SQL NULL. " NULL " gives DBNull, but "  " trims to "" rather than
         /// "null" and is returned unchanged.
         /// </summary>
-        private static object ValorSql(string valor)
+        protected static object ValorSql(string valor)
         {
             if (string.IsNullOrEmpty(valor) || valor.Trim().Equals("null", StringComparison.OrdinalIgnoreCase))
                 return DBNull.Value;

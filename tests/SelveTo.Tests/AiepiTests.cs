@@ -108,6 +108,40 @@ namespace SelveTo.Tests
         }
 
         [Fact]
+        public void PregnantWomanAiepiSavesReopensAndPrints()
+        {
+            Clinic.Patient(410, "SARA", "GESTANTE", "5550410", "F", 28);
+            Browser browser = Open(410, "AIEPI_EMBARAZADA");
+            Assert.Equal("SARA GESTANTE", Regex.Replace(browser.Text("nombre"), @"\s+", " "));
+
+            browser.Post(new Dictionary<string, string> { { "Motivoconsulta", "Control prenatal" }, { "peso", "61" }, { "Diagnostico", "401" } }, "BtnGuardarAE");
+            string id = HistoryId(browser);
+            Assert.Equal(9, Convert.ToInt32(Db.Scalar("SELECT TIPOHISTOCLINICAID FROM HISTOCLINICA WHERE HISTORIAID = @p0 AND USUAHOSID = 410 AND DIAGID = 401", id)));
+            Assert.Equal("Control prenatal", browser.Text("Motivoconsulta"));
+            Assert.Equal("61", browser.Element("peso").GetAttributeValue("value", ""));
+
+            browser.Post(null, "BtnImprimirAE");
+            Assert.Equal("/Historia/Reporte/ReportesHistoriaAIEPI.aspx", browser.Path);
+            Assert.Contains("Control prenatal", browser.Html);
+            Assert.Contains("61", browser.Document.DocumentNode.SelectSingleNode("//*[@data-name='RichEncabezado']").InnerText);
+        }
+
+        [Fact]
+        public void NewbornAiepiKeepsItsOwnFields()
+        {
+            Clinic.Patient(411, "NINO", "NACIDO", "5550411", "M", 0);
+            Browser browser = Open(411, "AIEPI_RECIEN_NACIDOS");
+
+            browser.Post(new Dictionary<string, string> { { "Motivoconsulta", "Control" }, { "Hemoclasificacion", "O+" }, { "fecultmestrua", "01/03/2026" }, { "Diagnostico", "401" } }, "BtnGuardar");
+            string id = HistoryId(browser);
+            Assert.Equal("O+", browser.Element("Hemoclasificacion").GetAttributeValue("value", ""));
+            Assert.Equal(new DateTime(2026, 3, 1), Convert.ToDateTime(Db.Scalar("SELECT FECULTIMAMESTRUACION FROM HISTOCLINICA WHERE HISTORIAID = @p0", id)));
+
+            browser.Post(new Dictionary<string, string> { { "Hemoclasificacion", "A-" } }, "BtnActualizar");
+            Assert.Equal("A-", Db.Scalar("SELECT HEMOCLASIFICACION FROM HISTOCLINICA WHERE HISTORIAID = @p0", id));
+        }
+
+        [Fact]
         public void AiepiCanBeChangedOnlyOnItsDayAndBeforeItIsPrinted()
         {
             Clinic.Patient(403, "JUAN", "EDICION", "5550403", "M", 2);

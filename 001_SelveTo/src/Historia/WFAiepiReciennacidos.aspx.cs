@@ -213,6 +213,8 @@ namespace SelveTo.Historia
             projaieprn.fecultimamestruacion = fechaultmenst;
             projaieprn.fecprobableparto = fechaprobaparto;
             projaieprn.edadgestacional = EdadGestacional.Text;
+            projaieprn.historiaid = ConsultaAiepiRecienNacido.historiaid;
+            projaieprn.InsertaAiepiRecienNacido();
 
             pagHI = System.Web.HttpUtility.JavaScriptStringEncode(System.Web.HttpContext.Current.Session["ErrorTNSBD"].ToString());
             if (ConsultaAiepiRecienNacido.historiaid != null)
@@ -327,7 +329,9 @@ namespace SelveTo.Historia
             projaieprn.fecultimamestruacion = fechaultmenst;
             projaieprn.fecprobableparto = fechaprobaparto;
             projaieprn.edadgestacional = EdadGestacional.Text;
-            
+            projaieprn.historiaid = VHistoriaid;
+            projaieprn.InsertaAiepiRecienNacido();
+
             if (ConsultaAiepiRecienNacido.historiaid != null)
             {
                 
