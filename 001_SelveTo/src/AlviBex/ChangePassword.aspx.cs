@@ -31,7 +31,16 @@ namespace AlviBex
             }
             // When the provider returns false, the password is left unchanged and the new-password
             // field is marked invalid.
-            if (!user.ChangePassword(tbCurrentPassword.Text, tbPassword.Text))
+            bool changed;
+            try
+            {
+                changed = user.ChangePassword(tbCurrentPassword.Text, tbPassword.Text);
+            }
+            catch (ArgumentException)
+            {
+                changed = false;
+            }
+            if (!changed)
             {
                 tbPassword.ErrorText = "Password is not valid";
                 tbPassword.IsValid = false;
