@@ -217,17 +217,19 @@ namespace SelveTo
                     cmd.CommandText = query;
                     cmd.Parameters.Clear();
                     cmd.Parameters.AddWithValue("@USUAHOSID", ValorDato(usuahosid));
-                    FbDataReader resultado = cmd.ExecuteReader();
-                    if (resultado.HasRows == true)
+                    using (FbDataReader resultado = cmd.ExecuteReader())
                     {
-                        if (resultado.Read())
+                        if (resultado.HasRows == true)
                         {
-                            examenid = resultado["EXAMENCITOID"].ToString();
+                            if (resultado.Read())
+                            {
+                                examenid = resultado["EXAMENCITOID"].ToString();
+                            }
                         }
-                    }
-                    else
-                    {
-                        examenid = null;
+                        else
+                        {
+                            examenid = null;
+                        }
                     }
 
                 }
@@ -235,6 +237,12 @@ namespace SelveTo
                 if (examenid != null && examenid != "")
                 {
                     transaction.Commit();
+                }
+                else
+                {
+                    transaction.Rollback();
+                    HttpContext.Current.Session["ErrorTNSBD"] = string.Format("{0}", "No se puede Insertar el Registro. Por favor comuniquese con el administrador del sistema.", "");
+                    return;
                 }
 
                 anoemp = HttpContext.Current.Session["AnoEmpresa"].ToString();
@@ -652,11 +660,11 @@ namespace SelveTo
 
             if (citocer == "")
             {
-                consulta = "UPDATE USUARES4505 SET TAMIZAJE=" + tamizaje + ", CITOCER=" + citocer + ", FCITOCER=" + fcitocer + ", CALMUESTRACC=" + cacumuecc + " WHERE USUARESID=" + usuaresid;
+                consulta = "UPDATE USUARES4505 SET TAMIZAJE=" + tamizaje + ", CITOCER=" + CreateData(citocer1) + ", FCITOCER=" + fcitocer + ", CALMUESTRACC=" + CreateData(cacumuecc) + " WHERE USUARESID=" + CreateData(usuaresid);
             }
             else
             {
-                consulta = "UPDATE USUARES4505 SET TAMIZAJE=" + tamizaje + ", CITOCER=" + citocer1 + ", FCITOCER=" + fcitocer + ", CALMUESTRACC=" + cacumuecc + " WHERE USUARESID=" + usuaresid;
+                consulta = "UPDATE USUARES4505 SET TAMIZAJE=" + tamizaje + ", CITOCER=" + CreateData(citocer) + ", FCITOCER=" + fcitocer + ", CALMUESTRACC=" + CreateData(cacumuecc) + " WHERE USUARESID=" + CreateData(usuaresid);
 
             }
             FbConnection conn = new FbConnection(ClassLibraryZALTEMEX.TNSBD.ZALTEMEX_GetSetConexionString());
