@@ -248,6 +248,7 @@ namespace SelveTo
             string vSqlA = "";
             string LogEvento;
             
+            bool confirmado = false;
             // Opened outside the try, so a connection failure reaches the caller instead of the
             // session message.
             FbConnection conn = new FbConnection(TNSBD.ZALTEMEX_GetSetConexionString());
@@ -319,25 +320,34 @@ namespace SelveTo
                 if (historiaid != null && historiaid != "")
                 {
                     myTrans.Commit();
+                    confirmado = true;
                     // Called after Commit because it runs on its own connection and transaction,
                     // which could not see an uncommitted histoclinica row. It catches its own
                     // errors, so control returns here even if the HCSELF insert fails.
+                    HttpContext.Current.Session["ErrorTNSBD"] = null;
                     this.InsertaCitologiaSelf(historiaid);
+                    if (HttpContext.Current.Session["ErrorTNSBD"] != null)
+                    {
+                        BorrarHistoclinica(conn, historiaid);
+                        historiaid = null;
+                        return;
+                    }
                 }
 
                 // The full name is built from four name parts with coalesce, so a null part
                 // becomes an empty string instead of making the whole concatenation null.
                 LogEvento = TNSBD.ZALTEMEX_QValor("SELECT coalesce(U.NOMBRE1,'')||' '||coalesce(U.NOMBRE2,'')||' '||coalesce(U.APELL1,'')||' '||coalesce(U.APELL2,'') NOMBRE FROM  USUAHOSP U WHERE USUAHOSID='" + SqlTexto(usuahosid) + "'");
                 ClassLibraryZALTEMEX.TNSBD.AddLog("INS", "SE INSERTA REGISTRO INICIAL DE CITOLOGIA: " + LogEvento + "  IDENTIFICACION =" + consecutivo);
-                // This runs whenever no exception occurred, including when no historiaid was
-                // found.
+                // This runs whenever no exception occurred and the HCSELF insert did not fail,
+                // including when no historiaid was found.
                 HttpContext.Current.Session["ErrorTNSBD"] = string.Format("{0} \n\n Mensaje: {1} ", "Registro Insertado con Exito.", "");
             }
             catch (Exception ex)
             {
                 // Undoes the uncommitted histoclinica insert and stores the full exception text in
                 // the session for the page to show.
-                myTrans.Rollback();
+                if (!confirmado)
+                    myTrans.Rollback();
                 HttpContext.Current.Session["ErrorTNSBD"] = string.Format("{0} \n\n Mensaje: {1} ", "No se puede Insertar el Registro. Por favor comuniquese con el administrador del sistema.", ex.ToString());
             }
             finally
@@ -479,9 +489,15 @@ namespace SelveTo
                 }
                 // ActualizarCitologiaSelf uses its own connection and commits on its own. Its
                 // HCSELF update is therefore committed before this method commits, and a rollback
-                // here does not undo it. It catches its own errors, so this method still commits
-                // and reports success after a failed HCSELF update.
+                // here does not undo it. It catches its own errors and reports them in the
+                // session, so a failure there rolls back this update and keeps its message.
+                HttpContext.Current.Session["ErrorTNSBD"] = null;
                 this.ActualizarCitologiaSelf(historiaid);
+                if (HttpContext.Current.Session["ErrorTNSBD"] != null)
+                {
+                    myTrans.Rollback();
+                    return;
+                }
                 // Commits only the histoclinica update; the log and the message below run after
                 // it.
                 myTrans.Commit();
@@ -1066,6 +1082,17 @@ namespace SelveTo
         private static object SqlNumero(string valor)
         {
             return valor == null || string.Equals(valor.Trim(), "NULL", StringComparison.OrdinalIgnoreCase) ? (object)DBNull.Value : valor;
+        }
+
+        private static void BorrarHistoclinica(FbConnection conn, string historiaid)
+        {
+            using (FbTransaction trans = conn.BeginTransaction())
+            using (FbCommand cmd = new FbCommand("DELETE FROM histoclinica WHERE historiaid=@historiaid", conn, trans))
+            {
+                cmd.Parameters.AddWithValue("@historiaid", SqlNumero(historiaid));
+                cmd.ExecuteNonQuery();
+                trans.Commit();
+            }
         }
     }
 
