@@ -247,7 +247,7 @@ using (FbCommand vCmd = new FbCommand())
     vCmd.ExecuteNonQuery();
     vLinea = "SELECT MAX(EXAMENCOLPID) EXAMENCOLPID FROM EXAMENCOLP WHERE USUAHOSID=" + CreateNumber(usuahosid);
     vCmd.CommandText = vLinea;
-    FbDataReader vReader = vCmd.ExecuteReader();
+    using (FbDataReader vReader = vCmd.ExecuteReader())
     if (vReader.HasRows)
     {
         if (vReader.Read())
