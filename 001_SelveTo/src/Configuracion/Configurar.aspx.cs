@@ -115,6 +115,12 @@ namespace SelveTo.Configuracion
         protected void btnGrabar_Click(object sender, System.EventArgs e)
         {
             
+            // Verificar la session antes de grabar cualquier valor
+            if (Session["AnoEmpresa"] == null)
+            {
+                TNSBD.ZALTEMEX_VerificarSesion();
+            }
+
             //Colocado aquí para que lo lea despues del initializatheme
             TNSBD.ZALTEMEX_GrabarTema(CmbBoxtemas.SelectedItem.Value.ToString());
            
