@@ -155,7 +155,7 @@ namespace SelveTo.Configuracion
             else
             {
                 ///update
-                ScriptManager.RegisterStartupScript(this, this.GetType(), "", "<script type='text/javascript'> alert('Plantilla ya existe se reemplazara.') </script>", false);
+                ScriptManager.RegisterStartupScript(this, this.GetType(), "PlantillaExiste", "<script type='text/javascript'> alert('Plantilla ya existe se reemplazara.') </script>", false);
                 vContenidoPlantilla = vContenidoPlantilla.Replace("'", "\"");
 
                 vLayout = "Select LAYOUT from PLANTILLASPORTAL where NOMPLANTILLA='" + vNombrePlantilla + "' and TIPOMODULO='PS'";
@@ -173,6 +173,7 @@ namespace SelveTo.Configuracion
                         ScriptManager.RegisterStartupScript(this, this.GetType(), "", "<script type='text/javascript'> alert('No se pudo actualizar.') </script>", false);
                         return;
                     }
+                    ScriptManager.RegisterStartupScript(this, this.GetType(), "", "<script type='text/javascript'> alert('Plantilla actualizada con Exito.') </script>", false);
                 }
                 else if ((vLayoutupdate.Length) < vContenidoPlantilla.Length)
                 {
@@ -296,6 +297,11 @@ namespace SelveTo.Configuracion
                         LayInsert = vPlantInsert.Substring(360000, 30000);
                         QUpdateplant = "UPDATE PLANTILLASPORTAL  SET NOMPLANTILLA='" + vNombrePlantilla + "',LAYOUT=LAYOUT||'" + LayInsert + "',GRUPOPLANTILLA='" + vGrupoPlantilla + "',MDIAGNOSTICO='" + vMdiagnosticos + "',MEXAFISICO='" + vExaGeneral + "', ODONTOGRAMA='" + vOdontograma + "',CAMOBLIGATORIO='" + vcamObligatorio + "',INACTIVO='" + vInactivo + "',EXAFISICO2='" + vMexafisico + "',TRIAGE='" + vTriage + "' WHERE TIPOMODULO='PS' AND PLANILLAID=" + IDPLANTILLA;
                     }
+                    if (confinsert > 12)
+                    {
+                        LayInsert = vPlantInsert.Substring(confinsert * 30000, 30000);
+                        QUpdateplant = "UPDATE PLANTILLASPORTAL  SET NOMPLANTILLA='" + vNombrePlantilla + "',LAYOUT=LAYOUT||'" + LayInsert + "',GRUPOPLANTILLA='" + vGrupoPlantilla + "',MDIAGNOSTICO='" + vMdiagnosticos + "',MEXAFISICO='" + vExaGeneral + "', ODONTOGRAMA='" + vOdontograma + "',CAMOBLIGATORIO='" + vcamObligatorio + "',INACTIVO='" + vInactivo + "',EXAFISICO2='" + vMexafisico + "',TRIAGE='" + vTriage + "' WHERE TIPOMODULO='PS' AND PLANILLAID=" + IDPLANTILLA;
+                    }
 
 
 
@@ -372,6 +378,11 @@ namespace SelveTo.Configuracion
                     if (confinsert == 12)
                     {
                         LayInsert = vPlantInsert.Substring(360000);
+                        QUpdateplant = "UPDATE PLANTILLASPORTAL  SET NOMPLANTILLA='" + vNombrePlantilla + "',LAYOUT=LAYOUT||'" + LayInsert + "',GRUPOPLANTILLA='" + vGrupoPlantilla + "',MDIAGNOSTICO='" + vMdiagnosticos + "',MEXAFISICO='" + vExaGeneral + "', ODONTOGRAMA='" + vOdontograma + "',CAMOBLIGATORIO='" + vcamObligatorio + "',INACTIVO='" + vInactivo + "',EXAFISICO2='" + vMexafisico + "',TRIAGE='" + vTriage + "' WHERE TIPOMODULO='PS' AND PLANILLAID=" + IDPLANTILLA;
+                    }
+                    if (confinsert > 12)
+                    {
+                        LayInsert = vPlantInsert.Substring(confinsert * 30000);
                         QUpdateplant = "UPDATE PLANTILLASPORTAL  SET NOMPLANTILLA='" + vNombrePlantilla + "',LAYOUT=LAYOUT||'" + LayInsert + "',GRUPOPLANTILLA='" + vGrupoPlantilla + "',MDIAGNOSTICO='" + vMdiagnosticos + "',MEXAFISICO='" + vExaGeneral + "', ODONTOGRAMA='" + vOdontograma + "',CAMOBLIGATORIO='" + vcamObligatorio + "',INACTIVO='" + vInactivo + "',EXAFISICO2='" + vMexafisico + "',TRIAGE='" + vTriage + "' WHERE TIPOMODULO='PS' AND PLANILLAID=" + IDPLANTILLA;
                     }
                     if (TNSBD.ZALTEMEX_QComando(QUpdateplant) == -1)
