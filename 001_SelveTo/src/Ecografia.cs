@@ -101,7 +101,7 @@ namespace SelveTo
             // and sets no session message.
             FbConnection con = new FbConnection(TNSBD.ZALTEMEX_GetSetConexionString());
             con.Open();
-            FbTransaction trans = con.BeginTransaction();
+            FbTransaction trans = con.BeginTransaction(IsolationLevel.Snapshot);
             try
             {
                 cInsert = "INSERT INTO EXAMEN (CONSECUTIVO,USUAHOSID,FECHA,HORA,EDAD,TIPOEXAMENID,NOMBRE,GENERO,FECHANAC,TIPOIDENT,DOCUMENTO,ENTIDAD,DIRECCION,TELEFONO,OCUPACION,PROFID, CONTRATOID, OBSERVACIONES, RECOMENDACIONES, RECOMENDACIONES2,RECOMENDACIONES3, RECOMENDACIONES4, SEDEATENCION)" +
@@ -153,7 +153,8 @@ namespace SelveTo
                     cmd.Parameters.AddWithValue("@TIPOEXAMENID", tipoexamenid);
                     cmd.Parameters.AddWithValue("@USUAHOSID", usuahosid);
 
-                    FbDataReader drConsul = cmd.ExecuteReader();
+                    using (FbDataReader drConsul = cmd.ExecuteReader())
+                    {
                     // MAX always returns one row; when nothing matches, EXAMENID is NULL and
                     // ToString gives an empty string.
                     if (drConsul.HasRows)
@@ -167,6 +168,7 @@ namespace SelveTo
                     {
                         examenid = null;
                         
+                    }
                     }
                 }
 
@@ -230,9 +232,9 @@ namespace SelveTo
                     cmd.ExecuteNonQuery();
                 }
 
-                trans.Commit();
-
                 TNSBD.AddLog("INS", "SE ACTUALIZA EXAMEN  DE" + TNSBD.ZALTEMEX_Lockup(tipoexamenid, "TIPOEXAMEN", "TIPOEXAMENID", "DESCRIPCION") + " PACIENTE: " + nombre + "  IDENTIFICACION =" + numidentidad); //se guarda auditoria de la acciona realizada
+
+                trans.Commit();
 
                 HttpContext.Current.Session["ErrorTNSBD"] = string.Format("{0}", "Registro Actualizado con Exito.", ""); //mensaje
             }
