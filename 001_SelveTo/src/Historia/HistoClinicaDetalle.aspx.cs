@@ -81,7 +81,7 @@ public partial class HistoClinicaDetalle : System.Web.UI.Page
     {
         Response.Redirect("WFEpicrisis.aspx?fechaini=" + Convert.ToDateTime(ASPxDateEdit1.Text).ToString("MM/dd/yyyy") +
                           "&&fechafin=" + Convert.ToDateTime(ASPxDateEdit2.Text).ToString("MM/dd/yyyy") +
-                          "&&codtipo=" + TxProcedimiento.Text + "&&getid=" + vIdPaciente);
+                          "&&codtipo=" + HttpUtility.UrlEncode(TxProcedimiento.Text) + "&&getid=" + HttpUtility.UrlEncode(vIdPaciente));
     }
 
     protected void Evolucionar_Click(object sender, EventArgs e)
