@@ -34,6 +34,7 @@ namespace SelveTo.Historia
 
             }
 
+            if (Session["TNSBD_Conexion"] == null) TNSBD.ZALTEMEX_VerificarSesion();
             if (TNSBD.ZALTEMEX_permisos("PS6", Session["TNSBD_Conexion"].ToString()) == false)
             {
                 ScriptManager.RegisterStartupScript((System.Web.UI.Page)this, typeof(System.Web.UI.Page), "", "<script type='text/javascript'> alert('Acceso Denegado para el Usuario.') </script>", false);
@@ -170,9 +171,9 @@ namespace SelveTo.Historia
                     vcedula = TNSBD.ZALTEMEX_Lockup((string)Request.QueryString["getid"], "USUAHOSP", "USUAHOSID", "CEDULA");
 
                     vpacienteci = TNSBD.ZALTEMEX_Lockup((string)Request.QueryString["getid"], "USUAHOSP", "USUAHOSID", "NOMBRE1");
-                    vpacienteci = vpacienteci + TNSBD.ZALTEMEX_Lockup((string)Request.QueryString["getid"], "USUAHOSP", "USUAHOSID", "NOMBRE2");
-                    vpacienteci = vpacienteci + TNSBD.ZALTEMEX_Lockup((string)Request.QueryString["getid"], "USUAHOSP", "USUAHOSID", "APELL1");
-                    vpacienteci = vpacienteci + TNSBD.ZALTEMEX_Lockup((string)Request.QueryString["getid"], "USUAHOSP", "USUAHOSID", "APELL2");
+                    vpacienteci = vpacienteci + " " + TNSBD.ZALTEMEX_Lockup((string)Request.QueryString["getid"], "USUAHOSP", "USUAHOSID", "NOMBRE2");
+                    vpacienteci = vpacienteci + " " + TNSBD.ZALTEMEX_Lockup((string)Request.QueryString["getid"], "USUAHOSP", "USUAHOSID", "APELL1");
+                    vpacienteci = vpacienteci + " " + TNSBD.ZALTEMEX_Lockup((string)Request.QueryString["getid"], "USUAHOSP", "USUAHOSID", "APELL2");
 
 
                     if (vtipo == "A")
