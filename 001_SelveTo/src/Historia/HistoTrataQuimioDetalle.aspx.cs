@@ -84,7 +84,6 @@ namespace SelveTo.Historia
 
         protected void Page_Load(object sender, EventArgs e)
         {
-            if (IsPostBack)
             {
                 if (Request.QueryString["master"] != "1")
                 {
