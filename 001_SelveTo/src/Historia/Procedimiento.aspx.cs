@@ -327,7 +327,7 @@ namespace SelveTo.Historia
                     }
                     catch (Exception er)
                     {
-                        HttpContext.Current.Session["ErrorTNSBD"] = string.Format("Problemas con el cargado de plantillas ", ClassLibraryZALTEMEX.TNSBD.ZALTEMEX_GetSetConexionString(), er.ToString());
+                        HttpContext.Current.Session["ErrorTNSBD"] = string.Format("Problemas con el cargado de plantillas: BD {0} \n\n Mensaje: {1} ", ClassLibraryZALTEMEX.TNSBD.ZALTEMEX_GetSetConexionString(), er.ToString());
                     }
 
 
@@ -548,6 +548,7 @@ namespace SelveTo.Historia
                     BtInsertar.Visible = true;
                     // Notificacion de Datos
                     ScriptManager.RegisterStartupScript(this, typeof(Page), "", "<script type='text/javascript'> alert('No se puede Insertar el Registro, Falta el campo "+ vCampoNoencontrado+" son Obligatorios.') </script>", false);
+                    cnn.Close(); cnn.Dispose();
                     return;
                 }
 
@@ -573,6 +574,7 @@ namespace SelveTo.Historia
                             VHistoriaid = dr["histoid"].ToString();
                         }
                     }
+                    dr.Close();
 
                     if (ClassLibraryZALTEMEX.TNSBD.ZALTEMEX_LeeVar("GHDILIGRIPSINCITA") == "S" && vcampo != "" && vtiporip != "")
                     {
@@ -879,7 +881,7 @@ namespace SelveTo.Historia
 
             vcamposObligatorios = ClassLibraryZALTEMEX.TNSBD.ZALTEMEX_Lockup(IdPlantilla.SelectedItem.Value.ToString(), "PLANTILLASPORTAL", "PLANILLAID", "CAMOBLIGATORIO", cnn);
 
-            if (vcamposObligatorios != "" || vcamposObligatorios != null)
+            if (vcamposObligatorios != "" && vcamposObligatorios != null)
             {
                 vCampoNoencontrado = TestStringSplit(vcamposObligatorios, Formato.Html.ToString());
 
@@ -888,6 +890,7 @@ namespace SelveTo.Historia
                     AgregaNovedad.Visible = true;
                     // Notificacion de Datos
                     ScriptManager.RegisterStartupScript(this, typeof(Page), "", "<script type='text/javascript'> alert('No se puede Insertar el Registro, Falta el campo " + vCampoNoencontrado + " son Obligatorios.') </script>", false);
+                    cnn.Close(); cnn.Dispose();
                     return;
                 }
 
@@ -915,6 +918,7 @@ namespace SelveTo.Historia
                             VHistoriaid = dr["histoid"].ToString();
                         }
                     }
+                    dr.Close();
 
                     if (vNumPS != null && vNumPS != "" && Diagnostico.Value != null)
                     {
@@ -1049,7 +1053,8 @@ namespace SelveTo.Historia
                     }
                     catch (Exception er)
                     {
-                        HttpContext.Current.Session["ErrorTNSBD"] = string.Format("Problemas con el cargado de plantillas ", ClassLibraryZALTEMEX.TNSBD.ZALTEMEX_GetSetConexionString(), er.ToString());
+                        HttpContext.Current.Session["ErrorTNSBD"] = string.Format("Problemas con el cargado de plantillas: BD {0} \n\n Mensaje: {1} ", ClassLibraryZALTEMEX.TNSBD.ZALTEMEX_GetSetConexionString(), er.ToString());
+                        return;
                     }
                     if (pdiag == "S")
                     {
