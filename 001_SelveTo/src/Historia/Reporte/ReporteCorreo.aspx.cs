@@ -29,7 +29,7 @@ namespace SelveTo.Historia.Reporte
             // busca el nombre del reporte preconfigurado en TNSPARAMETROS variable PSTIPOREPORTE
             string vTipoReporte = "";
             string sURLTemp = Request.Url.ToString().Replace("Reporte/ReporteCorreo.aspx?codtipo=", "#"); ;
-            int fin = sURLTemp.IndexOf("&");
+            int fin = sURLTemp.IndexOf("&") < 0 ? sURLTemp.Length : sURLTemp.IndexOf("&");
             int fincod = sURLTemp.IndexOf("#") + 1;
             string vcodtipo = sURLTemp.Substring(fincod, fin - fincod); 
             if (vcodtipo == "PROT_TRATA_QUIMIO")
@@ -88,7 +88,7 @@ namespace SelveTo.Historia.Reporte
 
             Response.ContentType = "application/pdf";
             Response.AddHeader("Accept-Header", theReport.Length.ToString());
-            Response.AddHeader("Content-Disposition", "Attachment; Reporte.pdf");
+            Response.AddHeader("Content-Disposition", "Attachment; filename=Reporte.pdf");
             Response.AddHeader("Content-Length", theReport.Length.ToString());
             Response.BinaryWrite(theReport.ToArray());
             Response.End();
