@@ -15,6 +15,7 @@ namespace SelveTo.Historia.Reporte
     public class ReporteCorreo : DevExpress.XtraReports.UI.XtraReport
     {
         String vGProfId = "";
+        private List<System.Drawing.Image> imagenesCargadas = new List<System.Drawing.Image>();
         private System.ComponentModel.IContainer components = null;
 
         private DevExpress.XtraReports.UI.DetailBand Detail;
@@ -77,6 +78,16 @@ namespace SelveTo.Historia.Reporte
         {
             InitializeComponent();
         }
+
+        private System.Drawing.Image CargarImagen(String ruta)
+        {
+            using (System.Drawing.Image tmp = System.Drawing.Image.FromFile(ruta))
+            {
+                System.Drawing.Image copia = new System.Drawing.Bitmap(tmp);
+                imagenesCargadas.Add(copia);
+                return copia;
+            }
+        }
         private void xrPictureBox2_BeforePrint(object sender, PrintEventArgs e)
         {
             String rutaFoto = "";
@@ -88,7 +99,7 @@ namespace SelveTo.Historia.Reporte
 
             if (rutaFoto != "")
             {
-                xrPictureBox2.Image = System.Drawing.Image.FromFile(rutaFoto);
+                xrPictureBox2.Image = CargarImagen(rutaFoto);
             }
 
         }
@@ -115,7 +126,7 @@ namespace SelveTo.Historia.Reporte
 
                 if (rutaFirma != "")
                 {
-                    ImFirma.Image = System.Drawing.Image.FromFile(rutaFirma);
+                    ImFirma.Image = CargarImagen(rutaFirma);
                 }
 
             }
@@ -133,7 +144,7 @@ namespace SelveTo.Historia.Reporte
 
             if (rutaFoto != "")
             {
-                xrPictureBox1.Image = System.Drawing.Image.FromFile(rutaFoto);
+                xrPictureBox1.Image = CargarImagen(rutaFoto);
             }
         }
 
@@ -953,6 +964,14 @@ namespace SelveTo.Historia.Reporte
                 components.Dispose();
             }
             base.Dispose(disposing);
+            if (disposing)
+            {
+                foreach (System.Drawing.Image img in imagenesCargadas)
+                {
+                    img.Dispose();
+                }
+                imagenesCargadas.Clear();
+            }
         }
     }
 }
