@@ -88,7 +88,7 @@ namespace SelveTo.Historia.Reporte
                 }
                 int fin = sURLTemp.IndexOf("&");
                 int fincod = sURLTemp.IndexOf("#") + 1;
-                vTipoReporte = sURLTemp.Substring(fincod, fin - fincod);
+                vTipoReporte = Request.QueryString["type"];
                 if (vTipoReporte != null)
                 {
 
