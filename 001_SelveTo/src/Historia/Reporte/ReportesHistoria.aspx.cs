@@ -76,7 +76,7 @@ namespace SelveTo.Historia.Reporte
             string sURLTemp = Request.Url.ToString().Replace("Reporte/ReportesHistoria.aspx?histoid=","#");
             int fin = sURLTemp.IndexOf("&");
             int fincod = sURLTemp.IndexOf("#") + 1;
-            string vhistoid = TNSBD.ZALTEMEX_Lockup(sURLTemp.Substring(fincod, fin - fincod), "HISTOCLINICA", "HISTORIAID", "TIPOHISTOCLINICAID");
+            string vhistoid = TNSBD.ZALTEMEX_Lockup(Request.QueryString["histoid"], "HISTOCLINICA", "HISTORIAID", "TIPOHISTOCLINICAID");
             string vtipohc = TNSBD.ZALTEMEX_Lockup(vhistoid, "TIPOHISTOCLINICA", "TIPOHISTOCLINICAID", "CODTIPO");
             if (vtipohc == "FORM_MEDICA" || vtipohc == "SERVI_SOL")
             {
