@@ -86,7 +86,8 @@ namespace SelveTo.Historia
             if (VHistoriaid != "N")
             {
 
-                this.BTActualizar.Visible = true;
+                if (!IsPostBack)
+                    this.BTActualizar.Visible = true;
                 this.BtInsertar.Visible = false;
                 this.BtImprimir.Visible = true;
 
@@ -113,8 +114,8 @@ namespace SelveTo.Historia
 
                             try
                             {
-                                Vripid = DRow["RIPCID"].ToString();
                                 vPlantillaID = DRow["PLANILLAID"].ToString();
+                                Vripid = DRow["RIPCID"].ToString();
                             }
                             catch { Vripid = null; }
                         }
@@ -184,11 +185,13 @@ namespace SelveTo.Historia
                 {
                     cmd.Connection = vConec;
                     cmd.Transaction = FbT;
+                    if (IdPlantilla.SelectedItem != null && IdPlantilla.SelectedItem.Value.ToString() != "")
+                        vPlantillaID = IdPlantilla.SelectedItem.Value.ToString();
                     CrudCommandMaster(cmd);
                     cmd.CommandText = sql;
                     cmd.ExecuteNonQuery();
 
-                    sqlmax = "SELECT max(historiaid) histoid,FECHA,HORA  from histoclinica where  usuahosid=@PEUSUAHOSID and fecha='" + vfecha.ToString("MM/dd/yyyy") + "' and hora='" + vhora.ToString("HH:mm") + "'  group by 2,3";
+                    sqlmax = "SELECT max(historiaid) histoid,FECHA,HORA  from histoclinica where  usuahosid=@PEUSUAHOSID and fecha=@PEFECHA and hora=@PEHORA  group by 2,3";
                     cmd.CommandText = sqlmax;
                     FbDataReader DtR = cmd.ExecuteReader();
                     if (DtR.HasRows && DtR.Read())
@@ -353,7 +356,8 @@ namespace SelveTo.Historia
                 }
                 catch (Exception ex)
                 {
-                    System.Web.HttpContext.Current.Session["ErrorTNSBD"] = String.Format("Problemas con el cargado de plantillas ", TNSBD.ZALTEMEX_GetSetConexionString(), ex.ToString());
+                    System.Web.HttpContext.Current.Session["ErrorTNSBD"] = String.Format("Problemas con el cargado de plantillas BD {0} \n\n Mensaje: {1} ", TNSBD.ZALTEMEX_GetSetConexionString(), ex.ToString());
+                    ScriptManager.RegisterStartupScript(this, typeof(Page), "", "<script type='text/javascript'> alert('No se puede cargar la plantilla. Por favor comuniquese con el administrador del sistema.') </script>", false);
 
                 }
 
