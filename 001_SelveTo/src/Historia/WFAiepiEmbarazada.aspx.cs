@@ -57,12 +57,12 @@ namespace SelveTo.Historia
 
         protected void Page_Load(object sender, EventArgs e)
         {
+            TNSBD.ZALTEMEX_VerificarSesion();
             if (!IsPostBack)
             {
-                TNSBD.ZALTEMEX_VerificarSesion();
                 TNSBD.validaingresoxruta(vIdPaciente, vTipohistoId);
             }
-            else if (vmaster != "1")
+            if (vmaster != "1")
             {
                 MainSalud vmain = (MainSalud)Master;
                 vmain.IDusuario = vIdPaciente;
@@ -75,7 +75,7 @@ namespace SelveTo.Historia
                 vmain.Contratoid = vContaid;
             }
 
-            FBDataSourceDiag1.ConnectionString = Session["TNSBD_Conexion"].ToString();
+            FBDataSourceDiag1.ConnectionString = Convert.ToString(Session["TNSBD_Conexion"]);
             FBDataSourceDiag1.ProviderName = "FirebirdSql.Data.FirebirdClient";
 
             if (VHistoriaid != "N")
