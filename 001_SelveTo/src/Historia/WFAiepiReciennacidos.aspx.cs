@@ -242,11 +242,10 @@ namespace SelveTo.Historia
                     }
                 }
 
-                ScriptManager.RegisterStartupScript(this, typeof(System.Web.UI.Page), "", "<script type='text/javascript'> alert('" + pagHI + ".') </script>", false);
                 strNav = Request.Url.ToString();
                 strNav = strNav.Replace("campo=N", "campo=A");
                 strNav = strNav.Replace("histoid=N", "histoid=" + ConsultaAiepiRecienNacido.historiaid);
-                Response.Redirect(strNav);
+                ScriptManager.RegisterStartupScript(this, typeof(System.Web.UI.Page), "", "<script type='text/javascript'> alert('" + pagHI + ".'); window.location.href='" + HttpUtility.JavaScriptStringEncode(strNav) + "'; </script>", false);
             }
             else
             {
