@@ -262,7 +262,7 @@ namespace SelveTo.Historia
                 vgi = vgi.Replace("histoid=N", "histoid=" + PACIENTE.historiaid);
                 
 
-                Response.Redirect(vgi);
+                ScriptManager.RegisterStartupScript(this, typeof(Page), "redir", "<script type='text/javascript'> window.location.href='" + HttpUtility.JavaScriptStringEncode(vgi) + "'; </script>", false);
           
                 }
             else
