@@ -457,10 +457,10 @@ namespace SelveTo.Historia
                     // The age-unit label is turned into the DMA code used at save time. This runs
                     // on every postback, before click handlers, so vdma is set when
                     // BTGuardar_Click1 runs. The singular "Año" from the one-year case of the age
-                    // query matches none of these, so vdma stays "".
+                    // query is also mapped to years.
                     vtipedad = tipoedad.Text.Trim();
                     if (vtipedad == "Años") { vdma = "1"; }
-                    if (vtipedad == "Años") { vdma = "1"; }
+                    if (vtipedad == "Año") { vdma = "1"; }
                     if (vtipedad == "Meses") { vdma = "2"; }
                     if (vtipedad == "Dias") { vdma = "3"; }
 
@@ -519,6 +519,7 @@ namespace SelveTo.Historia
                             // detail insert below uses that value as its key.
                             if (myDataReader.Read()) { Session["Histoclinicaid"] = myDataReader["histoid"].ToString(); VHistoriaid = myDataReader["histoid"].ToString(); }
                         }
+                        myDataReader.Close();
                         // The detail row shares HISTORIAID with the header, which is what lets the
                         // existing-record query join them.
                         vhisto =    "INSERT into HCARTERIOGRAFIA(" +
@@ -653,9 +654,9 @@ namespace SelveTo.Historia
             Vcomand.Parameters.Clear();
             Vcomand.Parameters.Add("PECONSECUTIVO", this.histoclica.Text);
             Vcomand.Parameters.Add("PEUSUAHOSID", vIdPaciente);
-            // "d" is the current culture's short date pattern, so the text sent to FECHA depends
-            // on the server culture. The later lookup uses MM/dd/yyyy instead.
-            Vcomand.Parameters.Add("PEFECHA", vfecha.ToString("d"));
+            // The date is sent as a DateTime value, so FECHA does not depend on the server
+            // culture. The later lookup uses MM/dd/yyyy text.
+            Vcomand.Parameters.Add("PEFECHA", vfecha);
             Vcomand.Parameters.Add("PEHORA", vhora.ToString("HH:mm"));
             Vcomand.Parameters.Add("PEEDAD", this.edad.Text);
             Vcomand.Parameters.Add("PEDMA", vdma);
