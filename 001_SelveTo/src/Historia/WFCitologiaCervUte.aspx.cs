@@ -343,11 +343,10 @@ namespace SelveTo.Historia
             vmensa = HttpUtility.JavaScriptStringEncode(HttpContext.Current.Session["ErrorTNSBD"].ToString());
             if (ct.historiaid != null)
             {
-                ScriptManager.RegisterStartupScript(this, typeof(System.Web.UI.Page), "", "<script type='text/javascript'> alert('" + vmensa + ".') </script>", false);
                 sabeUrl = Request.Url.ToString();
                 sabeUrl = sabeUrl.Replace("campo=N", "campo=A");
                 sabeUrl = sabeUrl.Replace("histoid=N", "histoid=" + ct.historiaid);
-                Response.Redirect(sabeUrl);
+                ScriptManager.RegisterStartupScript(this, typeof(System.Web.UI.Page), "", "<script type='text/javascript'> alert('" + vmensa + ".'); window.location.href='" + HttpUtility.JavaScriptStringEncode(sabeUrl) + "'; </script>", false);
             }
             else
             {
@@ -454,11 +453,10 @@ namespace SelveTo.Historia
 
             // Aquí se halla el valor de la variable de sesión
             string vmensa = HttpUtility.JavaScriptStringEncode(HttpContext.Current.Session["ErrorTNSBD"].ToString());
-            ScriptManager.RegisterStartupScript(this, typeof(System.Web.UI.Page), "", "<script type='text/javascript'> alert('" + vmensa + ".') </script>", false);
 
             // Redirecciona a la misma pagina cuando actualiza
             vURL = Request.Url.ToString();
-            Response.Redirect(vURL);
+            ScriptManager.RegisterStartupScript(this, typeof(System.Web.UI.Page), "", "<script type='text/javascript'> alert('" + vmensa + ".'); window.location.href='" + HttpUtility.JavaScriptStringEncode(vURL) + "'; </script>", false);
 
         }
 
@@ -479,11 +477,10 @@ namespace SelveTo.Historia
 
             // Aquí se halla el valor de la variable de sesión
             string vmensa = HttpUtility.JavaScriptStringEncode(HttpContext.Current.Session["ErrorTNSBD"].ToString());
-            ScriptManager.RegisterStartupScript(this, typeof(System.Web.UI.Page), "", "<script type='text/javascript'> alert('" + vmensa + ".') </script>", false);
 
             // Redirecciona a la misma pagina cuando actualiza
             vURL = Request.Url.ToString();
-            Response.Redirect(vURL);
+            ScriptManager.RegisterStartupScript(this, typeof(System.Web.UI.Page), "", "<script type='text/javascript'> alert('" + vmensa + ".'); window.location.href='" + HttpUtility.JavaScriptStringEncode(vURL) + "'; </script>", false);
 
         }
 
@@ -498,11 +495,10 @@ namespace SelveTo.Historia
 
             // Aquí se halla el valor de la variable de sesión
             string vmensa = HttpUtility.JavaScriptStringEncode(HttpContext.Current.Session["ErrorTNSBD"].ToString());
-            ScriptManager.RegisterStartupScript(this, typeof(System.Web.UI.Page), "", "<script type='text/javascript'> alert('" + vmensa + ".') </script>", false);
 
             // Redirecciona a la misma pagina cuando actualiza
             vURL = Request.Url.ToString();
-            Response.Redirect(vURL);
+            ScriptManager.RegisterStartupScript(this, typeof(System.Web.UI.Page), "", "<script type='text/javascript'> alert('" + vmensa + ".'); window.location.href='" + HttpUtility.JavaScriptStringEncode(vURL) + "'; </script>", false);
         }
 
         protected void ActCitologia(Citologia1 x)
