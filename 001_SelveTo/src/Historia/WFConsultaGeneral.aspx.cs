@@ -53,8 +53,7 @@ namespace SelveTo.Historia
  
         protected void Page_Load(object sender, EventArgs e)
         {
-            if (!IsPostBack)
-                TNSBD.ZALTEMEX_VerificarSesion();
+            TNSBD.ZALTEMEX_VerificarSesion();
             CargarRips();
             Rip.DataBind();
             if (!(TNSBD.ZALTEMEX_permisos("PS6", Session["TNSBD_Conexion"].ToString())))
@@ -185,11 +184,12 @@ namespace SelveTo.Historia
 
                             Rip.DataSource = rip;
                             Rip.DataBind();
-                            Rip.Value = Rip.GridView.GetRowValues(0, new string[] { "RIPID" }).ToString(); ;
+                            Rip.Value = Convert.ToString(Rip.GridView.GetRowValues(0, new string[] { "RIPID" })); ;
                             Rip.ReadOnly = true;
                         }
                         
-                        adicsignosv.Html = dt.Rows[i]["ADICSIGNOSV"].ToString();
+                        if (!IsPostBack)
+                            adicsignosv.Html = dt.Rows[i]["ADICSIGNOSV"].ToString();
                     }
 
                     if (!IsPostBack)
@@ -374,6 +374,7 @@ namespace SelveTo.Historia
                     {
                         VHistoriaid = dr2["histoid"].ToString();
                     }
+                    dr2.Close();
 
                     //Actualizar Rips Digitacion Sin Cita
                     if (TNSBD.ZALTEMEX_LeeVar("GHDILIGRIPSINCITA") == "S" && campo !="" && ripsino !="")
@@ -718,7 +719,7 @@ namespace SelveTo.Historia
             Vcomand.Parameters.Clear();
             Vcomand.Parameters.Add("CONSECUTIVO", histoclica.Text);
             Vcomand.Parameters.Add("USUAHOSID", vIdPaciente);
-            Vcomand.Parameters.Add("FECHA", vfecha.ToString("d"));
+            Vcomand.Parameters.Add("FECHA", vfecha);
             Vcomand.Parameters.Add("HORA", vhora.ToString("HH:mm"));
             Vcomand.Parameters.Add("EDAD", edad.Text);
             Vcomand.Parameters.Add("DMA", "");
@@ -798,7 +799,7 @@ namespace SelveTo.Historia
             string escojarip6 = "";
             string escojarip8 = "";
 
-            if (tipo !="")
+            if (tipo !="" && Rip.Value != null && Rip.Value.ToString() != "")
             {
                 switch (tipo)
                 {
