@@ -305,13 +305,13 @@ namespace SelveTo.Historia
                             + "  (EXTRACT(MONTH FROM CAST('NOW' AS DATE))-EXTRACT(MONTH FROM U.FECHANAC)), "
                             + "IIF(((EXTRACT(MONTH FROM CAST('NOW' AS DATE))-EXTRACT(MONTH FROM U.FECHANAC))-1)>0,  "
                             + "  ((EXTRACT(MONTH FROM CAST('NOW' AS DATE))-EXTRACT(MONTH FROM U.FECHANAC))-1),  "
-                            + "  (30-EXTRACT(DAY FROM U.FECHANAC)+EXTRACT(MONTH FROM CAST('NOW' AS DATE)))))), "
+                            + "  (30-EXTRACT(DAY FROM U.FECHANAC)+EXTRACT(DAY FROM CAST('NOW' AS DATE)))))), "
                             + "IIF( (EXTRACT(YEAR FROM CAST('NOW' AS DATE))-EXTRACT(YEAR FROM U.FECHANAC))=1, "
                             + "IIF((EXTRACT(MONTH FROM CAST('NOW' AS DATE))>=EXTRACT(MONTH FROM U.FECHANAC)), "//si el mes es mayor o igual y el dia es mayor o igual es 1 año si no es menor a un año
                             + "IIF(EXTRACT(DAY FROM CAST('NOW' AS DATE))>=EXTRACT(DAY FROM U.FECHANAC),1,11), "
                             + "IIF(EXTRACT(DAY FROM CAST('NOW' AS DATE))>=EXTRACT(DAY FROM U.FECHANAC),  "
-                            + "  (12-(EXTRACT(MONTH FROM U.FECHANAC)-EXTRACT(MONTH FROM CAST('NOW' AS DATE)))+1),  "
-                            + "  (12-(EXTRACT(MONTH FROM U.FECHANAC)-EXTRACT(MONTH FROM CAST('NOW' AS DATE)))))), "
+                            + "  (12-(EXTRACT(MONTH FROM U.FECHANAC)-EXTRACT(MONTH FROM CAST('NOW' AS DATE)))),  "
+                            + "  (12-(EXTRACT(MONTH FROM U.FECHANAC)-EXTRACT(MONTH FROM CAST('NOW' AS DATE)))-1))), "
                             + "IIF((EXTRACT(MONTH FROM CAST('NOW' AS DATE))>=EXTRACT(MONTH FROM U.FECHANAC)), "//si el mes es mayor y el dia es mayor o igual es 1 año si no quiere decir que es más de 1 año
                             + "IIF((EXTRACT(MONTH FROM CAST('NOW' AS DATE))>EXTRACT(MONTH FROM U.FECHANAC)),  "
                             + "  (EXTRACT(YEAR FROM CAST('NOW' AS DATE))-EXTRACT(YEAR FROM U.FECHANAC)), "
@@ -377,12 +377,12 @@ namespace SelveTo.Historia
                     else
                         entidad.Text = ClassLibraryZALTEMEX.TNSBD.ZALTEMEX_QValor("select E.NOMBRE NOMENT from USUAHOSP U INNER JOIN ENTIDAD E ON (U.ENTID=E.ENTID) where U.USUAHOSID=" + vIdPaciente);
 
-                    // The code maps the age-unit text as Años to 1, Meses to 2 and Dias to 3; any
+                    // The code maps the age-unit text as Años or Año to 1, Meses to 2 and Dias to 3; any
                     // other text leaves vdma at its empty default.
                     vtipedad = tipoedad.Text.Trim();
                     if (vtipedad == "Años")
                         vdma = "1";
-                    if (vtipedad == "Años")
+                    if (vtipedad == "Año")
                         vdma = "1";
                     if (vtipedad == "Meses")
                         vdma = "2";
@@ -419,6 +419,7 @@ namespace SelveTo.Historia
 
                         VHistoriaid = myReader["vhistoriaid"].ToString();
                     }
+                    myReader.Close();
                 }
                 myTransaction.Commit();
                 ClassLibraryZALTEMEX.TNSBD.AddLog("INS", "SE INSERTA CONSULTA NUTRICIONAL DEL PACIENTE: " + nombre.Text.ToUpper() + " CON ID" + VHistoriaid);
