@@ -122,6 +122,7 @@ namespace SelveTo.Historia
                           System.Web.HttpContext.Current.Session["ErrorTNSBD"] = String.Format("No se puede abrir: BD {0} \n\n Mensaje: {1} ", ClassLibraryZALTEMEX.TNSBD.ZALTEMEX_GetConexionStringMySQL(), ex.ToString());
                       }
                       DataTable vTablaHC = ClassLibraryZALTEMEX.TNSBD.ZALTEMEX_QTConsulta(FBDataMaster.SelectCommand);
+                      BtnUpdate.Visible = true;
                       for (int i = 0; i < vTablaHC.Rows.Count; i++)
                       {
                           BtnUpdate.Visible = Global_asax.ZALTEMEX_PermiteEditarHC(vTablaHC.Rows[i]["fecha"].ToString(), vTablaHC.Rows[i]["IMPRESO"].ToString());
@@ -170,7 +171,6 @@ namespace SelveTo.Historia
                       }
                   }
                   BtnGuardar.Visible = false;
-                  BtnUpdate.Visible = true;
                   BtnImprimir.Visible = true;
               }
               else //Nueva
@@ -225,10 +225,10 @@ namespace SelveTo.Historia
                 " (EXTRACT(DAY FROM CAST('NOW' AS DATE))-EXTRACT(DAY FROM U.FECHANAC)) , IIF(EXTRACT(DAY FROM CAST('NOW' AS DATE))>=EXTRACT(DAY FROM U.FECHANAC),  "+
                 " (EXTRACT(MONTH FROM CAST('NOW' AS DATE))-EXTRACT(MONTH FROM U.FECHANAC)), IIF(((EXTRACT(MONTH FROM CAST('NOW' AS DATE))-EXTRACT(MONTH FROM U.FECHANAC))-1)>0,  "+
                 " ((EXTRACT(MONTH FROM CAST('NOW' AS DATE))-EXTRACT(MONTH FROM U.FECHANAC))-1),  "+
-                " (30-EXTRACT(DAY FROM U.FECHANAC)+EXTRACT(MONTH FROM CAST('NOW' AS DATE)))))), "+
+                " (30-EXTRACT(DAY FROM U.FECHANAC)+EXTRACT(DAY FROM CAST('NOW' AS DATE)))))), "+
                 " IIF( (EXTRACT(YEAR FROM CAST('NOW' AS DATE))-EXTRACT(YEAR FROM U.FECHANAC))=1, IIF((EXTRACT(MONTH FROM CAST('NOW' AS DATE))>=EXTRACT(MONTH FROM U.FECHANAC)),  "+
                 " IIF(EXTRACT(DAY FROM CAST('NOW' AS DATE))>=EXTRACT(DAY FROM U.FECHANAC),1,11), IIF(EXTRACT(DAY FROM CAST('NOW' AS DATE))>=EXTRACT(DAY FROM U.FECHANAC),  "+
-                " (12-(EXTRACT(MONTH FROM U.FECHANAC)-EXTRACT(MONTH FROM CAST('NOW' AS DATE)))+1),  "+
+                " (12-(EXTRACT(MONTH FROM U.FECHANAC)-EXTRACT(MONTH FROM CAST('NOW' AS DATE)))),  "+
                 " (12-(EXTRACT(MONTH FROM U.FECHANAC)-EXTRACT(MONTH FROM CAST('NOW' AS DATE)))))), IIF((EXTRACT(MONTH FROM CAST('NOW' AS DATE))>=EXTRACT(MONTH FROM U.FECHANAC)),  "+
                 " IIF((EXTRACT(MONTH FROM CAST('NOW' AS DATE))>EXTRACT(MONTH FROM U.FECHANAC)),  "+
                 " (EXTRACT(YEAR FROM CAST('NOW' AS DATE))-EXTRACT(YEAR FROM U.FECHANAC)), IIF(EXTRACT(DAY FROM CAST('NOW' AS DATE))>=EXTRACT(DAY FROM U.FECHANAC),  "+
@@ -249,7 +249,7 @@ namespace SelveTo.Historia
                 " iif(u.tipoafilia='C','Cotizante',iif(u.tipoafilia='B','Beneficiario',iif(u.tipoafilia='A','Adicional',iif(u.tipoafilia='F','Cabeza Familia',iif(u.tipoafilia='O','Otro Miembro','')))))  tipoafilia, " +
                 " iif(u.estadocivil=0,'Soltero',iif(u.estadocivil=1,'Casado',iif(u.estadocivil=2,'Union Libre',iif(u.estadocivil=3,'Viudo',iif(u.estadocivil=4,'Separado','')))))  estadocivil ,U.TELEFACOMP TELRESPONSABLE, "+
                 " IIF(U.PADRE is null OR U.PADRE='',U.MADRE,U.PADRE) RESPONSABLE,IIF(U.PADRE is null OR U.PADRE='',IIF(U.MADRE is null ,'',U.PARENT2),U.PARENT1) PARENTESCO " +
-                " , m.nombre CIUDAD, '" + lbContrato.Text + "' CONTRATO, '" + sedatencion.Text + "' SEDEATENCION " + vdiag + ", " +
+                " , m.nombre CIUDAD, '" + lbContrato.Text.Replace("'", "''") + "' CONTRATO, '" + sedatencion.Text.Replace("'", "''") + "' SEDEATENCION " + vdiag + ", " +
                 " (IIF(COALESCE(U.RESCAIDAJHDOWN,0)=0,COALESCE(U.RESCAIDAJHDOWN,0)||' - No Hay Riesgo', " +
                 " IIF(U.RESCAIDAJHDOWN=1,U.RESCAIDAJHDOWN||' - Riesgo Bajo', " +
                 " IIF(U.RESCAIDAJHDOWN<=4,U.RESCAIDAJHDOWN||' - Riesgo Medio',U.RESCAIDAJHDOWN||' - Riesgo Alto')))) RESCAIDAJHDOWN "+
@@ -288,7 +288,7 @@ namespace SelveTo.Historia
                   if (vtipedad == "Años")
                   {
                       vdma = "1";
-                  } if (vtipedad == "Años")
+                  } if (vtipedad == "Año")
                   {
                       vdma = "1";
                   }
@@ -372,6 +372,7 @@ namespace SelveTo.Historia
                         {
                             VHistoriaid = dr["histoid"].ToString();
                         }
+                        dr.Close();
                         cmd.CommandText = vSQLdetins;
                         CrudCommandDetalle(cmd);
                         cmd.ExecuteNonQuery();
@@ -401,7 +402,7 @@ namespace SelveTo.Historia
                 BtnImprimir.Visible = true;
                 url = Request.Url.ToString();
                 url = url.Replace("=N", "=" + VHistoriaid);
-                Response.Redirect(url);
+                ScriptManager.RegisterStartupScript(this, typeof(Page), "redirige", "<script type='text/javascript'> window.location.href='" + HttpUtility.JavaScriptStringEncode(url) + "'; </script>", false);
             }
             else
             {
@@ -585,7 +586,7 @@ namespace SelveTo.Historia
             Vcomand.Parameters.Add("PROFADIC", ProfesionalAdic.Value);
             if (FechaPS.Text.ToString() != "")
             {
-                Vcomand.Parameters.Add("FECHAPS", string.Format("{0:yyyy-MM-dd}", FechaPS.Text));
+                Vcomand.Parameters.Add("FECHAPS", string.Format("{0:yyyy-MM-dd}", Convert.ToDateTime(FechaPS.Text)));
             }
             else
             {
@@ -600,7 +601,7 @@ namespace SelveTo.Historia
             Vcomand.Parameters.Clear();
             Vcomand.Parameters.Add("histoclinicaid", VHistoriaid);
             Vcomand.Parameters.Add("diagid", Diagnostico.Value);
-            observacion += (Diagnostico.Value.ToString() != "") ? Diagnostico.Text : "";
+            observacion += (Diagnostico.Value != null && Diagnostico.Value.ToString() != "") ? Diagnostico.Text : "";
             observacion += Environment.NewLine;
             if ((Diagnostico1.Value != null && Diagnostico1.Value.ToString() != "") || (Diagnostico2.Value != null && Diagnostico2.Value.ToString() != "")
                 || (Diagnostico3.Value != null && Diagnostico3.Value.ToString() != ""))
