@@ -404,7 +404,7 @@ namespace SelveTo.Historia
                             Resnumeroidentificacion.Text = item["CREFNUMIDEN"] != null ? item["CREFNUMIDEN"].ToString() : "";
                             Resdireccion.Text = item["CREFDIR"] != null ? item["CREFDIR"].ToString() : "";
                             Restelefono.Text = item["CREFTELEF"] != null ? item["CREFTELEF"].ToString() : "";
-                            ResTipoIdentificacion.SelectedIndex = item["CREFTIPOIDEN"] != null ? Convert.ToInt32(item["CREFTIPOIDEN"].ToString()) : 0;
+                            ResTipoIdentificacion.SelectedIndex = item["CREFTIPOIDEN"] != null && item["CREFTIPOIDEN"] != DBNull.Value ? Convert.ToInt32(item["CREFTIPOIDEN"].ToString()) : 0;
                             serviciocontraref.Text = item["CREFNOMSER"] != null ? item["CREFNOMSER"].ToString() : "";
                             nomprof.Text = item["CREFNOMPROF"] != null ? item["CREFNOMPROF"].ToString() : "";
                             telprof.Text = item["CREFTELPROF"] != null ? item["CREFTELPROF"].ToString() : "";
@@ -843,7 +843,7 @@ namespace SelveTo.Historia
                 catch (Exception ex)
                 {
 
-                    HttpContext.Current.Session["ErrorTNSBD"] = String.Format("Problemas con el cargado de plantillas ", TNSBD.ZALTEMEX_GetSetConexionString(), ex.ToString());
+                    HttpContext.Current.Session["ErrorTNSBD"] = String.Format("Problemas con el cargado de plantillas {1}", TNSBD.ZALTEMEX_GetSetConexionString(), ex.ToString());
                 }
 
 
@@ -858,6 +858,7 @@ namespace SelveTo.Historia
         {
 
             string Llamadosql = "";
+            string vTrozo = "";
             int x = 0;
             int numlineas = vPlantInsert.Length / 30000;
             double resto = vPlantInsert.Length % 30000;
@@ -881,38 +882,38 @@ namespace SelveTo.Historia
             {
                 if (x == 0)
                 {
-                    vPlantInsert.Substring(0, 30000);
-                    Llamadosql = "UPDATE factserself SET CREFPLANTILLA='" + vPlantInsert + "' WHERE factserid = " + idfactser;
+                    vTrozo = vPlantInsert.Substring(0, 30000);
+                    Llamadosql = "UPDATE factserself SET CREFPLANTILLA='" + vTrozo + "' WHERE factserid = " + idfactser;
                 }
                 if (x == 1)
                 {
-                    vPlantInsert.Substring(30000, 30000);
-                    Llamadosql = "UPDATE factserself SET CREFPLANTILLA=CREFPLANTILLA||'" + vPlantInsert + "' WHERE factserid = " + idfactser;
+                    vTrozo = vPlantInsert.Substring(30000, 30000);
+                    Llamadosql = "UPDATE factserself SET CREFPLANTILLA=CREFPLANTILLA||'" + vTrozo + "' WHERE factserid = " + idfactser;
                 }
                 if (x == 2)
                 {
-                    vPlantInsert.Substring(60000, 30000);
-                    Llamadosql = "UPDATE factserself SET CREFPLANTILLA=CREFPLANTILLA||'" + vPlantInsert + "' WHERE factserid = " + idfactser;
+                    vTrozo = vPlantInsert.Substring(60000, 30000);
+                    Llamadosql = "UPDATE factserself SET CREFPLANTILLA=CREFPLANTILLA||'" + vTrozo + "' WHERE factserid = " + idfactser;
                 }
                 if (x == 3)
                 {
-                    vPlantInsert.Substring(90000, 30000);
-                    Llamadosql = "UPDATE factserself SET CREFPLANTILLA=CREFPLANTILLA||'" + vPlantInsert + "' WHERE factserid = " + idfactser;
+                    vTrozo = vPlantInsert.Substring(90000, 30000);
+                    Llamadosql = "UPDATE factserself SET CREFPLANTILLA=CREFPLANTILLA||'" + vTrozo + "' WHERE factserid = " + idfactser;
                 }
                 if (x == 4)
                 {
-                    vPlantInsert.Substring(120000, 30000);
-                    Llamadosql = "UPDATE factserself SET CREFPLANTILLA=CREFPLANTILLA||'" + vPlantInsert + "' WHERE factserid = " + idfactser;
+                    vTrozo = vPlantInsert.Substring(120000, 30000);
+                    Llamadosql = "UPDATE factserself SET CREFPLANTILLA=CREFPLANTILLA||'" + vTrozo + "' WHERE factserid = " + idfactser;
                 }
                 if (x == 5)
                 {
-                    vPlantInsert.Substring(150000, 30000);
-                    Llamadosql = "UPDATE factserself SET CREFPLANTILLA=CREFPLANTILLA||'" + vPlantInsert + "' WHERE factserid = " + idfactser;
+                    vTrozo = vPlantInsert.Substring(150000, 30000);
+                    Llamadosql = "UPDATE factserself SET CREFPLANTILLA=CREFPLANTILLA||'" + vTrozo + "' WHERE factserid = " + idfactser;
                 }
                 if (x == 6)
                 {
-                    vPlantInsert.Substring(180000, 30000);
-                    Llamadosql = "UPDATE factserself SET CREFPLANTILLA=CREFPLANTILLA||'" + vPlantInsert + "' WHERE factserid = " + idfactser;
+                    vTrozo = vPlantInsert.Substring(180000, 30000);
+                    Llamadosql = "UPDATE factserself SET CREFPLANTILLA=CREFPLANTILLA||'" + vTrozo + "' WHERE factserid = " + idfactser;
                 }
                 if (TNSBD.ZALTEMEX_QComando(Llamadosql) == -1)
                 {
@@ -926,38 +927,38 @@ namespace SelveTo.Historia
             {
                 if (x == 0)
                 {
-                    vPlantInsert.Substring(0);
-                    Llamadosql = "UPDATE factserself SET CREFPLANTILLA='" + vPlantInsert + "' WHERE factserid = " + idfactser;
+                    vTrozo = vPlantInsert.Substring(0);
+                    Llamadosql = "UPDATE factserself SET CREFPLANTILLA='" + vTrozo + "' WHERE factserid = " + idfactser;
                 }
                 if (x == 1)
                 {
-                    vPlantInsert.Substring(30000);
-                    Llamadosql = "UPDATE factserself SET CREFPLANTILLA=CREFPLANTILLA||'" + vPlantInsert + "' WHERE factserid = " + idfactser;
+                    vTrozo = vPlantInsert.Substring(30000);
+                    Llamadosql = "UPDATE factserself SET CREFPLANTILLA=CREFPLANTILLA||'" + vTrozo + "' WHERE factserid = " + idfactser;
                 }
                 if (x == 2)
                 {
-                    vPlantInsert.Substring(60000);
-                    Llamadosql = "UPDATE factserself SET CREFPLANTILLA=CREFPLANTILLA||'" + vPlantInsert + "' WHERE factserid = " + idfactser;
+                    vTrozo = vPlantInsert.Substring(60000);
+                    Llamadosql = "UPDATE factserself SET CREFPLANTILLA=CREFPLANTILLA||'" + vTrozo + "' WHERE factserid = " + idfactser;
                 }
                 if (x == 3)
                 {
-                    vPlantInsert.Substring(90000);
-                    Llamadosql = "UPDATE factserself SET CREFPLANTILLA=CREFPLANTILLA||'" + vPlantInsert + "' WHERE factserid = " + idfactser;
+                    vTrozo = vPlantInsert.Substring(90000);
+                    Llamadosql = "UPDATE factserself SET CREFPLANTILLA=CREFPLANTILLA||'" + vTrozo + "' WHERE factserid = " + idfactser;
                 }
                 if (x == 4)
                 {
-                    vPlantInsert.Substring(120000);
-                    Llamadosql = "UPDATE factserself SET CREFPLANTILLA=CREFPLANTILLA||'" + vPlantInsert + "' WHERE factserid = " + idfactser;
+                    vTrozo = vPlantInsert.Substring(120000);
+                    Llamadosql = "UPDATE factserself SET CREFPLANTILLA=CREFPLANTILLA||'" + vTrozo + "' WHERE factserid = " + idfactser;
                 }
                 if (x == 5)
                 {
-                    vPlantInsert.Substring(150000);
-                    Llamadosql = "UPDATE factserself SET CREFPLANTILLA=CREFPLANTILLA||'" + vPlantInsert + "' WHERE factserid = " + idfactser;
+                    vTrozo = vPlantInsert.Substring(150000);
+                    Llamadosql = "UPDATE factserself SET CREFPLANTILLA=CREFPLANTILLA||'" + vTrozo + "' WHERE factserid = " + idfactser;
                 }
                 if (x == 6)
                 {
-                    vPlantInsert.Substring(180000);
-                    Llamadosql = "UPDATE factserself SET CREFPLANTILLA=CREFPLANTILLA||'" + vPlantInsert + "' WHERE factserid = " + idfactser;
+                    vTrozo = vPlantInsert.Substring(180000);
+                    Llamadosql = "UPDATE factserself SET CREFPLANTILLA=CREFPLANTILLA||'" + vTrozo + "' WHERE factserid = " + idfactser;
                 }
                 if (TNSBD.ZALTEMEX_QComando(Llamadosql) == -1)
                 {
