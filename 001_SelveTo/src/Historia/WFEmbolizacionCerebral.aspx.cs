@@ -389,12 +389,12 @@ namespace SelveTo.Historia
                         entidad.Text = ClassLibraryZALTEMEX.TNSBD.ZALTEMEX_QValor("select E.NOMBRE NOMENT from USUAHOSP U INNER JOIN ENTIDAD E ON (U.ENTID=E.ENTID) where U.USUAHOSID='" + (vIdPaciente ?? "").Replace("'", "''") + "'");
                     }
             
-                    // The text of the bound age-unit label gives the code: "Años" becomes "1",
-                    // "Meses" becomes "2" and "Dias" becomes "3". Any other text leaves vdma as
-                    // "".
+                    // The text of the bound age-unit label gives the code: "Años" or "Año" becomes
+                    // "1", "Meses" becomes "2" and "Dias" becomes "3". Any other text leaves vdma
+                    // as "".
                     vtipedad = tipoedad.Text.Trim();
                     if (vtipedad == "Años") { vdma = "1"; };
-                    if (vtipedad == "Años") { vdma = "1"; };
+                    if (vtipedad == "Año") { vdma = "1"; };
                     if (vtipedad == "Meses") { vdma = "2"; };
                     if (vtipedad == "Dias") { vdma = "3"; };
                 }
@@ -457,6 +457,7 @@ namespace SelveTo.Historia
                         {
                             this.VHistoriaid = myreader["histoid"].ToString();
                         }
+                        myreader.Close();
 
                         sql = "INSERT into HCIMPFILTROVENACAVA(HISTORIAID,DIAGID,DIAGID1,DIAGID2,DIAGID3,FRECCARDIACA,FRECRESPIRATORIA,TEMPERATURA,PRESDIASTOLE,PRESSISTOLE,TIPOANESTESIA,DIAGPREOPERA,DIAPOSTOPERA,COMPLICACIONES,CLASCIRUGIA,TIPPROCEDMIENTO,PROCREALIZADOS,DESCRIPCION,ANGIOCONTROL,HEPARINA,CIRUJANO,ANESTESIOLOGO,ENFERMERA,CIRCULANTE,RECOMENDACIONES,HORAINICIO,HORAFIN,ANGIOCONTROL2)VALUES" +
                             "(@VHISTORIAID,@PEDIAGID,@PEDIAGID1,@PEDIAGID2,@PEDIAGID3,@PEFRECCARDIACA,@PEFRECRESPIRATORIA,@PETEMPERATURA,@PEPRESDIASTOLE,@PEPRESSISTOLE,@PETIPOANESTESIA,@PEDIAGPREOPERA,@PEDIAPOSTOPERA,@PECOMPLICACIONES,@PECLASCIRUGIA,@PETIPPROCEDMIENTO,@PEPROCREALIZADOS,@PEDESCRIPCION,@PEANGIOCONTROL,@PEHEPARINA,@PECIRUJANO,@PEANESTESIOLOGO,@PEENFERMERA,@PECIRCULANTE,@PERECOMENDACIONES,@PEHORAINICIO,@PEHORAFIN,@PEANGIOCONTROL2)";
