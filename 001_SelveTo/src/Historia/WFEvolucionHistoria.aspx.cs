@@ -68,11 +68,11 @@ namespace SelveTo.Historia
         }
         protected void Page_Load(object sender, EventArgs e)
         {
+            TNSBD.ZALTEMEX_VerificarSesion();
             CargarRips();
             Rip.DataBind();
             if (!IsPostBack)
             {
-                TNSBD.ZALTEMEX_VerificarSesion();
                 Page.Title = "Portal ZALTEMEX - Evolución";
 
                 TNSBD.validaingresoxruta(vIdPaciente, vtipohistoid);
@@ -158,7 +158,8 @@ namespace SelveTo.Historia
 
                         Rip.DataSource = dtrips;
                         Rip.DataBind();
-                        Rip.Value = Rip.GridView.GetRowValues(0, "RIPID").ToString();
+                        object vRipRow = Rip.GridView.GetRowValues(0, "RIPID");
+                        if (vRipRow != null) Rip.Value = vRipRow.ToString();
                         Rip.ReadOnly = true;
                     }
                     horaref.Text = dt.Rows[i]["HORA"] != null ? dt.Rows[i]["HORA"].ToString() : "";
@@ -441,11 +442,10 @@ namespace SelveTo.Historia
                     url = Request.Url.ToString();
                      
                     url = url.Replace("evolucionid=","evolucionid=" + VEvolucionid);
-                    Response.Redirect(url);
                     
                     TNSBD.AddLog("INS", "SE INSERTA " + Titulo.Text.ToUpper() + " DEL PACIENTE: " + nombre.Text.ToUpper() + " IDENTIFICACION =" + numerodoc.Text);
                     ScriptManager.RegisterStartupScript(this, typeof(Page), "",
-                                                    "<script type='text/javascript'> alert('Evolución Insertada con Exito.') </script>",
+                                                    "<script type='text/javascript'> alert('Evolución Insertada con Exito.'); window.location.href='" + HttpUtility.JavaScriptStringEncode(url) + "'; </script>",
                                                     false);
         }
 
@@ -666,7 +666,7 @@ namespace SelveTo.Historia
             String vtipo = tiporip.Text.Trim();
             String sqlmodrip2 = "";
             String sqlmodrip3 = "";//PROC
-            if (vtipo!="" && EsNumero(Rip.Value.ToString()))
+            if (vtipo!="" && Rip.Value != null && EsNumero(Rip.Value.ToString()))
             {
                 switch(vtipo)
                 {
@@ -772,14 +772,14 @@ namespace SelveTo.Historia
                     else
                         {
 
-                        sql = "SELECT r.ripcid ripid, r.codigo, s.descripcion,'RIPCONSUL' tipo  FROM ripconsul r, servicio s, usuahosp u ,factser f  WHERE u.usuahosid = " + vIdPaciente + " AND r.servicioid = s.servicioid AND r.usuahosid = u.usuahosid  AND r.fechacon = '" + meses + "'   AND f.factserid=r.factserid  " + sqlmodrip2 + "  AND r.sucid =" + sucId;
+                        sql = "SELECT r.ripcid ripid, r.codigo, s.descripcion,'RIPCONSUL' tipo  FROM ripconsul r, servicio s, usuahosp u ,factser f  WHERE u.usuahosid = " + vIdPaciente + " AND r.servicioid = s.servicioid AND r.usuahosid = u.usuahosid" + sqlfechacon + "   AND f.factserid=r.factserid  " + sqlmodrip2 + "  AND r.sucid =" + sucId;
                         DataTable dt = TNSBD.ZALTEMEX_QTConsulta(sql);
                             Rip.DataSource = dt;
                     }                   
                 }
                 else
                     {
-                        sql = "SELECT r.ripcid ripid, r.codigo, s.descripcion,'RIPCONSUL' tipo  FROM ripconsul r, servicio s, usuahosp u ,factser f  WHERE u.usuahosid = " + vIdPaciente + " AND r.servicioid = s.servicioid AND r.usuahosid = u.usuahosid  AND r.fechacon = '"+meses+"'   AND f.factserid=r.factserid  " + sqlmodrip2 + "  AND r.sucid =" + sucId;
+                        sql = "SELECT r.ripcid ripid, r.codigo, s.descripcion,'RIPCONSUL' tipo  FROM ripconsul r, servicio s, usuahosp u ,factser f  WHERE u.usuahosid = " + vIdPaciente + " AND r.servicioid = s.servicioid AND r.usuahosid = u.usuahosid" + sqlfechacon + "   AND f.factserid=r.factserid  " + sqlmodrip2 + "  AND r.sucid =" + sucId;
                         DataTable dt = TNSBD.ZALTEMEX_QTConsulta(sql);
                         Rip.DataSource = dt;
                     }
@@ -815,7 +815,7 @@ namespace SelveTo.Historia
                     catch (Exception ex)
                     {
                         HttpContext.Current.Session["ErrorTNSBD"] =
-          String.Format("Problemas con el cargado de plantillas ", TNSBD.ZALTEMEX_GetSetConexionString(), ex.ToString());
+          String.Format("Problemas con el cargado de plantillas: BD {0} \n\n Mensaje: {1} ", TNSBD.ZALTEMEX_GetSetConexionString(), ex.ToString());
                     }
                 }
                 
