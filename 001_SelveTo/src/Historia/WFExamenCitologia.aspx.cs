@@ -304,7 +304,7 @@ namespace SelveTo.Historia
                 url = Request.Url.ToString();
                 url = url.Replace("campo=N", "campo=A");
                 url = url.Replace("examenid=N", "examenid=" + citologia.examenid);
-                Response.Redirect(url);
+                ScriptManager.RegisterStartupScript(this, typeof(Page), "redir", "<script type='text/javascript'> window.location.href = '" + HttpUtility.JavaScriptStringEncode(url) + "'; </script>", false);
             }
             else
             {
@@ -347,7 +347,7 @@ namespace SelveTo.Historia
             ScriptManager.RegisterStartupScript(this, typeof(Page), "", "<script type='text/javascript'> alert('" + mensaje + "') </script>", false);
 
             url = Request.Url.ToString();
-            Response.Redirect(url);
+            ScriptManager.RegisterStartupScript(this, typeof(Page), "redir", "<script type='text/javascript'> window.location.href = '" + HttpUtility.JavaScriptStringEncode(url) + "'; </script>", false);
         }
         protected void BtnImprimir_Click(object sender, EventArgs e)
         {          
@@ -367,7 +367,7 @@ namespace SelveTo.Historia
             ScriptManager.RegisterStartupScript(this, typeof(Page), "", "<script type='text/javascript'> alert('" + mensaje + "') </script>", false);
 
             url = Request.Url.ToString();
-            Response.Redirect(url);
+            ScriptManager.RegisterStartupScript(this, typeof(Page), "redir", "<script type='text/javascript'> window.location.href = '" + HttpUtility.JavaScriptStringEncode(url) + "'; </script>", false);
         }
 
         protected void BtnFinalizar_Cit(object sender, EventArgs e)
@@ -391,7 +391,7 @@ namespace SelveTo.Historia
                 ScriptManager.RegisterStartupScript(this, typeof(Page), "", "<script type='text/javascript'> alert('" + mensaje + ".') </script>", false);
 
                 url = Request.Url.ToString();
-                Response.Redirect(url);
+                ScriptManager.RegisterStartupScript(this, typeof(Page), "redir", "<script type='text/javascript'> window.location.href = '" + HttpUtility.JavaScriptStringEncode(url) + "'; </script>", false);
             }
         }
 
