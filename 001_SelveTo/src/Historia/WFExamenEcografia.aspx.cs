@@ -70,19 +70,19 @@ namespace SelveTo.Historia
             if (!IsPostBack)
             {
                 TNSBD.ZALTEMEX_VerificarSesion();
-                if (vtipoexamenId == "4")
+                if (vtipoexamenId == "3")
                 {
                     vven = " Ecografía Pélvica Ginecológica Transabdominal";
                 }
-                if (vtipoexamenId == "5")
+                if (vtipoexamenId == "4")
                 {
                     vven = " Ecografía Pélvica Ginecológica Transvaginal";
                 }
-                if (vtipoexamenId == "6")
+                if (vtipoexamenId == "5")
                 {
                     vven = " Ecografía Pélvica Ginecológica Histeronosonagrafía";
                 }
-                if (vtipoexamenId == "7")
+                if (vtipoexamenId == "6")
                 {
                     vven = " Ecografía Obstétrica Transvaginal";
                 }
@@ -90,7 +90,7 @@ namespace SelveTo.Historia
                 {
                     vven = " Ecografía Obstétrica Transabdominal";
                 }
-                if (vtipoexamenId == "7")
+                if (vtipoexamenId == "8")
                 {
                     vven = " Ecografía Obstétrica Transvaginal 11-14";
                 }
@@ -200,12 +200,11 @@ namespace SelveTo.Historia
             string vmen = HttpUtility.JavaScriptStringEncode(System.Web.HttpContext.Current.Session["ErrorTNSBD"].ToString());
             if (vecografia.examenid != null)
             {
-                ScriptManager.RegisterStartupScript(this, typeof(System.Web.UI.Page),
-                    "", "<script type='text/javascript'> alert('" + vmen + ".') </script>", false);
                 var vruta = Request.Url.ToString();
                 vruta = vruta.Replace("campo=N", "campo=A");
                 vruta = vruta.Replace("examenid=N", "examenid=" + vecografia.examenid);
-                Response.Redirect(vruta);
+                ScriptManager.RegisterStartupScript(this, typeof(System.Web.UI.Page),
+                    "", "<script type='text/javascript'> alert('" + vmen + ".'); window.location.href='" + HttpUtility.JavaScriptStringEncode(vruta) + "'; </script>", false);
             }
             else
             {
@@ -222,10 +221,9 @@ namespace SelveTo.Historia
             var vecografia = Instacia();
             vecografia.ActualizarEcografia(this.vexamenid,this.vtipoexamenId);
             string vmen = HttpUtility.JavaScriptStringEncode(System.Web.HttpContext.Current.Session["ErrorTNSBD"].ToString());
-            ScriptManager.RegisterStartupScript(this, typeof(System.Web.UI.Page),
-                    "", "<script type='text/javascript'> alert('" + vmen + ".') </script>", false);
             var vruta = Request.Url.ToString();
-            Response.Redirect(vruta);
+            ScriptManager.RegisterStartupScript(this, typeof(System.Web.UI.Page),
+                    "", "<script type='text/javascript'> alert('" + vmen + ".'); window.location.href='" + HttpUtility.JavaScriptStringEncode(vruta) + "'; </script>", false);
         }
 
         protected void BtnImprimir_Click(object sender, EventArgs e)
