@@ -222,7 +222,7 @@ namespace SelveTo.Historia
                 String vurl = Request.Url.ToString();
                 vurl = vurl.Replace("campo=N", "campo=A");
                 vurl = vurl.Replace("examenid=N", "examenid=" + vacunacion.examenid);
-                Response.Redirect(vurl);
+                ScriptManager.RegisterStartupScript(this, typeof(Page), "redir", "<script type='text/javascript'> window.location.href = '" + HttpUtility.JavaScriptStringEncode(vurl) + "'; </script>", false);
             }
             else
             {
@@ -241,7 +241,7 @@ namespace SelveTo.Historia
             String val = System.Web.HttpContext.Current.Session["ErrorTNSBD"].ToString();
             ScriptManager.RegisterStartupScript(this, typeof(Page), "", "<script type='text/javascript'> alert('" + val + ".') </script>", false);
             String vurl = Request.Url.ToString();            
-            Response.Redirect(vurl);
+            ScriptManager.RegisterStartupScript(this, typeof(Page), "redir", "<script type='text/javascript'> window.location.href = '" + HttpUtility.JavaScriptStringEncode(vurl) + "'; </script>", false);
         }
 
         protected void BtnImprimir_Click(object sender, EventArgs e)
