@@ -34,6 +34,7 @@ namespace SelveTo.Historia
 
         protected void Page_PreInit(object sender, EventArgs e)
         {
+            TNSBD.ZALTEMEX_FijarTema();
             if (Request.QueryString["master"] != null)
             {
                 vmaster = Request.QueryString["master"];
@@ -52,7 +53,6 @@ namespace SelveTo.Historia
                 else
                     return;
             }
-            TNSBD.ZALTEMEX_FijarTema();
 
 
         }
@@ -153,7 +153,7 @@ namespace SelveTo.Historia
             sqlinsert2 += "@phistoclica,@pusuahosid,@pfecha,@phora";
             FBDataMaster.InsertParameters.Add("phistoclica", histoclica.Text);
             FBDataMaster.InsertParameters.Add("pusuahosid", vIdPaciente);
-            FBDataMaster.InsertParameters.Add("pfecha", vfecha.ToString("d"));
+            FBDataMaster.InsertParameters.Add("pfecha", vfecha.ToString("yyyy-MM-dd", System.Globalization.CultureInfo.InvariantCulture));
             vfecha = DateTime.Now;
             FBDataMaster.InsertParameters.Add("phora", vfecha.ToString("HH:mm"));
             FBDataMaster.InsertParameters.Add("pusuahosid", vIdPaciente);
