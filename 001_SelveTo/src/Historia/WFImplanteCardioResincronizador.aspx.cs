@@ -273,19 +273,19 @@ namespace SelveTo.Historia {
                     // sedatencion must be set above first. Age is computed with nested IIFs. Same
                     // year and same month gives days; born in month 1 on day 15 and measured in
                     // month 3 on day 10 gives (3-1)-1 = 1 Meses. For a year difference of 1, birth
-                    // month 5 day 10 measured in month 3 day 20 gives 12-(5-3)+1 = 11 Meses.
+                    // month 5 day 10 measured in month 3 day 20 gives 12-(5-3) = 10 Meses.
                     // Larger gaps give whole years, minus one before the birthday.
                     FBData.SelectCommand = " SELECT FIRST 1 coalesce(U.NOMBRE1,'')||' '||coalesce(U.NOMBRE2,'')||' '||coalesce(U.APELL1,'')||' '||coalesce(U.APELL2,'') NOMBRE, U.SEXO, U.CEDULA, U.TIPODOC, U.USUAHOSID  "
                         + " ,IIF( (EXTRACT(YEAR FROM CAST('NOW' AS DATE))=EXTRACT(YEAR FROM U.FECHANAC)), IIF((EXTRACT(MONTH FROM CAST('NOW' AS DATE))=EXTRACT(MONTH FROM U.FECHANAC)), " 
                         + "   (EXTRACT(DAY FROM CAST('NOW' AS DATE))-EXTRACT(DAY FROM U.FECHANAC)) , IIF(EXTRACT(DAY FROM CAST('NOW' AS DATE))>=EXTRACT(DAY FROM U.FECHANAC), "
                         + "   (EXTRACT(MONTH FROM CAST('NOW' AS DATE))-EXTRACT(MONTH FROM U.FECHANAC)), IIF(((EXTRACT(MONTH FROM CAST('NOW' AS DATE))-EXTRACT(MONTH FROM U.FECHANAC))-1)>0, "
                         + "   ((EXTRACT(MONTH FROM CAST('NOW' AS DATE))-EXTRACT(MONTH FROM U.FECHANAC))-1), "
-                        + "   (30-EXTRACT(DAY FROM U.FECHANAC)+EXTRACT(MONTH FROM CAST('NOW' AS DATE)))))), IIF( (EXTRACT(YEAR FROM CAST('NOW' AS DATE))-EXTRACT(YEAR FROM U.FECHANAC))=1, "
+                        + "   (30-EXTRACT(DAY FROM U.FECHANAC)+EXTRACT(DAY FROM CAST('NOW' AS DATE)))))), IIF( (EXTRACT(YEAR FROM CAST('NOW' AS DATE))-EXTRACT(YEAR FROM U.FECHANAC))=1, "
                         + "     IIF((EXTRACT(MONTH FROM CAST('NOW' AS DATE))>=EXTRACT(MONTH FROM U.FECHANAC)), "
-                        + "         IIF(EXTRACT(DAY FROM CAST('NOW' AS DATE))>=EXTRACT(DAY FROM U.FECHANAC),1,11), "
+                        + "         IIF(EXTRACT(MONTH FROM CAST('NOW' AS DATE))>EXTRACT(MONTH FROM U.FECHANAC) OR EXTRACT(DAY FROM CAST('NOW' AS DATE))>=EXTRACT(DAY FROM U.FECHANAC),1,11), "
                         + "         IIF(EXTRACT(DAY FROM CAST('NOW' AS DATE))>=EXTRACT(DAY FROM U.FECHANAC), "
-                        + "             (12-(EXTRACT(MONTH FROM U.FECHANAC)-EXTRACT(MONTH FROM CAST('NOW' AS DATE)))+1), "
-                        + "             (12-(EXTRACT(MONTH FROM U.FECHANAC)-EXTRACT(MONTH FROM CAST('NOW' AS DATE)))))), "
+                        + "             (12-(EXTRACT(MONTH FROM U.FECHANAC)-EXTRACT(MONTH FROM CAST('NOW' AS DATE)))), "
+                        + "             (12-(EXTRACT(MONTH FROM U.FECHANAC)-EXTRACT(MONTH FROM CAST('NOW' AS DATE)))-1))), "
                         + "             IIF((EXTRACT(MONTH FROM CAST('NOW' AS DATE))>=EXTRACT(MONTH FROM U.FECHANAC)), "
                         + "                 IIF((EXTRACT(MONTH FROM CAST('NOW' AS DATE))>EXTRACT(MONTH FROM U.FECHANAC)), "
                         + "                     (EXTRACT(YEAR FROM CAST('NOW' AS DATE))-EXTRACT(YEAR FROM U.FECHANAC)), "
@@ -296,7 +296,7 @@ namespace SelveTo.Historia {
                         + "     ) EDAD, IIF( (EXTRACT(YEAR FROM CAST('NOW' AS DATE))=EXTRACT(YEAR FROM U.FECHANAC)), IIF((EXTRACT(MONTH FROM CAST('NOW' AS DATE))=EXTRACT(MONTH FROM U.FECHANAC)),'Dias', "
                         + "     IIF(EXTRACT(DAY FROM CAST('NOW' AS DATE))>=EXTRACT(DAY FROM U.FECHANAC),'Meses', IIF(((EXTRACT(MONTH FROM CAST('NOW' AS DATE))-EXTRACT(MONTH FROM U.FECHANAC))-1)>0,'Meses','Dias'))), "
                         + "     IIF( (EXTRACT(YEAR FROM CAST('NOW' AS DATE))-EXTRACT(YEAR FROM U.FECHANAC))=1, IIF((EXTRACT(MONTH FROM CAST('NOW' AS DATE))>=EXTRACT(MONTH FROM U.FECHANAC)), "
-                        + "     IIF(EXTRACT(DAY FROM CAST('NOW' AS DATE))>=EXTRACT(DAY FROM U.FECHANAC),'Año','Meses'), "
+                        + "     IIF(EXTRACT(MONTH FROM CAST('NOW' AS DATE))>EXTRACT(MONTH FROM U.FECHANAC) OR EXTRACT(DAY FROM CAST('NOW' AS DATE))>=EXTRACT(DAY FROM U.FECHANAC),'Año','Meses'), "
                         + "     IIF(EXTRACT(DAY FROM CAST('NOW' AS DATE))>=EXTRACT(DAY FROM U.FECHANAC),'Meses','Meses')), IIF((EXTRACT(MONTH FROM CAST('NOW' AS DATE))>=EXTRACT(MONTH FROM U.FECHANAC)), "
                         + "     IIF((EXTRACT(MONTH FROM CAST('NOW' AS DATE))>EXTRACT(MONTH FROM U.FECHANAC)),'Años', "
                         + "     IIF(EXTRACT(DAY FROM CAST('NOW' AS DATE))>=EXTRACT(DAY FROM U.FECHANAC),'Años','Años')),'Años')) "
@@ -349,7 +349,7 @@ namespace SelveTo.Historia {
                     // stored-history query, where '3' shows as Dias and '2' as Meses.
                     vtipedad = tipoedad.Text.Trim(); //Excepcion (CONVERSION DE UNIDAD EDAD (DIAS, MESES & AÑOS) A FORMATO dma,(1,2,3)) 
                     if (vtipedad == "Años") { vdma = "1"; }
-                    if (vtipedad == "Años") { vdma = "1"; }
+                    if (vtipedad == "Año") { vdma = "1"; }
                     if (vtipedad == "Meses") { vdma = "2"; }
                     if (vtipedad == "Dias") { vdma = "3"; }
                 }
@@ -398,6 +398,7 @@ namespace SelveTo.Historia {
                         if (vreadP.HasRows && vreadP.Read()) {
                             VHistoriaid = vreadP["histoid"].ToString();
                         }
+                        vreadP.Close();
 
                         InstDetalle = "INSERT into HCIMPLANTEMARCAPASO(HISTORIAID,PESO,TALLA,SUPCORPORAL,MASACORPORAL,DIAGID,DIAGID1,DIAGID2,DIAGID3,FRECCARDIACA,FRECRESPIRATORIA,"
                         + " TEMPERATURA,PRESDIASTOLE,PRESSISTOLE,JUSTIFICACION,DESCRIPCION,ONDAMVAURDER,ONDAMVVENDER,UMBRALESTAURDER,UMBRALESTVENDER1,"
