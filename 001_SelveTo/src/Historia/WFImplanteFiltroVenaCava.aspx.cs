@@ -409,6 +409,7 @@ namespace SelveTo.Historia
                             
                         }
                     }
+                    dr1.Close();
 
                     vdetal = "INSERT into HCIMPFILTROVENACAVA(HISTORIAID,DIAGID,DIAGID1,"+
                         "DIAGID2,DIAGID3,FRECCARDIACA,FRECRESPIRATORIA,TEMPERATURA,PRESDIASTOLE,PRESSISTOLE,"+
@@ -471,8 +472,6 @@ namespace SelveTo.Historia
                 return;
             }
             string vSql;
-            if (!ActHistoClinica())
-                return;
 
             vSql = "UPDATE  HCIMPFILTROVENACAVA SET DIAGID=@PEDIAGID,DIAGID1=@PEDIAGID1,DIAGID2=@PEDIAGID2,DIAGID3=@PEDIAGID3, "+
                 "FRECCARDIACA=@PEFRECCARDIACA,FRECRESPIRATORIA=@PEFRECRESPIRATORIA,TEMPERATURA=@PETEMPERATURA,PRESDIASTOLE=@PEPRESDIASTOLE,"+
@@ -497,6 +496,11 @@ namespace SelveTo.Historia
                     string vdedicionhc;
                     vdedicionhc = Global_asax.CrearLog(VHistoriaid);
                     vCommand.CommandText = vdedicionhc;
+                    vCommand.ExecuteNonQuery();
+
+                    CrudCommandMaster(vCommand);
+                    vCommand.Parameters.Add("VHISTORIAID", VHistoriaid);
+                    vCommand.CommandText = "UPDATE HISTOCLINICA SET PROFADIC=@PROFADIC, FECHAPS=@FECHAPS WHERE HISTORIAID=@VHISTORIAID";
                     vCommand.ExecuteNonQuery();
 
                     CrudCommandDetalle(vCommand);
@@ -627,7 +631,7 @@ namespace SelveTo.Historia
             Vcomand.Parameters.Clear();
             Vcomand.Parameters.Add("PECONSECUTIVO", histoclica.Text);
             Vcomand.Parameters.Add("PEUSUAHOSID", vIdPaciente);
-            Vcomand.Parameters.Add("PEFECHA", vfecha.ToString("d"));
+            Vcomand.Parameters.Add("PEFECHA", vfecha);
             Vcomand.Parameters.Add("PEHORA", vhora.ToString("HH:mm"));
             Vcomand.Parameters.Add("PEEDAD", edad.Text);
             Vcomand.Parameters.Add("PEDMA", vdma);
