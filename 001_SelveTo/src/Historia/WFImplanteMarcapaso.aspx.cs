@@ -454,7 +454,7 @@ namespace SelveTo.Historia
                         " (EXTRACT(MONTH FROM CAST('NOW' AS DATE))-EXTRACT(MONTH FROM U.FECHANAC)), " +
                         " IIF(((EXTRACT(MONTH FROM CAST('NOW' AS DATE))-EXTRACT(MONTH FROM U.FECHANAC))-1)>0, " +
                         " ((EXTRACT(MONTH FROM CAST('NOW' AS DATE))-EXTRACT(MONTH FROM U.FECHANAC))-1), " +
-                        " (30-EXTRACT(DAY FROM U.FECHANAC)+EXTRACT(MONTH FROM CAST('NOW' AS DATE)))))), " +
+                        " (30-EXTRACT(DAY FROM U.FECHANAC)+EXTRACT(DAY FROM CAST('NOW' AS DATE)))))), " +
                         " IIF( (EXTRACT(YEAR FROM CAST('NOW' AS DATE))-EXTRACT(YEAR FROM U.FECHANAC))=1, " +
                         " IIF((EXTRACT(MONTH FROM CAST('NOW' AS DATE))>=EXTRACT(MONTH FROM U.FECHANAC)), " +
                         " IIF(EXTRACT(DAY FROM CAST('NOW' AS DATE))>=EXTRACT(DAY FROM U.FECHANAC),1,11), " +
@@ -539,7 +539,7 @@ namespace SelveTo.Historia
                     {
                         vdma = "1";
                     };
-                    if (vtipedad == "Años")
+                    if (vtipedad == "Año")
                     {
                         vdma = "1";
                     };
@@ -585,6 +585,7 @@ namespace SelveTo.Historia
                 FbConnection cn = new FbConnection(TNSBD.ZALTEMEX_GetSetConexionString());
                 cn.Open();
                 FbTransaction trans = cn.BeginTransaction();
+                bool committed = false;
 
                 try
                 {
@@ -616,6 +617,7 @@ namespace SelveTo.Historia
                         {
                             VHistoriaid = DRCodPaciente["histoid"].ToString();
                         }
+                        DRCodPaciente.Close();
 
                         // Detail columns with no control on this page are still listed, so
                         // CrudCommandDetalle must bind every parameter named here.
@@ -642,6 +644,7 @@ namespace SelveTo.Historia
                     // rows that are already stored. A failure inside it propagates out of the try
                     // after the commit and is not rolled back.
                     trans.Commit();
+                    committed = true;
 
                     Global_asax.GenFirmaDigitalHC(VHistoriaid, vTipohistoId);
 
@@ -653,7 +656,10 @@ namespace SelveTo.Historia
                 {
                     // The full exception and the connection string of the session are kept in
                     // session under ErrorTNSBD, and the user only sees a generic alert.
-                    trans.Rollback();
+                    if (!committed)
+                    {
+                        trans.Rollback();
+                    }
                     HttpContext.Current.Session["ErrorTNSBD"] = string.Format("No se puede abrir: BD {0} \n\n Mensaje: {1} ", Session["TNSBD_Conexion"], ex.ToString());
                     System.Web.UI.ScriptManager.RegisterStartupScript((System.Web.UI.Page)this, typeof(System.Web.UI.Page), "", ("<script type='text/javascript'> alert('No se puede Insertar el Registro. Por favor comuniquese con el administrador del sistema.') </script>"), false);
                     return;
