@@ -53,7 +53,7 @@ namespace SelveTo.Historia
         protected void Page_Load(object sender, EventArgs e)
         {
             Titulo.Text = "ODONTOGRAMA";
-            FBNovedad.ConnectionString = Session["TNSBD_Conexion"].ToString();
+            FBNovedad.ConnectionString = Convert.ToString(Session["TNSBD_Conexion"]);
             FBNovedad.ProviderName = "FirebirdSql.Data.FirebirdClient";
             FBNovedad.SelectCommand = "SELECT NOVEDADID,DESCRIPCION FROM NOVEDADODONTO";
 
@@ -477,7 +477,7 @@ namespace SelveTo.Historia
             url = Request.Url.ToString();
             url = url.Replace("campo=N", "campo=A");
             url = url.Replace("histoid=N", "histoid=" + VHistoriaid);
-            Response.Redirect(url); 
+            ScriptManager.RegisterStartupScript(this, typeof(Page), "redirOdonto", "<script type='text/javascript'> window.location.href='" + HttpUtility.JavaScriptStringEncode(url) + "'; </script>", false);
         }
 
         protected void CrudCommandMaster(FbCommand Vcomand)
@@ -491,7 +491,7 @@ namespace SelveTo.Historia
 
             Vcomand.Parameters.Add("PECONSECUTIVO", histoclica.Text);
             Vcomand.Parameters.Add("PEUSUAHOSID", vIdPaciente);
-            Vcomand.Parameters.Add("PEFECHA", vfecha.ToString("d"));
+            Vcomand.Parameters.Add("PEFECHA", vfecha);
             Vcomand.Parameters.Add("PEHORA", vhora.ToString("HH:mm"));
             Vcomand.Parameters.Add("PEEDAD", edad.Text);
             Vcomand.Parameters.Add("PEDMA", "");
