@@ -97,7 +97,7 @@ namespace SelveTo.Historia
 
 				TNSBD.validaingresoxruta(vIdPaciente, vTipohistoId);
 			}
-			else
+
 			{
 				if (vmaster != "1")
 				{
@@ -373,6 +373,7 @@ namespace SelveTo.Historia
 						vcmd.Parameters.Add("USUAHOSID", vIdPaciente);
 						FbDataReader vDR = vcmd.ExecuteReader();
 						if (vDR.HasRows && vDR.Read()) { VHistoriaid = vDR["histoid"].ToString(); }
+						vDR.Close();
 
 						vsqldetalle = "insert into hcperfunsion ( historiaid,farmaco,descrip,opinion,segelectrico,pruesfuerzo) values (@histoclinicaid,@FARMACO,@DESCRIP,@OPINION,@SEGELECTRICO,@PRUESFUERZO);";
 
