@@ -387,8 +387,9 @@ namespace SelveTo.Historia
 
                     // EDAD and TIPOEDAD are computed from the birth date against today. In the
                     // same year, the same month gives days and otherwise months. One year apart
-                    // gives 1 Año once month and day are reached, or else a month count: born
-                    // month 10 day 5, today month 3 day 10 gives 12-(10-3)+1 = 6 Meses. Further
+                    // gives 1 Año once the birthday's month has passed or its day is reached, or
+                    // else a month count: born month 10 day 5, today month 3 day 10 gives
+                    // 12-(10-3) = 5 Meses. Further
                     // apart gives full years, minus one when today's month is earlier, or the same
                     // month with an earlier day. Device fields default to "NO APLICA". Contract
                     // and site texts are embedded with quotes doubled.
@@ -400,13 +401,13 @@ namespace SelveTo.Historia
                             "  (EXTRACT(MONTH FROM CAST('NOW' AS DATE))-EXTRACT(MONTH FROM U.FECHANAC)), " +
                             "IIF(((EXTRACT(MONTH FROM CAST('NOW' AS DATE))-EXTRACT(MONTH FROM U.FECHANAC))-1)>0, " +
                             "  ((EXTRACT(MONTH FROM CAST('NOW' AS DATE))-EXTRACT(MONTH FROM U.FECHANAC))-1), " +
-                            "  (30-EXTRACT(DAY FROM U.FECHANAC)+EXTRACT(MONTH FROM CAST('NOW' AS DATE)))))), " +
+                            "  (30-EXTRACT(DAY FROM U.FECHANAC)+EXTRACT(DAY FROM CAST('NOW' AS DATE)))))), " +
                             "IIF( (EXTRACT(YEAR FROM CAST('NOW' AS DATE))-EXTRACT(YEAR FROM U.FECHANAC))=1, " +
                              "IIF((EXTRACT(MONTH FROM CAST('NOW' AS DATE))>=EXTRACT(MONTH FROM U.FECHANAC)), " +
-                             "IIF(EXTRACT(DAY FROM CAST('NOW' AS DATE))>=EXTRACT(DAY FROM U.FECHANAC),1,11), " +
+                             "IIF(EXTRACT(MONTH FROM CAST('NOW' AS DATE))>EXTRACT(MONTH FROM U.FECHANAC) OR EXTRACT(DAY FROM CAST('NOW' AS DATE))>=EXTRACT(DAY FROM U.FECHANAC),1,11), " +
                              "IIF(EXTRACT(DAY FROM CAST('NOW' AS DATE))>=EXTRACT(DAY FROM U.FECHANAC), " +
-                             "  (12-(EXTRACT(MONTH FROM U.FECHANAC)-EXTRACT(MONTH FROM CAST('NOW' AS DATE)))+1), " +
-                             "  (12-(EXTRACT(MONTH FROM U.FECHANAC)-EXTRACT(MONTH FROM CAST('NOW' AS DATE)))))), " +
+                             "  (12-(EXTRACT(MONTH FROM U.FECHANAC)-EXTRACT(MONTH FROM CAST('NOW' AS DATE)))), " +
+                             "  (12-(EXTRACT(MONTH FROM U.FECHANAC)-EXTRACT(MONTH FROM CAST('NOW' AS DATE)))-1))), " +
                              "IIF((EXTRACT(MONTH FROM CAST('NOW' AS DATE))>=EXTRACT(MONTH FROM U.FECHANAC)), " +
                              "IIF((EXTRACT(MONTH FROM CAST('NOW' AS DATE))>EXTRACT(MONTH FROM U.FECHANAC)), " +
                              "  (EXTRACT(YEAR FROM CAST('NOW' AS DATE))-EXTRACT(YEAR FROM U.FECHANAC)), " +
@@ -426,7 +427,7 @@ namespace SelveTo.Historia
                             "'Dias'))), " +
                             "IIF( (EXTRACT(YEAR FROM CAST('NOW' AS DATE))-EXTRACT(YEAR FROM U.FECHANAC))=1, " +
                             "IIF((EXTRACT(MONTH FROM CAST('NOW' AS DATE))>=EXTRACT(MONTH FROM U.FECHANAC)), " +
-                            "IIF(EXTRACT(DAY FROM CAST('NOW' AS DATE))>=EXTRACT(DAY FROM U.FECHANAC),'Año', " +
+                            "IIF(EXTRACT(MONTH FROM CAST('NOW' AS DATE))>EXTRACT(MONTH FROM U.FECHANAC) OR EXTRACT(DAY FROM CAST('NOW' AS DATE))>=EXTRACT(DAY FROM U.FECHANAC),'Año', " +
                             "'Meses'), " +
                             "IIF(EXTRACT(DAY FROM CAST('NOW' AS DATE))>=EXTRACT(DAY FROM U.FECHANAC), " +
                             "'Meses', " +
@@ -611,6 +612,7 @@ namespace SelveTo.Historia
 
                                 }
                             }
+                            vResult.Close();
 
 
                             //SEGUNDO INSERT
@@ -907,7 +909,7 @@ namespace SelveTo.Historia
 
 
         /// <summary>
-        /// Sets vfecha to today and vhora to now. PEFECHA uses the culture's short date pattern,
+        /// Sets vfecha to today and vhora to now. PEFECHA is sent as a date value,
         /// while PEHORA uses HH:mm, matching the lookup after the insert. With a blank birth-date
         /// label the value is "01/01/1950". Otherwise the label is parsed with the current culture,
         /// and a failed parse throws inside the caller's try. The value sent then always equals the
@@ -940,7 +942,7 @@ namespace SelveTo.Historia
             Vcomand.Parameters.Clear();
             Vcomand.Parameters.Add("PECONSECUTIVO", histoclica.Text);
             Vcomand.Parameters.Add("PEUSUAHOSID", vIdPaciente);
-            Vcomand.Parameters.Add("PEFECHA", vfecha.ToString("d"));
+            Vcomand.Parameters.Add("PEFECHA", vfecha);
             Vcomand.Parameters.Add("PEHORA", vhora.ToString("HH:mm"));
             Vcomand.Parameters.Add("PEEDAD", edad.Text);
             Vcomand.Parameters.Add("PEDMA", vdma);
