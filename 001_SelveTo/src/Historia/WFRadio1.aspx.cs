@@ -506,7 +506,7 @@ namespace SelveTo.Historia
             Vcomand.Parameters.Clear();
             Vcomand.Parameters.Add("PECONSECUTIVO", histoclica.Text);
             Vcomand.Parameters.Add("PEUSUAHOSID", vIdPaciente);
-            Vcomand.Parameters.Add("PEFECHA", vfecha.ToString("d"));
+            Vcomand.Parameters.Add("PEFECHA", vfecha);
             Vcomand.Parameters.Add("PEHORA", vhora.ToString("HH:mm"));
             Vcomand.Parameters.Add("PEEDAD", edad.Text);
             Vcomand.Parameters.Add("PEDMA", vdma);
