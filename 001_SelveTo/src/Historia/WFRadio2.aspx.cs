@@ -157,12 +157,12 @@ namespace SelveTo.Historia
                             antecedentes.Html = datos.Rows[i]["ANTECEDENTES"].ToString();
                             exfisico.Html = datos.Rows[i]["EXAMENFIS"].ToString();
                             estadotext.Html = datos.Rows[i]["ESTADOTEXT"].ToString();
-                            if (Globales.vtipodosis != null && Globales.vtipodosis != "")
+                            if (Session["vtipodosis"] != null && Session["vtipodosis"].ToString() != "")
                             {
-                                tipodosis.Text = Globales.vtipodosis;
+                                tipodosis.Text = Session["vtipodosis"].ToString();
                                 
                             }
-                            Globales.vtipodosis = "";
+                            Session["vtipodosis"] = "";
 
                             if (tipodosis.Text == "")
                             {
@@ -203,12 +203,12 @@ namespace SelveTo.Historia
                     vprofid = ClassLibraryZALTEMEX.TNSBD.ZALTEMEX_LeeVar("GHPROFDEF" + Session["UserId"]);
                     sedatencion.Text = Session["NomPuestoAtencion"].ToString();
 
-                    if (Globales.vtipodosis != null && Globales.vtipodosis != "")
+                    if (Session["vtipodosis"] != null && Session["vtipodosis"].ToString() != "")
                     {
-                        tipodosis.Text = Globales.vtipodosis;
+                        tipodosis.Text = Session["vtipodosis"].ToString();
                         
                     }
-                    Globales.vtipodosis = "";
+                    Session["vtipodosis"] = "";
                     /// Carga la informacion del responsable
                     ArrayList arrayPma = (ArrayList)System.Web.HttpContext.Current.Cache["Responsable" + vIdPaciente];
                     if (arrayPma != null)
@@ -343,6 +343,7 @@ namespace SelveTo.Historia
 
             string s1, s2;
             s1 = ""; s2 = "";
+            bool vGuardado = false;
             // verifica el permiso
 
             string usr = Session["UserId"] != null ? Session["UserId"].ToString().ToUpper() : "";
@@ -379,7 +380,7 @@ namespace SelveTo.Historia
                          " group by 2,3";
 
                     myCommand.CommandText = s2;
-                    FbDataReader dr = myCommand.ExecuteReader();
+                    using (FbDataReader dr = myCommand.ExecuteReader())
 
 
                     if (dr.HasRows == true)
@@ -391,6 +392,7 @@ namespace SelveTo.Historia
                         }
                 }
                 myTrans.Commit();
+                vGuardado = true;
 
                 Global_asax.GenFirmaDigitalHC(VHistoriaid, vTipohistoId);
 
@@ -402,10 +404,14 @@ namespace SelveTo.Historia
             catch (Exception ex)
             {
 
-                myTrans.Rollback();
+                if (!vGuardado)
+                    myTrans.Rollback();
                 Session.Add("ErrorTNSBD", String.Format("No se puede abrir: BD {0} \n\n Mensaje: {1} ", Session["TNSBD_Conexion"], ex.ToString()));
-                ScriptManager.RegisterStartupScript(this, typeof(Page), "", "<script type='text/javascript'> alert('No se puede Insertar el Registro. Por favor comuniquese con el administrador del sistema.') </script>", false);
-                return;
+                if (!vGuardado)
+                {
+                    ScriptManager.RegisterStartupScript(this, typeof(Page), "", "<script type='text/javascript'> alert('No se puede Insertar el Registro. Por favor comuniquese con el administrador del sistema.') </script>", false);
+                    return;
+                }
 
             }
             finally
@@ -440,6 +446,7 @@ namespace SelveTo.Historia
             }
            
             string sqlupdate = "";
+            bool vGuardado = false;
 
             FbConnection myConnection = new FbConnection(ClassLibraryZALTEMEX.TNSBD.ZALTEMEX_GetSetConexionString());
             myConnection.Open();
@@ -463,6 +470,7 @@ namespace SelveTo.Historia
                     myCommand.ExecuteNonQuery();
                 }
                 myTrans.Commit();
+                vGuardado = true;
 
                 Global_asax.GenFirmaDigitalHC(VHistoriaid, vTipohistoId);
 
@@ -472,9 +480,11 @@ namespace SelveTo.Historia
             }
             catch (Exception ex)
             {
-                myTrans.Rollback();
+                if (!vGuardado)
+                    myTrans.Rollback();
                 Session.Add("ErrorTNSBD", String.Format("No se puede abrir: BD {0} \n\n Mensaje: {1} ", Session["TNSBD_Conexion"], ex.ToString()));
-                ScriptManager.RegisterStartupScript(this, typeof(Page), "", "<script type='text/javascript'> alert('No se puede Actualizar el Registro. Por favor comuniquese con el administrador del sistema.') </script>", false);
+                if (!vGuardado)
+                    ScriptManager.RegisterStartupScript(this, typeof(Page), "", "<script type='text/javascript'> alert('No se puede Actualizar el Registro. Por favor comuniquese con el administrador del sistema.') </script>", false);
 
             }
             finally
@@ -785,11 +795,11 @@ namespace SelveTo.Historia
             string VHID = ClassLibraryZALTEMEX.TNSBD.ZALTEMEX_QValor("SELECT RADIO223ID FROM RADIO223 WHERE TIPODOSIS='" + TextoSql(O1.Text) + "' AND TIPO='2' AND USUAHOSID=" + vIdPaciente);
             if (VHID != "")
             {
-                Globales.vtipodosis=O1.Text;
+                Session["vtipodosis"] = O1.Text;
                 Response.Redirect("~/Historia/WFRadio2.aspx?vtipohc=1&&histoid=" + VHID + "&&master=2&&getid=" + vIdPaciente + "&&contaid=&&citaid=");
                 
             }else {
-                Globales.vtipodosis = O1.Text;
+                Session["vtipodosis"] = O1.Text;
                 Response.Redirect("~/Historia/WFRadio2.aspx?vtipohc=1&&histoid=N&&master=2&&getid=" + vIdPaciente + "&&contaid=&&citaid=");
                 
             }
