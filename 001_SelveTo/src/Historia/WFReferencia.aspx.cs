@@ -154,6 +154,9 @@ namespace SelveTo.Historia
             if (vsexo != "O")
             {
                 OtroGenero.Visible = false;
+            }
+            else if (!OtroGenero.Text.StartsWith("Otro Género : "))
+            {
                 OtroGenero.Text = "Otro Género : " + OtroGenero.Text;
             }
 
@@ -236,7 +239,7 @@ namespace SelveTo.Historia
                                 Resdireccion.Text = (dr["REFDIR"] != null ? dr["REFDIR"].ToString() : "");
                                 Restelefono.Text = (dr["REFTELEF"] != null ? dr["REFTELEF"].ToString() : "");
 
-                                ResTipoIdentificacion.SelectedIndex = (dr["REFTIPOIDEN"] != null ? Convert.ToInt32(dr["REFTIPOIDEN"].ToString()) : 0);
+                                ResTipoIdentificacion.SelectedIndex = (dr["REFTIPOIDEN"].ToString() != "" ? Convert.ToInt32(dr["REFTIPOIDEN"].ToString()) : 0);
 
                                 servicioparasol.Text = (dr["REFSERVEXT"] != null ? dr["REFSERVEXT"].ToString() : "");
                                 Formato.Html = (dr["REFPLANTILLA"] != null ? dr["REFPLANTILLA"].ToString() : "");
@@ -676,7 +679,7 @@ namespace SelveTo.Historia
            (" UPDATE factserself SET numremsal = NULL,fecharemsal = NULL,problemas= NULL,"+
             "antecedentes = NULL,examen = NULL,diagnostico = NULL,entidsal = NULL,"+
             "REFNOM1= NULL,REFNOM2= NULL,REFAPELL1= NULL,REFAPELL2= NULL,REFTIPOIDEN= NULL,REFNUMIDEN= NULL,REFDIR= NULL,REFTELEF= NULL,"+ 
-            "MUNID= NULL,REFDEPTOID= NULL,REFSERVSOL= NULL,REFSERV= NULL, profid = NULL,  HORASAL = NULL, REFPLANTILLA = NULL " +
+            "MUNID= NULL,REFDEPTOID= NULL,REFSERVSOL= NULL,REFSERV= NULL,REFSERVEXT= NULL, profid = NULL,  HORASAL = NULL, REFPLANTILLA = NULL " +
             "WHERE  factserid = " + ValorNumerico(Factura.Value)) == -1)
                 {
                     ScriptManager.RegisterStartupScript(this, typeof(Page),
