@@ -90,6 +90,7 @@ namespace SelveTo.Historia
                 string num = TNSBD.ZALTEMEX_Lockup(idRip.SelectedItem.Value.ToString(), "SERVICIO", "SERVICIOID", "RIP");
                 FBRips.SelectParameters.Clear();
                 FBRips.SelectParameters.Add("ps", vNumPS);
+                RestaurarFinalidad();
                 if (num != null)
                 {
                     switch (num)
@@ -246,6 +247,31 @@ namespace SelveTo.Historia
 
         }
 
+        private void RestaurarFinalidad()
+        {
+            ASPxComboBox combo = (ASPxComboBox)Finalidad;
+            if (ViewState["FinalidadTextos"] == null)
+            {
+                string[] textos = new string[combo.Items.Count];
+                object[] valores = new object[combo.Items.Count];
+                for (int i = 0; i < combo.Items.Count; i++)
+                {
+                    textos[i] = combo.Items[i].Text;
+                    valores[i] = combo.Items[i].Value;
+                }
+                ViewState["FinalidadTextos"] = textos;
+                ViewState["FinalidadValores"] = valores;
+                return;
+            }
+            string[] t = (string[])ViewState["FinalidadTextos"];
+            object[] v = (object[])ViewState["FinalidadValores"];
+            combo.Items.Clear();
+            for (int i = 0; i < t.Length; i++)
+            {
+                combo.Items.Add(new ListItem(t[i], Convert.ToString(v[i])));
+            }
+        }
+
         protected void GuardaRips_Click(object sender, EventArgs e)
         {
 
@@ -266,9 +292,10 @@ namespace SelveTo.Historia
             string diligencia = "";
 
 
-            if (IsPostBack && idRip.SelectedItem.Value.ToString() != null)
+            if (IsPostBack && idRip.SelectedItem != null)
             {
-                FbConnection cn = new FbConnection(TNSBD.ZALTEMEX_GetSetConexionString());
+                using (FbConnection cn = new FbConnection(TNSBD.ZALTEMEX_GetSetConexionString()))
+                {
                 cn.Open();
                 string num = TNSBD.ZALTEMEX_Lockup(idRip.SelectedItem.Value.ToString(), "SERVICIO", "SERVICIOID", "RIP");
 
@@ -464,8 +491,12 @@ namespace SelveTo.Historia
                         cmd.Parameters.AddWithValue("@sucid", Idsucursal.Value ?? DBNull.Value);
 
                     }
-                    cmd.ExecuteNonQuery();
+                    if (!string.IsNullOrEmpty(cmd.CommandText))
+                    {
+                        cmd.ExecuteNonQuery();
+                    }
                     DiligenciadoPor.Text = diligencia;
+                }
                 }
             }
         }
