@@ -205,6 +205,7 @@ namespace SelveTo.Historia
 
             vconn.Open();
             FbTransaction vtr = vconn.BeginTransaction();
+            bool vcommitted = false;
 
             try
             {
@@ -221,6 +222,8 @@ namespace SelveTo.Historia
                     vcmd.ExecuteNonQuery();
 
                     vtr.Commit();
+                    vcommitted = true;
+                    vcmd.Transaction = null;
 
                     vsql2 = "SELECT max(historiaid) histoid,FECHA,HORA  from histoclinica where tipohistoclinicaid=" + SqlLiteral(vTipohistoId) + " and usuahosid=" + SqlLiteral(vIdPaciente) + " and fecha='" + vfecha.ToString("MM/dd/yyyy") + "' and hora='" + vhora.ToString("HH:mm") + "'  group by 2,3";
 
@@ -240,7 +243,8 @@ namespace SelveTo.Historia
             }
             catch (Exception ex)
             {
-                vtr.Rollback();
+                if (!vcommitted)
+                    vtr.Rollback();
                 HttpContext.Current.Session["ErrorTNSBD"] = String.Format("No se puede abrir: BD {0} \n\n Mensaje: {1} ", Session["TNSBD_Conexion"], ex.ToString());
                 ScriptManager.RegisterStartupScript((Page)this, typeof(Page), "", "<script type='text/javascript'> alert('No se puede Insertar el Registro. Por favor comuniquese con el administrador del sistema.') </script>", false);
                 return;
@@ -271,7 +275,7 @@ namespace SelveTo.Historia
             Vcomand.Parameters.Clear();
             Vcomand.Parameters.Add("PECONSECUTIVO", histoclica.Text);
             Vcomand.Parameters.Add("PEUSUAHOSID", vIdPaciente);
-            Vcomand.Parameters.Add("PEFECHA", vfecha.ToString("d"));
+            Vcomand.Parameters.Add("PEFECHA", vfecha);
             Vcomand.Parameters.Add("PEHORA", vhora.ToString("HH:mm"));
             Vcomand.Parameters.Add("PEEDAD", edad.Text);
             Vcomand.Parameters.Add("PEDMA", "");
