@@ -19,7 +19,7 @@ namespace SelveTo
         {
             if (this.IsPostBack)
             {
-                if (IDusuario != null || IDusuario!="")
+                if (IDusuario != null && IDusuario!="")
                 {
                     ArrayList ListDatos = (ArrayList)Cache["Datosp" + IDusuario];
 
@@ -268,7 +268,9 @@ namespace SelveTo
             {
                 if (vtipohc == "130")
                 {
-                    if (Convert.ToInt32(TNSBD.ZALTEMEX_Lockup(IDusuario, "usuahosp", "usuahosid", "edad")) < 15)
+                    int vEdadNum;
+                    int.TryParse(TNSBD.ZALTEMEX_Lockup(IDusuario, "usuahosp", "usuahosid", "edad"), out vEdadNum);
+                    if (vEdadNum < 15)
                     {
                         ScriptManager.RegisterStartupScript(this, typeof(Page), "", "<script type='text/javascript'> alert('Este Usuario es menor de 15 años. Por favor seleccione otro usuario o comuniquese con el administrador del sistema.') </script>", false);
                         return;
@@ -279,7 +281,9 @@ namespace SelveTo
                 {
                     if (vtipohc == "137")
                     {
-                        if (Convert.ToInt32(TNSBD.ZALTEMEX_Lockup(IDusuario, "usuahosp", "usuahosid", "edad")) > 14)
+                        int vEdadNum;
+                        int.TryParse(TNSBD.ZALTEMEX_Lockup(IDusuario, "usuahosp", "usuahosid", "edad"), out vEdadNum);
+                        if (vEdadNum > 14)
                         {
                             ScriptManager.RegisterStartupScript(this, typeof(Page), "", "<script type='text/javascript'> alert('Este Usuario es mayor de 14 años. Por favor seleccione otro usuario o comuniquese con el administrador del sistema.') </script>", false);
                             return;
