@@ -40,7 +40,7 @@ namespace SelveTo
             {
             
 
-                if (IDusuario != null || IDusuario != "")
+                if (IDusuario != null && IDusuario != "")
                 {
                     ArrayList ListaDatos = (ArrayList)this.Cache["Datosp" + IDusuario];
 
@@ -255,7 +255,7 @@ namespace SelveTo
             }
             catch (Exception ex)
             {
-                ScriptManager.RegisterStartupScript(this, typeof(Page), "", "<script type='text/javascript'> alert('No ha seleccionado ningún paciente por favor hacerlo en atencion citas o pacientes.') </script>", false);
+                ScriptManager.RegisterStartupScript(this, typeof(Page), "", "<script type='text/javascript'> alert('Ocurrió un error al abrir la opción seleccionada. Por favor comuniquese con el administrador del sistema.') </script>", false);
             }
         }
 
