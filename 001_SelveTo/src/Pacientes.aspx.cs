@@ -41,7 +41,7 @@ namespace SelveTo
 
         protected void Page_Load(object sender, EventArgs e)
         {
-            FBDUsuaHosp.ConnectionString = Session["TNSBD_Conexion"].ToString();
+            FBDUsuaHosp.ConnectionString = Convert.ToString(Session["TNSBD_Conexion"]);
             FBDUsuaHosp.ProviderName = "FirebirdSql.Data.FirebirdClient ";
             TNSBD.ZALTEMEX_VerificarSesion();
 
@@ -203,7 +203,7 @@ namespace SelveTo
                 this.Master.IDusuario = fields.ToString();
                 vIdPaciente = fields.ToString();
                 this.Master.Contratoid = null;
-                vConsAdjunHc = TNSBD.ZALTEMEX_Lockup(vIdPaciente, "usuahosp", "usuahosid", "CONSEADJUNTOHC") == "" ? TNSBD.ZALTEMEX_Lockup(vIdPaciente, "usuahosp", "usuahosid", "CONSEADJUNTOHC") : "2";
+                vConsAdjunHc = TNSBD.ZALTEMEX_Lockup(vIdPaciente, "usuahosp", "usuahosid", "CONSEADJUNTOHC") != "" ? TNSBD.ZALTEMEX_Lockup(vIdPaciente, "usuahosp", "usuahosid", "CONSEADJUNTOHC") : "2";
             }
 
             DatosUsuaHosp(this.Master.IDusuario);
@@ -216,7 +216,7 @@ namespace SelveTo
                 this.Master.IDusuario = fields.ToString();
                 vIdPaciente = fields.ToString();
                 this.Master.Contratoid = null;
-                vConsAdjunHc = TNSBD.ZALTEMEX_Lockup(vIdPaciente, "usuahosp", "usuahosid", "CONSEADJUNTOHC") == "" ? TNSBD.ZALTEMEX_Lockup(vIdPaciente, "usuahosp", "usuahosid", "CONSEADJUNTOHC") : "2";
+                vConsAdjunHc = TNSBD.ZALTEMEX_Lockup(vIdPaciente, "usuahosp", "usuahosid", "CONSEADJUNTOHC") != "" ? TNSBD.ZALTEMEX_Lockup(vIdPaciente, "usuahosp", "usuahosid", "CONSEADJUNTOHC") : "2";
             }
 
             DatosUsuaHosp(this.Master.IDusuario);
