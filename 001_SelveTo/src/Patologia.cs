@@ -128,6 +128,7 @@ namespace SelveTo
                         }
                     }
                     else { examenid = null; }
+                    dr3.Close();
                 }
 
                 TNSBD.AddLog("INS", "SE INSERTA EXAMEN DE PATOLOGIA N°. " + consecutivo + " PACIENTE: " + nombre + "  IDENTIFICACION =" + numidentidad);
