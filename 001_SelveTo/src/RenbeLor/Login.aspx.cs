@@ -79,7 +79,7 @@ namespace RenbeLor
                 // Fields are cleared and prefilled only on the first request. The company then
                 // comes from the CodEmpresa cookie as an EMPRESAID. Otherwise
                 // Session["CodEmpresa"] is passed to ZALTEMEX_Lockup with EMPRESAS, CODIGO and
-                // EMPRESAID, and that branch requires the session value to exist.
+                // EMPRESAID when the session value exists and is not empty.
                 tbUserName.Text = "";
                 tbPassword.Text = "";
                 btnNative.Visible = true;
@@ -87,7 +87,7 @@ namespace RenbeLor
                 // Obteniendo el codigo de la empresa de la cookie
                 if (Request.Cookies["CodEmpresa"] != null && Request.Cookies["CodEmpresa"]["Expression"] != null)
                 { GLEmpresas.Value = Request.Cookies["CodEmpresa"]["Expression"].ToString(); }
-                else { if (Session["CodEmpresa"].ToString() != "") { GLEmpresas.Value = TNSBD.ZALTEMEX_Lockup(Session["CodEmpresa"].ToString(), "EMPRESAS", "CODIGO", "EMPRESAID"); } }
+                else { if (Session["CodEmpresa"] != null && Session["CodEmpresa"].ToString() != "") { GLEmpresas.Value = TNSBD.ZALTEMEX_Lockup(Session["CodEmpresa"].ToString(), "EMPRESAS", "CODIGO", "EMPRESAID"); } }
 
                 // Obteniendo el nombre del usuario
                 if (Request.Cookies["Usuario"] != null && Request.Cookies["Usuario"]["Expression"] != null)
