@@ -67,6 +67,7 @@ namespace SelveTo.ReporteEpicriTotal
 
             if (!string.IsNullOrEmpty(Request.Params["Photo"]))
             {
+                TNSBD.ZALTEMEX_VerificarSesion();
                 PostImage(Request.Params["Photo"]);
             }
 
