@@ -285,6 +285,7 @@ namespace SelveTo.ReporteEpicriTotal
                             { VHistoriaid = drfSQL["histoid"].ToString(); }
                         }
 
+                        drfSQL.Close();
                         hSQL = @"INSERT into HCGAMAGRAFIA(HISTORIAID,FARMACO,DESCRIP,OPINION,CAMPOS) VALUES (@VHISTORIAID,@PEFARMACO,@PEDESCRIP,@PEOPINION,@PECAMPOS)";
                         CrudCommandDetalle(VCdComan);
                         VCdComan.CommandText = hSQL; VCdComan.ExecuteNonQuery();
