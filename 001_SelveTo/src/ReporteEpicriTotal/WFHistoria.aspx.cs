@@ -662,6 +662,7 @@ namespace SelveTo.ReporteEpicriTotal
                             VHistoriaid = vreader["histoid"].ToString();
                         }
                     }
+                    vreader.Close();
 
                     vsentencia = "INSERT into HCINIEVOLUCION "
                     + "(HISTORIAID,TENSISTOLICA,TENDIASTOLICA,OTROSHISTOCARDIO,DIAGID,DIAGID1,DIAGID2,DIAGID3,IMC,ANGINA,DISNEA,MAREO,SINCOPE,CLAUDICACION,EDEMAS,PALPITACIONES,HTA,DIABETES,INTOLERAGLUCO,DISLIPIDEMIA,TABAQUISMO,ALCOHOL,FAMILIAR,CORONARIO,SOBREPESO,HIPERIRUCEMIA,ESTRES,SEDENTARISMO,ISC,CH,LEUCOS,HB,PLAQUETAS,"
