@@ -270,6 +270,7 @@ namespace SelveTo
             catch (Exception e)
             {
                 objTransaccion.Rollback();
+                this.examenid = null;
                 HttpContext.Current.Session["ErrorTNSBD"] = string.Format("{0}", "No se puede Insertar el Registro. Por favor comuniquese con el administrador del sistema."
                     + "", e.ToString());
             }
