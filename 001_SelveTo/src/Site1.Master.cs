@@ -33,7 +33,8 @@ namespace SelveTo
                 this.GetType()), "GetConnectionString", inputParams);
         }
         public static string GetConnectionString(string expression) {
-            return System.Web.HttpContext.Current.Session["TNSBD_Conexion"].ToString();
+            System.Web.SessionState.HttpSessionState session = System.Web.HttpContext.Current.Session;
+            return session == null ? string.Empty : Convert.ToString(session["TNSBD_Conexion"]);
         }
     }
     public class Plantilla
