@@ -74,16 +74,16 @@ namespace SelveTo
 
             if (vCon.Rows.Count > 0)
             {
-                for (int i = 0; i < 1; i++)
+                for (int i = 0; i < 1 && vIdPaciente == null; i++)
                 {
                     vIdPaciente = vCon.Rows[i]["usuahosid"].ToString();
                 }
 
                 DatosUsuaHosp(vIdPaciente, true);
-
-                GVUsuaHosp.DataSource = vCon;
-                GVUsuaHosp.DataBind();
             }
+
+            GVUsuaHosp.DataSource = vCon;
+            GVUsuaHosp.DataBind();
 
             foreach (GridViewColumn column in GVUsuaHosp.Columns)
             {
