@@ -67,7 +67,7 @@ namespace SelveTo
             if (ds.Rows.Count > 0)
             {
 
-                for (int i = 0; i < 1; i++)
+                for (int i = 0; i < 1 && vIdPaciente == null; i++)
                 {
                     vIdPaciente = ds.Rows[i]["usuahosid"].ToString();
 
