@@ -50,6 +50,10 @@ namespace SelveTo
                 }
                 else
                 {
+                    if (Session["IdUsu"] != null)
+                    {
+                        DevExpress.Web.ASPxWebControl.GlobalTheme = ClassLibraryZALTEMEX.TNSBD.ZALTEMEX_LeeVar("TEMA" + Session["IdUsu"]); // leer tema por usuario
+                    }
                     return;
                 }
 
@@ -107,7 +111,7 @@ namespace SelveTo
         public string htmlNormal(string str)
         {
            
-           return str.Replace("&amp;" ,  "&").Replace("&quot;" , "\"").Replace("&#39;" , "\'" ).Replace("&lt;" , "<").Replace("&gt;" , ">");
+           return str.Replace("&quot;" , "\"").Replace("&#39;" , "\'" ).Replace("&lt;" , "<").Replace("&gt;" , ">").Replace("&amp;" ,  "&");
     
         }
 
