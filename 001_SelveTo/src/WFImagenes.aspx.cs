@@ -78,7 +78,10 @@ namespace SelveTo
         {
             if (!uploadedfile.IsValid)
                 return String.Empty;
-            string savePath = System.IO.Path.Combine(MapPath(UploadDirectory), ThumbnailFileName);
+            string uploadRoot = System.IO.Path.GetFullPath(MapPath(UploadDirectory)).TrimEnd('\\', '/') + System.IO.Path.DirectorySeparatorChar;
+            string savePath = System.IO.Path.GetFullPath(System.IO.Path.Combine(uploadRoot, ThumbnailFileName));
+            if (!savePath.StartsWith(uploadRoot, StringComparison.OrdinalIgnoreCase))
+                return String.Empty;
             uploadedfile.SaveAs(savePath);
             return (ThumbnailFileName);
         }
