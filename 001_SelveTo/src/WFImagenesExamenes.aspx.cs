@@ -157,10 +157,7 @@ namespace SelveTo
                 {
                     return;
                 }
-                //Guarda El Archivo Físico
-                e.CallbackData = SavePostedFile(e.UploadedFile);
-
-                vExtension = vNombreArchivo.Substring(vNombreArchivo.Length - 4, 4);
+                vExtension = vNombreArchivo.Length >= 4 ? vNombreArchivo.Substring(vNombreArchivo.Length - 4, 4) : vNombreArchivo;
                 try
                 {
                     //Busca si ya existe el Archivo que se va a Procesar
@@ -173,6 +170,9 @@ namespace SelveTo
                     }
                     else
                     {
+                        //Guarda El Archivo Físico
+                        e.CallbackData = SavePostedFile(e.UploadedFile);
+
                         vfecha = Convert.ToDateTime(fecha.Text);
 
                         //Inserta el registro de las Imagenes
