@@ -74,7 +74,7 @@ namespace SelveTo.ZValidacion
 
             vGProfId = vLprofid;
 
-            String vLsql = "select p.nombre||' '||p.apellidos nombres,p.cedula,p.regprof,p.rutafirma,e.descripcion from profesional p, especialidad e where p.espeid=e.espeid and p.profid=" + vLprofid + "";
+            String vLsql = "select p.nombre||' '||p.apellidos nombres,p.cedula,p.regprof,p.rutafirma,e.descripcion from profesional p, especialidad e where p.espeid=e.espeid and p.profid=" + (String.IsNullOrEmpty(vLprofid) ? "0" : vLprofid) + "";
             dt.Clear();
             dt = TNSBD.ZALTEMEX_QTConsulta(vLsql);
             foreach (System.Data.DataRow dr in dt.Rows)
@@ -164,7 +164,10 @@ namespace SelveTo.ZValidacion
 
             if (vlurl != "")
             {
-                LogoEmpresa.Image = System.Drawing.Image.FromFile(vlurl);
+                using (System.Drawing.Image vlImg = System.Drawing.Image.FromFile(vlurl))
+                {
+                    LogoEmpresa.Image = new System.Drawing.Bitmap(vlImg);
+                }
             }
         }
 
@@ -188,7 +191,10 @@ namespace SelveTo.ZValidacion
 
                 if (vlFirma != "")
                 {
-                    ImFirma.Image = System.Drawing.Image.FromFile(vlFirma);
+                    using (System.Drawing.Image vlImg = System.Drawing.Image.FromFile(vlFirma))
+                    {
+                        ImFirma.Image = new System.Drawing.Bitmap(vlImg);
+                    }
                 }
             }
             catch
