@@ -91,9 +91,9 @@ namespace SelveTo.ZValidacion
                     cesareas.Text = dr["CANTCESAREAS"].ToString()=="" ? "0" : dr["CANTCESAREAS"].ToString();
                     abortos.Text = dr["CANTABORTOS"].ToString()=="" ? "0" : dr["CANTABORTOS"].ToString();
                     edadprimerela.Text = dr["EDADPRIMRELASEX"].ToString();
-                    xrDiaElab.Text = dr["FECHAELAB"] != null ? dr["FECHAELAB"].ToString().Substring(0, 2) : "";
-                    xrMesElab.Text = dr["FECHAELAB"] != null ? dr["FECHAELAB"].ToString().Substring(3, 2) : "";
-                    xrAnoElab.Text = dr["FECHAELAB"] != null ? dr["FECHAELAB"].ToString().Substring(6, 4) : "";
+                    xrDiaElab.Text = dr["FECHAELAB"].ToString() != "" ? dr["FECHAELAB"].ToString().Substring(0, 2) : "";
+                    xrMesElab.Text = dr["FECHAELAB"].ToString() != "" ? dr["FECHAELAB"].ToString().Substring(3, 2) : "";
+                    xrAnoElab.Text = dr["FECHAELAB"].ToString() != "" ? dr["FECHAELAB"].ToString().Substring(6, 4) : "";
 
                     //fecha de nacimiento
                     xfechanac1.Text = (dr["FECHANAC"].ToString() != "") ? dr["FECHANAC"].ToString().Substring(0, 10) : "";
@@ -351,11 +351,11 @@ namespace SelveTo.ZValidacion
                         {
                             if (System.IO.File.Exists(dr["FIRMACIT"].ToString()))
                             {
-                                ImFirmaCitologo.Image = System.Drawing.Image.FromFile(dr["FIRMACIT"].ToString());
+                                ImFirmaCitologo.Image = CargarImagen(dr["FIRMACIT"].ToString());
                             }
                             else if (System.IO.File.Exists(HttpContext.Current.Server.MapPath(dr["FIRMACIT"].ToString())))
                             {
-                                ImFirmaCitologo.Image = System.Drawing.Image.FromFile(HttpContext.Current.Server.MapPath(dr["FIRMACIT"].ToString()));
+                                ImFirmaCitologo.Image = CargarImagen(HttpContext.Current.Server.MapPath(dr["FIRMACIT"].ToString()));
                             }
                         }
                         catch 
@@ -410,7 +410,15 @@ namespace SelveTo.ZValidacion
 
             if (FilePath != "")
             {
-                LogoEmpresa.Image = System.Drawing.Image.FromFile(FilePath);
+                LogoEmpresa.Image = CargarImagen(FilePath);
+            }
+        }
+
+        private static System.Drawing.Image CargarImagen(string ruta)
+        {
+            using (System.Drawing.Image img = System.Drawing.Image.FromFile(ruta))
+            {
+                return new Bitmap(img);
             }
         }
 
