@@ -31,7 +31,12 @@ namespace SelveTo.ZValidacion
             // already had.
             if (Ruta_Logo != "")
             {
+                Image anterior = LogoEmpresa.Image;
                 LogoEmpresa.Image = Image.FromFile(Ruta_Logo);
+                if (anterior != null)
+                {
+                    anterior.Dispose();
+                }
             }
         }
 
