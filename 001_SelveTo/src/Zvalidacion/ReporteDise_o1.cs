@@ -214,7 +214,11 @@ public class ReporteDiseño1 : XtraReport
 
     if (imgpath != "")
     {
-      System.Drawing.Image img = System.Drawing.Image.FromFile(imgpath);
+      System.Drawing.Image img;
+      using (System.Drawing.Image src = System.Drawing.Image.FromFile(imgpath))
+      {
+        img = new Bitmap(src);
+      }
       xrPictureBox2.Image = img;
     }
     #endregion
@@ -231,7 +235,11 @@ public class ReporteDiseño1 : XtraReport
 
     if (imgpath != "")
     {
-      System.Drawing.Image img = System.Drawing.Image.FromFile(imgpath);
+      System.Drawing.Image img;
+      using (System.Drawing.Image src = System.Drawing.Image.FromFile(imgpath))
+      {
+        img = new Bitmap(src);
+      }
       xrPictureBox1.Image = img;
     }
     #endregion
@@ -255,7 +263,11 @@ public class ReporteDiseño1 : XtraReport
 
       if (imgpath != "")
       {
-        System.Drawing.Image img = System.Drawing.Image.FromFile(imgpath);
+        System.Drawing.Image img;
+        using (System.Drawing.Image src = System.Drawing.Image.FromFile(imgpath))
+        {
+          img = new Bitmap(src);
+        }
         ImFirma.Image = img;
       }
     }
