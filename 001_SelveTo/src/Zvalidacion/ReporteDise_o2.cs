@@ -54,9 +54,9 @@ namespace SelveTo.ZValidacion
                 "U.ocupadesc, H.TIPOUSUARIO TIPOUSUA," +
                 "H.SEDEATENCION,H.DIRECCION,H.CIUDAD,H.TELEFONOS TELEFONO,H.RESPONSABLE," +
                 "H.TELRESPONSABLE,H.PARENTESCO,H.ESCOLARIDAD " +
-                "from histoclinica H INNER JOIN USUAHOSP U ON H.USUAHOSID= U.USUAHOSID where historiaid=" + vHistoId;
+                "from histoclinica H INNER JOIN USUAHOSP U ON H.USUAHOSID= U.USUAHOSID where historiaid=" + (vHistoId == "" ? "NULL" : vHistoId);
             DataTable dtDatos = ClassLibraryZALTEMEX.TNSBD.ZALTEMEX_QTConsulta(Inssql);
-            string q12 = "select p.nombre||' '||p.apellidos nombres,p.cedula,p.regprof,p.rutafirma,e.descripcion from profesional p, especialidad e where p.espeid=e.espeid and p.profid=" + vProfid;
+            string q12 = "select p.nombre||' '||p.apellidos nombres,p.cedula,p.regprof,p.rutafirma,e.descripcion from profesional p, especialidad e where p.espeid=e.espeid and p.profid=" + (vProfid == "" ? "NULL" : vProfid);
             dtDatos.Clear();
             dtDatos = ClassLibraryZALTEMEX.TNSBD.ZALTEMEX_QTConsulta(q12);
             vGProfId = vProfid;
@@ -150,7 +150,10 @@ namespace SelveTo.ZValidacion
                 {
 
 
-                    ImFirma.Image = Image.FromFile(vLocalFile);
+                    using (Image vImgArchivo = Image.FromFile(vLocalFile))
+                    {
+                        ImFirma.Image = new Bitmap(vImgArchivo);
+                    }
                 }
 
             }
