@@ -362,7 +362,10 @@ namespace SelveTo.ZValidacion
                 {
                     // Any failure while mapping the path or loading the image is caught by the
                     // empty catch. The report still prints, with or without the signature.
-                    ImFirma.Image = System.Drawing.Image.FromFile(vimagenfirma);
+                    using (System.Drawing.Image vimgfirma = System.Drawing.Image.FromFile(vimagenfirma))
+                    {
+                        ImFirma.Image = new System.Drawing.Bitmap(vimgfirma);
+                    }
                 }
             }
             catch { }
@@ -382,7 +385,10 @@ namespace SelveTo.ZValidacion
 
             if (vimagenfirma != "")
             {
-                xrPictureBox2.Image = System.Drawing.Image.FromFile(vimagenfirma);
+                using (System.Drawing.Image vimglogo = System.Drawing.Image.FromFile(vimagenfirma))
+                {
+                    xrPictureBox2.Image = new System.Drawing.Bitmap(vimglogo);
+                }
             }
         }
 
