@@ -82,6 +82,7 @@ namespace SelveTo.ZValidacion
         private XRPictureBox LogoEmpresa1;
         private XRPictureBox xrPictureBox1;
         private string vGProfId = "";
+        private int vPaginaActual = 1;
 
         #endregion
         #region Metodos
@@ -113,7 +114,7 @@ namespace SelveTo.ZValidacion
             Titulo.Text = Globales.vtituloReporte;
 
             var txtQuery = "SELECT H.CONSECUTIVO,H.USUAHOSID,H.FECHA||H.HORA FECHA,H.HORA,H.EDAD,H.DMA,H.NOMBRE,H.GENERO SEXO,H.FECHANAC,H.TIPOIDENT TIPODOC,H.NUMIDENTIDAD CEDULA,H.ENTIDAD NOMENT,H.TIPOAFILIADO TIPOAFILIA, iif(u.estadocivil=0,'Soltero',iif(u.estadocivil=1,'Casado',iif(u.estadocivil=2,'Union Libre',iif(u.estadocivil=3,'Viudo',iif(u.estadocivil=4,'Separado',''))))) estadocivil, U.ocupadesc, H.TIPOUSUARIO TIPOUSUA,H.SEDEATENCION,H.DIRECCION,H.CIUDAD,H.TELEFONOS TELEFONO,H.RESPONSABLE,H.TELRESPONSABLE,H.PARENTESCO,H.ESCOLARIDAD , U.email, U.emailacomp from histoclinica H INNER JOIN USUAHOSP U ON H.USUAHOSID= U.USUAHOSID where historiaid="+vlhistoid;
-            var data = TNSBD.ZALTEMEX_QTConsulta(txtQuery);
+            var data = vlhistoid != "" ? TNSBD.ZALTEMEX_QTConsulta(txtQuery) : new System.Data.DataTable();
             foreach (System.Data.DataRow iRow in data.Rows)
             {
                 foreach (System.Data.DataColumn iCol in data.Columns)
@@ -146,7 +147,7 @@ namespace SelveTo.ZValidacion
             vGProfId = vlprofid;
             txtQuery = "select p.nombre||' '||p.apellidos nombres,p.cedula,p.regprof,p.rutafirma,e.descripcion from profesional p, especialidad e where p.espeid=e.espeid and p.profid=" + vlprofid;
             data.Clear();
-            data = TNSBD.ZALTEMEX_QTConsulta(txtQuery);
+            data = !string.IsNullOrEmpty(vlprofid) ? TNSBD.ZALTEMEX_QTConsulta(txtQuery) : data;
             foreach (System.Data.DataRow iRow in data.Rows)
             {
                 foreach (System.Data.DataColumn iCol in data.Columns)
@@ -224,20 +225,23 @@ namespace SelveTo.ZValidacion
             {
                 imgPata = HttpContext.Current.Server.MapPath("~/Images/Reportes/LogoReporte.png");
             }
-            if (imgPata != "")
+            if (imgPata != "" && LogoEmpresa.Image == null)
             {
-                LogoEmpresa.Image = Image.FromFile(imgPata);
+                using (Image vlImg = Image.FromFile(imgPata))
+                {
+                    LogoEmpresa.Image = new Bitmap(vlImg);
+                }
             }
         }
 
         private void PageHeader_BeforePrint(object sender, PrintEventArgs e)
         {
-            if (pagina > 1)
+            if (vPaginaActual > 1)
             {
                 LogoEmpresa1.Visible = false;
                 LogoEmpresa.Visible = true;
             }
-            pagina = pagina + 1;
+            vPaginaActual = vPaginaActual + 1;
         }
 
         private void LogoEmpresa1_BeforePrint(object sender, PrintEventArgs e)
@@ -260,9 +264,12 @@ namespace SelveTo.ZValidacion
             {
                 imgPata = HttpContext.Current.Server.MapPath("~/Images/Reportes/Pie_pagina.png");
             }
-            if (imgPata != "")
+            if (imgPata != "" && xrPictureBox1.Image == null)
             {
-                xrPictureBox1.Image = Image.FromFile(imgPata);
+                using (Image vlImg = Image.FromFile(imgPata))
+                {
+                    xrPictureBox1.Image = new Bitmap(vlImg);
+                }
             }
         }
 
