@@ -104,7 +104,10 @@ namespace SelveTo.ZValidacion
 
             if (vLRutaArchivo != "")
             {
-                LogoEmpresa.Image = System.Drawing.Image.FromFile(vLRutaArchivo);
+                using (System.Drawing.Image vLImagen = System.Drawing.Image.FromFile(vLRutaArchivo))
+                {
+                    LogoEmpresa.Image = new System.Drawing.Bitmap(vLImagen);
+                }
             }
 
         }//FIN PROCEDIMIENTO
@@ -126,7 +129,10 @@ namespace SelveTo.ZValidacion
 
                 if (vLRutaArchivo != "")
                 {
-                    ImFirma.Image = System.Drawing.Image.FromFile(vLRutaArchivo);
+                    using (System.Drawing.Image vLImagen = System.Drawing.Image.FromFile(vLRutaArchivo))
+                    {
+                        ImFirma.Image = new System.Drawing.Bitmap(vLImagen);
+                    }
                 }
             }
             catch
@@ -139,6 +145,14 @@ namespace SelveTo.ZValidacion
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            if (disposing && LogoEmpresa != null && LogoEmpresa.Image != null)
+            {
+                LogoEmpresa.Image.Dispose();
+            }
+            if (disposing && ImFirma != null && ImFirma.Image != null)
+            {
+                ImFirma.Image.Dispose();
             }
             base.Dispose(disposing);
         }
