@@ -27,8 +27,8 @@ namespace SelveTo.ZValidacion
 
         private void Reporte_BeforePrint(object sender, System.Drawing.Printing.PrintEventArgs e)
         {
-            string vGProfId = "";
-            string cnf = "";
+            string vGProfId = "0";
+            string cnf = "0";
 
              /*
              * Ajustes Nuevo componente de Texto RichEdit
@@ -155,7 +155,8 @@ namespace SelveTo.ZValidacion
                  }
 
                  if (VGurlIMG != "")
-                     ImFirma.Image = System.Drawing.Bitmap.FromFile(VGurlIMG);
+                     using (System.Drawing.Image vlImgArchivo = System.Drawing.Bitmap.FromFile(VGurlIMG))
+                         ImFirma.Image = new System.Drawing.Bitmap(vlImgArchivo);
              }
              catch (Exception)
              { 
