@@ -101,7 +101,8 @@ iif(u.estadocivil=0,'Soltero',iif(u.estadocivil=1,'Casado',iif(u.estadocivil=2,'
 
                 if (DatosImagen != "")
                 {
-                    xrPictureBox1.Image = Image.FromFile(DatosImagen);
+                    using (Image vLvImagen = Image.FromFile(DatosImagen))
+                        xrPictureBox1.Image = new Bitmap(vLvImagen);
                 }
             }
             catch (Exception exx)
@@ -148,7 +149,8 @@ iif(u.estadocivil=0,'Soltero',iif(u.estadocivil=1,'Casado',iif(u.estadocivil=2,'
             }
             if(DatosImagen!="")
             {
-                LogoEmpresa.Image= Image.FromFile(DatosImagen);
+                using (Image vLvLogo = Image.FromFile(DatosImagen))
+                    LogoEmpresa.Image= new Bitmap(vLvLogo);
             }
         }
     }
