@@ -91,7 +91,6 @@ namespace SelveTo.Zvalidacion
             {
                 TNSBD.ZALTEMEX_VerificarSesion();
                 this.Page.Title = "VelvoLin - Reportes";
-                return;
             }
 
 
