@@ -22,8 +22,8 @@ namespace SelveTo.ZValidacion
 
         private void Reporte_BeforePrint(object sender, System.Drawing.Printing.PrintEventArgs e)
         {
-            String vlprofid = "";
-            String vlhistoid = "";
+            String vlprofid = "0";
+            String vlhistoid = "0";
 
             LogoEmpresa.ImageUrl = "~/Images/Reportes/LogoReporte.png";
 
@@ -147,7 +147,7 @@ namespace SelveTo.ZValidacion
             }
             if (archivo != "")
             {
-                LogoEmpresa.Image = System.Drawing.Image.FromFile(archivo);
+                using (System.Drawing.Image img = System.Drawing.Image.FromFile(archivo)) LogoEmpresa.Image = new Bitmap(img);
             }
         }
 
@@ -167,7 +167,7 @@ namespace SelveTo.ZValidacion
                 
                 if (archivo != "")
                 {
-                    ImFirma.Image = System.Drawing.Image.FromFile(archivo);
+                    using (System.Drawing.Image img = System.Drawing.Image.FromFile(archivo)) ImFirma.Image = new Bitmap(img);
                 }
             }
             catch
