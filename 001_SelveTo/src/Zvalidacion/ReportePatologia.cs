@@ -180,7 +180,7 @@ namespace SelveTo.ZValidacion {
 
             if (vRutaLogo != "") {
 
-                LogoEmpresa.Image = Image.FromFile(vRutaLogo);
+                LogoEmpresa.Image = CargarImagen(vRutaLogo);
             }
         }
 
@@ -210,7 +210,7 @@ namespace SelveTo.ZValidacion {
                 if (vRutaLogo != "")
                 {
 
-                    ImFirma.Image = Image.FromFile(vRutaLogo);
+                    ImFirma.Image = CargarImagen(vRutaLogo);
                 }
 
 
@@ -219,11 +219,28 @@ namespace SelveTo.ZValidacion {
         }
 
         /// <summary>
+        /// Copies the image into memory so the file on disk is not kept open.
+        /// </summary>
+        private static Image CargarImagen(string vRuta) {
+            using (Image vOriginal = Image.FromFile(vRuta)) {
+                return new Bitmap(vOriginal);
+            }
+        }
+
+        /// <summary>
         /// components is disposed only when it is non-null, before base disposal.
         /// </summary>
         protected override void Dispose(bool disposing) {
             if (disposing && (components != null)) {
                 components.Dispose();
+            }
+            if (disposing) {
+                if (LogoEmpresa != null && LogoEmpresa.Image != null) {
+                    LogoEmpresa.Image.Dispose();
+                }
+                if (ImFirma != null && ImFirma.Image != null) {
+                    ImFirma.Image.Dispose();
+                }
             }
             base.Dispose(disposing);
         }
