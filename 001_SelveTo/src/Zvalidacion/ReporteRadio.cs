@@ -1146,7 +1146,7 @@ namespace SelveTo.ZValidacion
             this.Especialista2});
             this.ReportFooter.HeightF = 272.2083F;
             this.ReportFooter.Name = "ReportFooter";
-            this.ReportFooter.Visible = false;
+            this.ReportFooter.Visible = true;
             // 
             // ReporteRadio
             // 
