@@ -110,7 +110,7 @@ namespace SelveTo.ZValidacion
                         this.xgenero1.Text = row["SEXO"].ToString();
                         // Text longer than 10 characters is cut to its first 10, dropping anything
                         // after the date part; shorter text is kept whole.
-                        this.xfechanac1.Text = row["FECHANAC"].ToString().Length > 10 ? row["FECHANAC"].ToString().Substring(0, 10) : row["FECHANAC"].ToString();
+                        this.xfechanac1.Text = row["FECHANAC"] is System.DateTime ? ((System.DateTime)row["FECHANAC"]).ToShortDateString() : (row["FECHANAC"].ToString().Length > 10 ? row["FECHANAC"].ToString().Substring(0, 10) : row["FECHANAC"].ToString());
                         // EDAD is computed in SQL as the year difference, minus one when the birth
                         // month is still ahead, or when it is the same month and the birth day is
                         // still ahead. Example: a year difference of 34, birth day 15 and current
@@ -154,11 +154,11 @@ namespace SelveTo.ZValidacion
             // profId comes from the FactserSelf lookup above, not from the profesional table
             // joined in the first query.
             string Datos = "select"
-            + " p.nombre||' '||p.apellidos nombres,p.cedula,p.regprof,p.rutafirma,e.descripcion"
+            + " p.nombre||' '||coalesce(p.apellidos,'') nombres,p.cedula,p.regprof,p.rutafirma,e.descripcion"
             + " from profesional p, especialidad e where p.espeid=e.espeid and p.profid=" + profId;
 
             // tb is reused: it is cleared, then replaced by the second query's result.
-            tb.Clear();
+            if (tb != null) tb.Clear();
             tb = ClassLibraryZALTEMEX.TNSBD.ZALTEMEX_QTConsulta(Datos);
 
             if (tb != null)
