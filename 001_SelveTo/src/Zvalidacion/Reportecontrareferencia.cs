@@ -171,7 +171,7 @@ namespace SelveTo.ZValidacion
                 }
                 if (rutac != "")
                 {
-                    ImFirma.Image = Image.FromFile(rutac);
+                    ImFirma.Image = CargarImagen(rutac);
                 }
             }
             catch
@@ -188,7 +188,15 @@ namespace SelveTo.ZValidacion
             }
             if (logoc != "")
             {
-                LogoEmpresa.Image = Image.FromFile(logoc);
+                LogoEmpresa.Image = CargarImagen(logoc);
+            }
+        }
+
+        private static Image CargarImagen(string ruta)
+        {
+            using (Image img = Image.FromFile(ruta))
+            {
+                return new Bitmap(img);
             }
         }
 
@@ -197,6 +205,17 @@ namespace SelveTo.ZValidacion
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            if (disposing)
+            {
+                if (ImFirma != null && ImFirma.Image != null)
+                {
+                    ImFirma.Image.Dispose();
+                }
+                if (LogoEmpresa != null && LogoEmpresa.Image != null)
+                {
+                    LogoEmpresa.Image.Dispose();
+                }
             }
             base.Dispose(disposing);
         }
