@@ -251,7 +251,7 @@ namespace SelveTo
                     Command.Parameters.Clear();
                     Command.CommandText = qYaExiste;
                     Command.Parameters.Add("@USUAHOSID", ValorSql(this.usuahosid));
-                    FbDataReader Histclinica1 = Command.ExecuteReader();
+                    using (FbDataReader Histclinica1 = Command.ExecuteReader())
                     // Only the first row is read. When nothing matches, historiaid is reset to
                     // null instead of keeping an older value.
                     if (Histclinica1.HasRows)
@@ -458,6 +458,8 @@ namespace SelveTo
             FbConnection connection = new FbConnection(TNSBD.ZALTEMEX_GetSetConexionString());
             // abrir la conexion
             connection.Open();
+            try
+            {
             Command.Connection = connection;
             // Any vtiporip other than "1" or "2" runs no statement, and the connection is simply
             // closed.
@@ -495,9 +497,14 @@ namespace SelveTo
                     Command.ExecuteNonQuery();
                     break;
             }
-            // Reached only when no exception is thrown; the command itself is never disposed here.
-            connection.Close();
-            connection.Dispose();
+            }
+            finally
+            {
+                // Runs whether or not the statement throws, releasing the command and the connection.
+                Command.Dispose();
+                connection.Close();
+                connection.Dispose();
+            }
         }
     } 
 }
