@@ -497,7 +497,7 @@ namespace ClassLibraryZALTEMEX
                     byte[] bytesAleatorios = new byte[4];
                     rnd.GetBytes(bytesAleatorios);
                     esevarrand = (int)(BitConverter.ToUInt32(bytesAleatorios, 0) % 1000);
-                    varclaveUsuario = pass;
+                    varclaveUsuario = pass.ToUpper();
                     int cont = varclaveUsuario.Length;
                     ClaveEncriptada = 0;
 
@@ -511,12 +511,12 @@ namespace ClassLibraryZALTEMEX
 
 
                     OdbcCommand cmd;
-                    connection.Open();
                     cmd = new OdbcCommand();
                     cmd.Connection = connection;
 
                     try
                     {
+                        connection.Open();
                         sql = "update usuarios SET clave=? WHERE usuid=?";
                         cmd.CommandText = sql;
                         cmd.Parameters.Clear();
@@ -562,6 +562,7 @@ namespace ClassLibraryZALTEMEX
                         resultado = false;
                     } finally
                     {
+                        cmd.Dispose();
                         connection.Close();
                         connection.Dispose();
                     }
@@ -701,7 +702,7 @@ namespace ClassLibraryZALTEMEX
             catch (Exception ex)
             {
                 Resultado = false;
-                System.Web.HttpContext.Current.Session["ErrorTNSBD"] = string.Format("No se puede abrir la Base de Datos: BD {0} \n\n Mensaje: {1} " +vcadConexion, "", ex.ToString());
+                System.Web.HttpContext.Current.Session["ErrorTNSBD"] = string.Format("No se puede abrir la Base de Datos: BD {0} \n\n Mensaje: {1} ", vcadConexion, ex.ToString());
                 // Error Conexion Catch                
             }
 
