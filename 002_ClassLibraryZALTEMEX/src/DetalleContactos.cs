@@ -127,7 +127,7 @@ namespace ClassLibraryZALTEMEX
 
             mCliente = TNSBD.ZALTEMEX_Lockup(nit, "TERCEROS", "NIT", "TERID", vCadConexion);
 
-            mFecha = Convert.ToDateTime(DateTime.Now.Date.ToString("dd/MM/yyyy"));
+            mFecha = DateTime.Now.Date;
 
             string vFechares = DateTime.Now.Date.ToString("MM/dd/yyyy");
 
@@ -155,7 +155,7 @@ namespace ClassLibraryZALTEMEX
                 }
             }
 
-            DateTime mFechaRecepcion = Convert.ToDateTime(Convert.ToDateTime(TNSBD2.ZALTEMEX_QValor("SELECT FECHA FROM LLAMADAS WHERE LLAMADAID ='" + TextoSQL(llamadaid) + "'", vCadConexion)).ToString("dd/MM/yyyy"));
+            DateTime mFechaRecepcion = Convert.ToDateTime(TNSBD2.ZALTEMEX_QValor("SELECT FECHA FROM LLAMADAS WHERE LLAMADAID ='" + TextoSQL(llamadaid) + "'", vCadConexion)).Date;
 
             if (mFecha < mFechaRecepcion)
             {
@@ -163,7 +163,7 @@ namespace ClassLibraryZALTEMEX
                 return;
             }
 
-            if (mFecha > Convert.ToDateTime(Convert.ToDateTime(fechaprog).ToString("dd/MM/yyyy")))
+            if (fechaprog != "" && mFecha > Convert.ToDateTime(fechaprog).Date)
             {
                 HttpContext.Current.Session["Error"] = "La Fecha de programación del Contacto debe ser mayor o igual a la Fecha de Atención del Contacto";
                 return;
@@ -221,9 +221,11 @@ namespace ClassLibraryZALTEMEX
 
             if (TNSBD2.ZALTEMEX_LeeVar("GGRUPOAGENDA", vCadConexion) == grupo)
             {
-                if (fechaprog == "")
+                if (fechaprog != "")
                 {
                     mResult = TNSBD.ZALTEMEX_QTConsulta(@"SELECT LLAMADAID, NUMERO, FECHA FROM llamadas WHERE GRUPOID=" + TNSBD.ZALTEMEX_Lockup(TNSBD2.ZALTEMEX_LeeVar("GGRUPOAGENDA", vCadConexion), "Grupo", "codigo", "grupoid", vCadConexion) + " and  REASIGNADO=" + TNSBD.ZALTEMEX_Lockup(mUserdigi, "terceros", "nit", "terid", vCadConexion) + " and FECHAPROG='" + Convert.ToDateTime(fechaprog).ToString("MM/dd/yyyy") + "' and HORAPROG='" + TextoSQL(horaprog) + "' ORDER BY NUMERO", vCadConexion);
+
+                    mVisto = "";
 
                     for (int i = 0; i < mResult.Rows.Count; i++)
                     {
@@ -290,7 +292,7 @@ namespace ClassLibraryZALTEMEX
                             return;
                         }
 
-                        mQuery = "UPDATE LLAMADAS SET NUMERO='" + TextoSQL(numero) + "',HORAINI='" + TextoSQL(hini) + "',HORAFIN='" + TextoSQL(hfin) + "',CLIENTE=" + mCliente + ", FECHAPROG='" + Convert.ToDateTime(fechaprog).ToString("MM/dd/yyyy") + "',HORAPROG='" + TextoSQL(horaprog) + "',ASESORRES=" + vres + ",GRUPOID=" + xGrupoES + ",TIPOEVENTOID=" + xTipoEventoES + ",VISTOID=" + xVistoES + ",FECHARES='" + vFechares + "',HORARES='" + TextoSQL(hini) + "',REASIGNADO=" + vres + ",FECHACREARES='" + vFechares + "',HORACREARES='" + TextoSQL(hini) + "', USUID=" + xusuid
+                        mQuery = "UPDATE LLAMADAS SET NUMERO='" + TextoSQL(numero) + "',HORAINI='" + TextoSQL(hini) + "',HORAFIN='" + TextoSQL(hfin) + "',CLIENTE=" + mCliente + ", FECHAPROG=" + (fechaprog != "" ? "'" + Convert.ToDateTime(fechaprog).ToString("MM/dd/yyyy") + "'" : "null") + ",HORAPROG='" + TextoSQL(horaprog) + "',ASESORRES=" + vres + ",GRUPOID=" + xGrupoES + ",TIPOEVENTOID=" + xTipoEventoES + ",VISTOID=" + xVistoES + ",FECHARES='" + vFechares + "',HORARES='" + TextoSQL(hini) + "',REASIGNADO=" + vres + ",FECHACREARES='" + vFechares + "',HORACREARES='" + TextoSQL(hini) + "', USUID=" + xusuid
                             + " WHERE LLAMADAID='" + TextoSQL(llamadaid) + "'";
                         myCommand.CommandText = mQuery;
                         if (myCommand.ExecuteNonQuery() <= 0)
