@@ -193,7 +193,7 @@ namespace ClassLibraryZALTEMEX
 
         /// <summary>
         /// Both ids must match, so a line is removed only from its own order. Empty ids do nothing
-        /// and leave Session["Error"] untouched, and database errors are swallowed.
+        /// and leave Session["Error"] untouched, and database errors are reported in Session["Error"].
         /// </summary>
         public void EliminaDekardex(string vkardexid, string vdekardexid)
         {
@@ -219,7 +219,7 @@ namespace ClassLibraryZALTEMEX
                     }
                 }
                 catch (Exception e)
-                { }
+                { System.Web.HttpContext.Current.Session["Error"] = "Se presento el Siguiente inconveniente con la Eliminación del Artículo: " + e.ToString(); }
                 finally
                 {
                     ZaltemexConexion.Close();
@@ -231,8 +231,8 @@ namespace ClassLibraryZALTEMEX
 
         /// <summary>
         /// Returns false when the header row is missing, or in price-list mode when the client has
-        /// no list or the item is not on it. Otherwise it returns true, even if an exception was
-        /// swallowed midway, in which case the fields keep their earlier values.
+        /// no list or the item is not on it, or when an exception occurs midway, with a message in
+        /// Session["Error"]. Otherwise it returns true.
         /// </summary>
         public bool IniciarValores(int ipmatid, int ipkardexid)
         {
@@ -317,8 +317,8 @@ namespace ClassLibraryZALTEMEX
                         if (vlistavalart == null)
                             vlistavalart = "1";
                         // The value is concatenated into column names, so it must be digits only.
-                        // A non-digit value throws here, the outer catch swallows it and pricing
-                        // goes on with the current field values.
+                        // A non-digit value throws here, and the outer catch reports it and
+                        // returns false.
                         vlistavalart = ValidarListaValores(vlistavalart);
 
                         // With list 2 and unit "D" this selects MS.PRECIO2, MS.DESCUENTO2 and
@@ -348,7 +348,7 @@ namespace ClassLibraryZALTEMEX
                             }
 
                             // Only this path loads a discount from the database.
-                            descuento = Convert.ToDouble(vlecturafb["DESCUENTO" + vlistavalart].ToString());
+                            descuento = ZALTEMEX_Lib.ZALTEMEX_Double(vlecturafb["DESCUENTO" + vlistavalart].ToString());
                             vfactor = Convert.ToDouble(vlecturafb["FACTOR"].ToString());
                         }
                         vlecturafb.Close();
@@ -374,7 +374,10 @@ namespace ClassLibraryZALTEMEX
 
             }
             catch (Exception e)
-            { e.ToString(); }
+            {
+                System.Web.HttpContext.Current.Session["Error"] = "Se presento el Siguiente inconveniente con el Calculo de valores del Artículo: " + e.ToString();
+                return false;
+            }
             finally
             {
                 ZaltemexConexion.Close();
@@ -457,6 +460,7 @@ namespace ClassLibraryZALTEMEX
                     }
                     else
                     {
+                        vlecturafb.Close();
                         return false;
                     }
                     vlecturafb.Close();
@@ -484,6 +488,7 @@ namespace ClassLibraryZALTEMEX
                             }
                             else
                             {
+                                vlecturafb.Close();
                                 System.Web.HttpContext.Current.Session["Error"] = "Articulo no existe en la Lista de precios determinada para el Cliente";
                                 return false;
                             }
@@ -524,7 +529,7 @@ namespace ClassLibraryZALTEMEX
                                 preciolista = Convert.ToDouble(vlecturafb["PRECIOM" + vlistavalart].ToString());
                             }
 
-                            descuento = Convert.ToDouble(vlecturafb["DESCUENTO" + vlistavalart].ToString());
+                            descuento = ZALTEMEX_Lib.ZALTEMEX_Double(vlecturafb["DESCUENTO" + vlistavalart].ToString());
                             vfactor = Convert.ToDouble(vlecturafb["FACTOR"].ToString());
                         }
                         vlecturafb.Close();
@@ -548,7 +553,10 @@ namespace ClassLibraryZALTEMEX
 
             }
             catch (Exception e)
-            { e.ToString(); }
+            {
+                System.Web.HttpContext.Current.Session["Error"] = "Se presento el Siguiente inconveniente con el Calculo de valores del Artículo: " + e.ToString();
+                return false;
+            }
             finally
             {
                 ZaltemexConexion.Close();
