@@ -166,7 +166,7 @@ namespace ClassLibraryZALTEMEX
                 datostmp.VALORT = string.Format("{0:n}", VALORT);
 
                 htmlBody = htmlBody + "<tr>"
-                                        + "<td id='descrip'>" + datostmp.GRUPO + "</td>"
+                                        + "<td id='descrip'>" + HttpUtility.HtmlEncode(datostmp.GRUPO) + "</td>"
                                         + "<td>$" + datostmp.VALORFV + "</td>"
                                         + "<td>$" + datostmp.VALORDV + "</td>"
                                         + "<td id='totales'>$" + datostmp.VALORT + "</td>"
