@@ -337,7 +337,10 @@ namespace ClassLibraryZALTEMEX
             string preSql = ZALTEMEX_EscaparComillas(pre);
             string consecutivoSql = ZALTEMEX_EscaparComillas(consecutivo);
 
-            if ((Convert.ToInt16(ZALTEMEX_QValor("select count(*) from consecutivo where codcomp='PV' and codprefijo='" + preSql + "' and sucid=" + HttpContext.Current.Session["Sucid"].ToString(), conexion)) == 0))
+            string cuenta = ZALTEMEX_QValor("select count(*) from consecutivo where codcomp='PV' and codprefijo='" + preSql + "' and sucid=" + HttpContext.Current.Session["Sucid"].ToString(), conexion);
+            if (cuenta == "")
+                return -1;
+            if ((Convert.ToInt16(cuenta) == 0))
             {
                 string dd = ZALTEMEX_QValor("select consecutivo from consecutivo where codcomp='PV' and codprefijo='" + preSql + "' and sucid=" + HttpContext.Current.Session["Sucid"].ToString(), conexion);
                 if ((dd == "") || (dd == null))
@@ -355,9 +358,10 @@ namespace ClassLibraryZALTEMEX
                 ZALTEMEX_GrabaVar("GPREFIJOPVPORTALPED", prefijoPV, vConexion);
 
             int afectados = 0;
-            ZALTEMEX_GrabaVar("GPREFIJOPVPORTALPED", prefijoPV, vConexion);
+            if (prefijoPV != null)
+                ZALTEMEX_GrabaVar("GPREFIJOPVPORTALPED", prefijoPV, vConexion);
             string prefijoSql = ZALTEMEX_EscaparComillas(prefijoPV);
-            if (((Convert.ToInt16(ZALTEMEX_QValor("SELECT COUNT(*) FROM PREFIJO WHERE CODPREFIJO='" + prefijoSql + "'", vConexion)) <= 0)) && (prefijoPV != ""))
+            if (((Convert.ToInt16(ZALTEMEX_QValor("SELECT COUNT(*) FROM PREFIJO WHERE CODPREFIJO='" + prefijoSql + "'", vConexion)) <= 0)) && !string.IsNullOrEmpty(prefijoPV))
             {
                 afectados = ZALTEMEX_QComando("INSERT INTO PREFIJO (CODPREFIJO,DESPREFIJO) VALUES('" + prefijoSql + "','PREFIJO PEDIDOS DE VENTA PORTAL PEDIDOS')", vConexion);
             }
