@@ -70,22 +70,22 @@ namespace ClassLibraryZALTEMEX
                     // 3 and closes the row.
                     if (dc.ToString() == "NOMBRE" || dc.ToString() == "TIPO")
                     {
-                        VHtml += " <td style='font-size:10px;font-weight: bold;font-family:'Baskerville Old Face''> " + dc.ToString() +
+                        VHtml += " <td style='font-size:10px;font-weight: bold;font-family:\"Baskerville Old Face\"'> " + dc.ToString() +
                                     " : </td>" +
                                     "<td colspan='3' style='font-size:12px;font-weight: bold'> " + dr[dc].ToString() + "</td>";
                         vcontador++;
                     }
                     else
                     {
-                        VHtml += " <td style='font-size:10px;font-weight: bold;font-family:'Baskerville Old Face''> " + dc.ToString() +
+                        VHtml += " <td style='font-size:10px;font-weight: bold;font-family:\"Baskerville Old Face\"'> " + dc.ToString() +
                                     " : </td>" +
                                     "<td style='font-size:8px'> " + dr[dc].ToString() + "</td>";
                     }
                     vcontador++;
 
-                    // Closing at exactly three gives rows of three fields. For example, plain
+                    // Closing at three or more gives rows of three fields. For example, plain
                     // columns A, B and C count 1, 2 and 3, and then the count resets to 0.
-                    if (vcontador == 3)
+                    if (vcontador >= 3)
                     {
                         VHtml += "</tr>";
                         vcontador = 0;
@@ -113,8 +113,9 @@ namespace ClassLibraryZALTEMEX
         {
             // Sends synchronously, and nothing here catches errors, so an address or SMTP failure
             // throws to the caller.
-            System.Net.Mail.MailMessage msgMail = new System.Net.Mail.MailMessage();
-            System.Net.Mail.SmtpClient smtpC = new System.Net.Mail.SmtpClient();
+            using (System.Net.Mail.MailMessage msgMail = new System.Net.Mail.MailMessage())
+            using (System.Net.Mail.SmtpClient smtpC = new System.Net.Mail.SmtpClient())
+            {
 
             string vMailPara = string.Empty;
 
@@ -141,6 +142,7 @@ namespace ClassLibraryZALTEMEX
             smtpC.Credentials = new System.Net.NetworkCredential(vEmailFrom, vPassFrom);
 
             smtpC.Send(msgMail);
+            }
         }
     }
 }
