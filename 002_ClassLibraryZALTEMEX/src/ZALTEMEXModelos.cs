@@ -418,11 +418,12 @@ namespace ClassLibraryZALTEMEX
 
                         HttpContext.Current.Session["Error"] = "";
                     }
-                    catch (Exception)                          
+                    catch (Exception ex)                          
                     {
-                        // On any failure the method returns without touching Session["Error"], so
-                        // any earlier value stays in place. The finally block still closes and
+                        // On any failure the method stores a message with the exception text in
+                        // Session["Error"] and returns. The finally block still closes and
                         // disposes the connection.
+                        HttpContext.Current.Session["Error"] = "Se presento el Siguiente inconveniente con la Eliminación del Artículo: " + ex.ToString();
                         return;
                     }
                     finally
@@ -436,9 +437,9 @@ namespace ClassLibraryZALTEMEX
             /// Prepares a line for InsertaDekardex. It confirms the header row exists, loads the
             /// item's VAT rate into porciva, then derives the sale, base, VAT, net and line prices
             /// and canmat from preciolista, descuento and canlista. The header lookup uses the
-            /// kardexid field, so that field must be set first. Returns false only when the header
-            /// row is missing. Database errors inside the try are caught, and pricing still runs
-            /// with porciva as it was.
+            /// kardexid field, so that field must be set first. Returns false when the header row
+            /// is missing or a database error is caught inside the try; no price is computed in
+            /// either case.
             /// </summary>
             public bool IniciarValores(int ipmatid, int ipkardexid, string vCadConexion)
             {
@@ -484,7 +485,7 @@ namespace ClassLibraryZALTEMEX
                     tnsqlc.Dispose();
                     }
                     catch (Exception ex)
-                    { ex.ToString(); }
+                    { ex.ToString(); return false; }
                     finally 
                     { 
                         MyConexion.Close();
@@ -798,23 +799,23 @@ namespace ClassLibraryZALTEMEX
                 // Quantities from NI, FC, PT, DV, RE and TR add, and every other listed code (RS,
                 // FV, DC, CO, OC, PS) subtracts: NI 10 with FV 3 gives 7. Lines count only when
                 // CONREM is null or blank, or when the document is RE or RS with CONREM set.
-                // Groups whose code starts with '00.' are excluded. GROUP BY 2 to 8 are the item
+                // Groups whose code starts with '00.' are excluded. GROUP BY 2 to 9 are the item
                 // and warehouse columns by position. COSO_PARCIAL is cantidad times COSTO. A null
                 // EXISTMIN reads as 0, while EXISTMAX may stay null.
                 string vsql =@"SELECT X.cantidad, (x.cantidad * ms.costo) COSO_PARCIAL, ms.costo costouni, X.ARTICULO, X.unidad, X.grupo, X.bodega, x.linea,  iif(MB.EXISTMIN is null,0,MB.EXISTMIN) EXISTMIN, MB.EXISTMAX 
 FROM  (SELECT 
 sum(iif(k.Codcomp='NI' or k.Codcomp='FC' or k.Codcomp='PT' or k.Codcomp='DV' or k.Codcomp='RE' or k.Codcomp='TR',dk.canmat,dk.canmat*-1) ) cantidad 
-,m.matid,m.codigo,m.descrip ARTICULO,m.unidad,g.descrip grupo, b.nombre bodega, l.descrip linea FROM kardex k 
+,m.matid,m.codigo,m.descrip ARTICULO,m.unidad,g.descrip grupo, b.nombre bodega, l.descrip linea, b.bodid FROM kardex k 
 inner join Dekardex Dk on(k.kardexid=dk.kardexid) 
 inner join material m on (dk.matid=m.matid) 
 inner join grupmat  g on (m.grupmatid=g.grupmatid) 
 inner join bodega b on (dk.bodid=b.bodid) 
 inner join lineamat l on (m.lineamatid=l.lineamatid) 
 WHERE  k.FecAsentad IS NOT NULL AND (k.Codcomp='NI' or k.Codcomp='FC' or k.Codcomp='PT' or k.Codcomp='DV' or k.Codcomp='RE' or k.Codcomp='TR' or k.Codcomp='RS' or k.Codcomp='FV' or k.Codcomp='DC' or k.Codcomp='CO' or k.Codcomp='OC' or k.Codcomp='PS') 
-AND ( (dk.conrem IS NULL OR TRIM(dk.conrem)='' ) or ((k.codcomp='RE' or k.codcomp='RS' )and dk.conrem IS not NULL) )and g.codigo not like '00.%' and k.sucid=" + sucid + @" group by 2,3,4,5,6,7,8) x 
+AND ( (dk.conrem IS NULL OR TRIM(dk.conrem)='' ) or ((k.codcomp='RE' or k.codcomp='RS' )and dk.conrem IS not NULL) )and g.codigo not like '00.%' and k.sucid=" + sucid + @" group by 2,3,4,5,6,7,8,9) x 
 INNER JOIN MATERIAL MM ON (X.MATID=MM.MATID) 
 inner join materialsuc ms on (MM.matid=ms.matid)
-Left join MATEXBOD MB on (MM.MATID=MB.MATID)
+Left join MATEXBOD MB on (MM.MATID=MB.MATID and X.BODID=MB.BODID)
 WHERE ms.sucid=" + sucid;
                 return vsql;
             }
