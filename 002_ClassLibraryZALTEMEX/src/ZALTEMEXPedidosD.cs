@@ -225,7 +225,6 @@ namespace ClassLibraryZALTEMEX
             // This overload opens its own connection from the connection string, and the finally
             // block closes and disposes it.
             FbConnection cone = new FbConnection(vCadConexion);
-            cone.Open();
             // Optional columns are added as matching pairs, one string for the column list and one
             // for the values, so both stay aligned. A null FechaEntrega also passes this test and
             // is written as an empty quoted value.
@@ -265,6 +264,7 @@ namespace ClassLibraryZALTEMEX
                 using (FbCommand command = new FbCommand())
                 {
                  
+                    cone.Open();
                     command.Connection = cone;
                     command.CommandText = sql;
                     command.ExecuteNonQuery();
@@ -655,6 +655,8 @@ namespace ClassLibraryZALTEMEX
                  // is refused.
                  if (Vfecasentad != "")
                   {
+                      cone.Close();
+                      cone.Dispose();
                       HttpContext.Current.Session["Error"] = "Pedido ya se Encuentra Asentado!!!";
                       return false;
                   }
@@ -666,6 +668,8 @@ namespace ClassLibraryZALTEMEX
                      // GAD_PREFPR_<UserId> entry in VARIOS; a user with any value there skips it.
                      if (!TNSBD.PrefijoPermitidoSistema(Vprefijo, vCadConexion))
                      {
+                         cone.Close();
+                         cone.Dispose();
                          HttpContext.Current.Session["Error"] = "Prefijo No permitido Para el usuario por el Sistema!!!";
                          return false; 
                      }
@@ -679,6 +683,8 @@ namespace ClassLibraryZALTEMEX
                    {
                     // Periods are compared as numbers: e.g. order period 3 against a PERBLOQINV of
                     // 5 is refused, while 5 or higher passes.
+                    cone.Close();
+                    cone.Dispose();
                     HttpContext.Current.Session["Error"] = "Periodo bloqueado. No puede asentar el Pedido de Venta!!!";
                     return false;
                    }
@@ -691,6 +697,9 @@ namespace ClassLibraryZALTEMEX
                 data = cmd.ExecuteReader();
                 if (!data.Read())
                 {
+                    data.Close();
+                    cone.Close();
+                    cone.Dispose();
                     HttpContext.Current.Session["Error"] = "El Pedido no tiene detalle. No lo puede asentar!!!";
                     return false;
                 }
@@ -698,7 +707,7 @@ namespace ClassLibraryZALTEMEX
 
                 // ZaltemexValidaInactivo receives the order id, and a result of true stops the
                 // posting.
-                if (ZaltemexGlobalF.ZaltemexValidaInactivo(vKardexid, vCadConexion))  { return false; }
+                if (ZaltemexGlobalF.ZaltemexValidaInactivo(vKardexid, vCadConexion))  { cone.Close(); cone.Dispose(); return false; }
 
                     //*** Evalua el Cupo para el asentado del pedido
                     if (TNSBD.ZALTEMEX_Lockup("GCONTROLMAXPEDIDO", "VARIOS", "VARIAB", "CONTENIDO", vCadConexion) == "S")
@@ -707,6 +716,8 @@ namespace ClassLibraryZALTEMEX
                         // exactly "S", and it receives the order's TOTAL as read above.
                         if (!TNSBD.ZaltemexCupoCartera(vCliente, vTotal, vCadConexion))
                         {
+                            cone.Close();
+                            cone.Dispose();
                             return false;
                         }
                     }
@@ -723,6 +734,7 @@ namespace ClassLibraryZALTEMEX
                       
                         cmd.CommandText = consulta;
                         cmd.ExecuteNonQuery();
+                        return true;
 
                     }
                     catch (Exception ex1)
@@ -762,7 +774,7 @@ namespace ClassLibraryZALTEMEX
             // an order while SUM(CANLISTA) exceeds SUM(REMTOTFAC): e.g. CANLISTA 10 and REMTOTFAC
             // 4 give 6 and the order stays listed, while 10 and 10 give 0 and it drops out. Sucid
             // is inserted unquoted, as a number.
-            string consulta = "SELECT k.kardexid,t.nombre CLIENTE,(codcomp||codprefijo||numero) PEDIDO,k.fecha, k.fecasentad ASENTADO,SUM(dk.canmat)CANMAT,SUM(dk.remtotfac) REMTOTFAC,SUM(dk.CANLISTA) CANLISTA FROM kardex k , dekardex dk LEFT JOIN dekardexself dks  ON dk.dekardexid = dks.dekardexid, terceros t ,terceros v WHERE k.cliente = t.terid AND k.sucid =" + HttpContext.Current.Session["Sucid"].ToString() + " AND k.vendedor=v.terid AND k.fecasentad IS NOT NULL AND k.kardexid = dk.kardexid  AND dks.pedidoid is null AND k.codcomp = 'PV' " + Vcondicion+ " group by 1,2,3,4,5 having (SUM(dk.canlista)-SUM(dk.remtotfac))>0 ORDER BY 1";
+            string consulta = "SELECT k.kardexid,t.nombre CLIENTE,(codcomp||codprefijo||numero) PEDIDO,k.fecha, k.fecasentad ASENTADO,SUM(dk.canmat)CANMAT,SUM(dk.remtotfac) REMTOTFAC,SUM(dk.CANLISTA) CANLISTA FROM kardex k , dekardex dk LEFT JOIN dekardexself dks  ON dk.dekardexid = dks.dekardexid, terceros t ,terceros v WHERE k.cliente = t.terid AND k.sucid =" + this.Sucursal + " AND k.vendedor=v.terid AND k.fecasentad IS NOT NULL AND k.kardexid = dk.kardexid  AND dks.pedidoid is null AND k.codcomp = 'PV' " + Vcondicion+ " group by 1,2,3,4,5 having (SUM(dk.canlista)-SUM(dk.remtotfac))>0 ORDER BY 1";
 
             return consulta;
         }
