@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Linq;
 using System.Web;
 
@@ -110,16 +111,16 @@ namespace ClassLibraryZALTEMEX
             string[] decimales = new string[2];
             if (value < 0) return "menos " + Math.Abs(value).ToString();
 
-            if (value.ToString().IndexOf(".") >= 0)
+            if (((decimal)value).ToString(CultureInfo.InvariantCulture).IndexOf(".") >= 0)
             {
-                decimales = value.ToString().Split(new char[] { '.' });
+                decimales = ((decimal)value).ToString(CultureInfo.InvariantCulture).Split(new char[] { '.' });
 
                 Num2Text = " punto ";
-                Num2Text += Convert.ToInt32(decimales[1]).ToString();
+                Num2Text += decimales[1];
             }
             else
             {
-                decimales[0] = value.ToString();
+                decimales[0] = ((decimal)value).ToString(CultureInfo.InvariantCulture);
             }
             //La salida es de tipo string
             Num2Text = Convert.ToInt32(decimales[0]).ToString() + Num2Text;
@@ -192,7 +193,7 @@ namespace ClassLibraryZALTEMEX
             else if (value == 1000000) Num2Text = "un millón";
             else if (value < 2000000)
                 Num2Text = "un millón " + IntToText(value % 1000000);
-            else if (value < Int32.MaxValue)
+            else if (value <= Int32.MaxValue)
             {
                 Num2Text = IntToText(value / 1000000) + " millones";
                 if ((value - (value / 1000000) * 1000000) > 0)
