@@ -39,8 +39,8 @@ namespace ClassLibraryZALTEMEX
                 // The document number joins codcomp, codprefijo and numero. dias_vencimiento
                 // counts the days left until DD.fecvence and dias_mora the days past it, and each
                 // is 0 on the other side. For a due date 2.5 days ahead, the difference is -2.5,
-                // floor gives -3 and the sign flip reports 3. The inner join yields one entry per
-                // DEDOCUM row of a document.
+                // floor gives -3 and the sign flip reports 3. The inner join uses the earliest
+                // DEDOCUM due date, so each document yields one entry.
                 vSQL = "SELECT d.codcomp||d.codprefijo||d.numero numero,d.fecha,d.valor, d.saldo,"+
 
 
@@ -48,7 +48,7 @@ namespace ClassLibraryZALTEMEX
 
                 "iif((datediff(day, CURRENT_TIMESTAMP , DD.fecvence))<0, floor(CURRENT_TIMESTAMP-DD.fecvence), 0) dias_mora " +
 
-                "FROM DOCUMENTO d INNER JOIN DEDOCUM DD ON(D.DOCUID=DD.DOCUID) WHERE D.tipoie='I'  AND D.fecasent IS NOT null  and d.saldo<>0 AND d.terid=@terid order by d.fecha ";
+                "FROM DOCUMENTO d INNER JOIN (SELECT DOCUID, MIN(FECVENCE) FECVENCE FROM DEDOCUM GROUP BY DOCUID) DD ON(D.DOCUID=DD.DOCUID) WHERE D.tipoie='I'  AND D.fecasent IS NOT null  and d.saldo<>0 AND d.terid=@terid order by d.fecha ";
 
 
                 DataTable dt = ZALTEMEX_QTConsultaParam(vSQL, vCadConexion, new FbParameter("@terid", vTerid));
@@ -364,9 +364,10 @@ namespace ClassLibraryZALTEMEX
 
                     if (vListaCliente == "" || vListaCliente == " ")
                     {
-                        // GPRELISART is read again for every item, and an empty value makes
-                        // Convert.ToInt16 throw FormatException.
-                        vListaCliente = (Convert.ToInt16(TNSBD2.ZALTEMEX_LeeVar("GPRELISART" + HttpContext.Current.Session["UserId"].ToString(), vCadConexion)) + 1) + "" ?? "";
+                        // GPRELISART is read again for every item, and an empty value leaves the
+                        // list unset, so no discount is looked up.
+                        string vPrelisArt = TNSBD2.ZALTEMEX_LeeVar("GPRELISART" + HttpContext.Current.Session["UserId"].ToString(), vCadConexion);
+                        vListaCliente = vPrelisArt == "" ? "" : (Convert.ToInt16(vPrelisArt) + 1) + "";
                     }
 
                     // Discounts are looked up only when GSUGDCTOLISTA is 'S'; otherwise vDescuento
