@@ -194,6 +194,7 @@ namespace ClassLibraryZALTEMEX
 
                 for (int i = 0; i < dtRecord.Rows.Count; i++)
                 {
+                    conrem = "NULL";
                     // For documents other than RE and RS, a linked dekardexself row with a
                     // non-empty remisionid marks the line with CONREM 'S'.
                     if (Scomp != "RE" && Scomp != "RS")
@@ -285,7 +286,7 @@ namespace ClassLibraryZALTEMEX
                         pIcon = ZALTEMEX_Lib.ZALTEMEX_Double(dtRecord.Rows[i]["PRECIOICONSUMO"].ToString());
                         if (Scomp == "FC" || (Scomp == "DC" && ZALTEMEX_Lib.ZALTEMEX_Double(dtRecord.Rows[i]["PRECIOEXCENTO"].ToString()) > 0))
                         {
-                            pPrecioIva = Math.Round(pPreBase - (ZALTEMEX_Lib.ZALTEMEX_Double(dtRecord.Rows[i]["PRECIOEXCENTO"].ToString()) * ZALTEMEX_Lib.ZALTEMEX_Double(dtRecord.Rows[i]["PORCIVA"].ToString()) / 100), Convert.ToInt32(auxtext == "" ? "0" : auxtext));
+                            pPrecioIva = Math.Round((pPreBase - ZALTEMEX_Lib.ZALTEMEX_Double(dtRecord.Rows[i]["PRECIOEXCENTO"].ToString())) * ZALTEMEX_Lib.ZALTEMEX_Double(dtRecord.Rows[i]["PORCIVA"].ToString()) / 100, Convert.ToInt32(auxtext == "" ? "0" : auxtext));
                         }
 
                     }
@@ -658,6 +659,8 @@ namespace ClassLibraryZALTEMEX
 
             if (vcadenaxd != "")  //Si esta asentado lo obviamos
             {
+                vCon.Close();
+                vCon.Dispose();
                 return;
             }
 
@@ -684,7 +687,7 @@ namespace ClassLibraryZALTEMEX
 
             vcadenaxd = "";
             vcadenaxd = TNSBD.ZALTEMEX_Lockup("GMANAIU", "VARIOS", "VARIAB", "CONTENIDO", vCadConexion);
-            if (vcadenaxd == "")
+            if (vcadenaxd == "S")
             {
                 vmanejaiu = true;
             }
@@ -753,10 +756,10 @@ namespace ClassLibraryZALTEMEX
             }
 
             vcadenaxd = "";
-            // Three-step lookup: GNITTEREMP names another VARIOS key, that key's content is used
-            // as a terid, and that third party's autorreten flag sets vautorreten.
+            // Three-step lookup: GNITTEREMP holds the company nit, which is resolved through
+            // terceros to a terid, and that third party's autorreten flag sets vautorreten.
             vcadenaxd = TNSBD.ZALTEMEX_Lockup("GNITTEREMP", "VARIOS", "VARIAB", "CONTENIDO", vCadConexion);
-            vcadenaxd = TNSBD.ZALTEMEX_Lockup(vcadenaxd, "VARIOS", "VARIAB", "CONTENIDO", vCadConexion);
+            vcadenaxd = TNSBD.ZALTEMEX_Lockup(vcadenaxd, "terceros", "nit", "terid", vCadConexion);
             vcadenaxd = TNSBD.ZALTEMEX_Lockup(vcadenaxd, "tercerosself", "terid", "autorreten", vCadConexion);
             if (vcadenaxd == "S")
             {
@@ -897,6 +900,7 @@ namespace ClassLibraryZALTEMEX
                 if (dr.Read())
                 {
                     var pNumero = ZALTEMEX_Lib.ZALTEMEX_Double(dr["num"].ToString());
+                    pEsExcluido = pNumero > 0;
                 }
                 dr.Close();
 
@@ -1048,11 +1052,11 @@ namespace ClassLibraryZALTEMEX
             if ((pAjIvaOnBase | vIvaObsBaseComp) & vBaseIvaEnCuadro)
             {
                 // VAT is recomputed on the summed base instead of summing the line VAT. A
-                // thousandths part that is a nonzero multiple of 5 is lowered by 0.005 before
+                // thousandths digit of 5 is lowered by 0.005 before
                 // rounding to two places, so 190.125 becomes 190.12 rather than rounding up.
                 vIvafact = Math.Round(vBaseIva * vPorIvaMp, 3);
                 var pInDecimal = Convert.ToInt32((vIvafact - Math.Truncate(vIvafact)) * 1000);
-                if (pInDecimal % 1000 != 0 && pInDecimal % 5 == 0)
+                if (pInDecimal % 10 != 0 && pInDecimal % 5 == 0)
                 {
                     vIvafact -= 0.005;
                 }
@@ -1063,7 +1067,7 @@ namespace ClassLibraryZALTEMEX
                 vIvaExcCalc = Math.Round(vIvaExcCalc, 3);
 
                 pInDecimal = Convert.ToInt32((vIvaExcCalc - Math.Truncate(vIvaExcCalc)) * 1000);
-                if (pInDecimal % 1000 != 0 && pInDecimal % 5 == 0)
+                if (pInDecimal % 10 != 0 && pInDecimal % 5 == 0)
                 {
                     vIvaExcCalc -= 0.005;
                 }
@@ -1584,7 +1588,7 @@ namespace ClassLibraryZALTEMEX
             {
                 if (drrRecord.Rows[i]["inactivo"].ToString() == "S")
                 {
-                    vMensaje += drrRecord.Rows[i]["codigo"];
+                    vMensaje += (vMensaje == "" ? "" : ", ") + drrRecord.Rows[i]["codigo"];
                     vInactivo = true;
                 }
             }
@@ -1610,9 +1614,11 @@ namespace ClassLibraryZALTEMEX
             vCon.Open();
 
             // A document whose FORMAPAGO is not CO is rejected before its payment rows are read.
-            if (TNSBD.ZALTEMEX_Lockup(vKardexId, "KARDEX", "FORMAPAGO", vKardexId, vCadConexion) != "CO")
+            if (TNSBD.ZALTEMEX_Lockup(vKardexId, "KARDEX", "KARDEXID", "FORMAPAGO", vCadConexion) != "CO")
             {
                 HttpContext.Current.Session["Error"] = "La Forma de pago del pedido debe ser CONTADO!!!";
+                vCon.Close();
+                vCon.Dispose();
                 return false;
             }
 
@@ -1626,12 +1632,18 @@ namespace ClassLibraryZALTEMEX
                 if (dr["bcoid"].ToString() == "")
                 {
                     HttpContext.Current.Session["Error"] = "Debe asignar el Banco a la Forma de Pago del anticipo!!!";
+                    dr.Close();
+                    vCon.Close();
+                    vCon.Dispose();
                     return false;
                 }
             }
             else
             {
                 HttpContext.Current.Session["Error"] = "Debe asignar el Banco a la Forma de Pago del anticipo!!!";
+                dr.Close();
+                vCon.Close();
+                vCon.Dispose();
                 return false;
             }
 
