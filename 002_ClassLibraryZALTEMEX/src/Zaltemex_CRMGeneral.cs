@@ -33,9 +33,9 @@ namespace ClassLibraryZALTEMEX
                 vcommand1.Parameters.AddWithValue("@documento", vcodcomp ?? "");
                 vcommand1.Parameters.AddWithValue("@codprefijo", vcodpref ?? "");
                 FbDataReader vlectura1 = vcommand1.ExecuteReader();
-                // A found row with an empty value goes to the insert branch just like a missing
-                // row.
-                if (vlectura1.Read() == true && vlectura1["consecutivo"].ToString() != "")
+                // A found row with an empty value is set to '000'; a missing row is inserted.
+                bool vexiste = vlectura1.Read();
+                if (vexiste == true && vlectura1["consecutivo"].ToString() != "")
                 {
                     vconse = vlectura1["consecutivo"].ToString();
                     vlectura1.Close();
@@ -45,7 +45,9 @@ namespace ClassLibraryZALTEMEX
                     vlectura1.Close();
                     // The insert reuses @documento and @codprefijo already on the command, so the
                     // new row gets the same keys as the lookup.
-                    cadsel = "INSERT INTO consecutivo (DOCUMENTO,CODPREFIJO,CONSECUTIVO) VALUES(@documento,@codprefijo,'000')";
+                    cadsel = vexiste
+                        ? "UPDATE consecutivo SET CONSECUTIVO='000' WHERE documento=@documento AND codprefijo=@codprefijo"
+                        : "INSERT INTO consecutivo (DOCUMENTO,CODPREFIJO,CONSECUTIVO) VALUES(@documento,@codprefijo,'000')";
                     vcommand1.CommandText = cadsel;
                     vcommand1.ExecuteNonQuery();
                     vconse = "000";
@@ -68,7 +70,7 @@ namespace ClassLibraryZALTEMEX
 
         /// <summary>
         /// Overwrites the stored value; with no matching row nothing changes, and errors are
-        /// swallowed.
+        /// passed on to the caller.
         /// </summary>
         public static void ZALTEMEX_ActConsecutivo(string vcodcomp, string vcodpref, string vconsec)
         {
@@ -83,7 +85,10 @@ namespace ClassLibraryZALTEMEX
                 vcommand.ExecuteNonQuery();
             }
             catch (Exception e)
-            { }
+            {
+                HttpContext.Current.Session["ErrorTNSBD"] = "No se puede actualizar consecutivo del documento= " + vcodcomp + "  con prefijo= " + vcodpref + " \n\r " + e;
+                throw;
+            }
             finally
             {
                 ZaltemexConexion.Close();
