@@ -26,6 +26,7 @@ namespace SelveTo.Tests
 
         /// <summary>The addresses the last request was redirected to, in order.</summary>
         public List<Uri> Redirects { get; } = new List<Uri>();
+        private readonly List<string> shownAlerts = new List<string>();
         public HttpStatusCode Status { get; private set; }
         public string Html { get; private set; }
         public HtmlDocument Document { get; private set; }
@@ -95,8 +96,7 @@ namespace SelveTo.Tests
         /// <summary>The alert texts that the page's startup scripts show.</summary>
         public List<string> Alerts()
         {
-            return System.Text.RegularExpressions.Regex.Matches(Html, @"alert\('([^']*)'\)").Cast<System.Text.RegularExpressions.Match>()
-                .Select(m => m.Groups[1].Value).ToList();
+            return shownAlerts.Concat(AlertsOf(Html)).ToList();
         }
 
         /// <summary>Calls a page method as a page's script does: a JSON post that leaves the page as it is; returns its answer.</summary>
@@ -127,18 +127,36 @@ namespace SelveTo.Tests
             return node == null ? null : WebUtility.HtmlDecode(node.InnerText).Trim();
         }
 
+        private static IEnumerable<string> AlertsOf(string html)
+        {
+            return System.Text.RegularExpressions.Regex.Matches(html, @"alert\('([^']*)'\)").Cast<System.Text.RegularExpressions.Match>()
+                .Select(m => m.Groups[1].Value);
+        }
+
+        /// <summary>Follows redirects, and the address a startup script sends the page to after its
+        /// alerts (which Alerts() then still lists), as a browser does.</summary>
         private Browser Read(HttpResponseMessage response)
         {
             Redirects.Clear();
-            while (response.Headers.Location != null)
+            shownAlerts.Clear();
+            while (true)
             {
-                var next = new Uri(response.RequestMessage.RequestUri, response.Headers.Location);
-                Redirects.Add(next);
-                response = client.GetAsync(next).Result;
+                while (response.Headers.Location != null)
+                {
+                    var next = new Uri(response.RequestMessage.RequestUri, response.Headers.Location);
+                    Redirects.Add(next);
+                    response = client.GetAsync(next).Result;
+                }
+                Url = response.RequestMessage.RequestUri;
+                Status = response.StatusCode;
+                Html = response.Content.ReadAsStringAsync().Result;
+                var script = System.Text.RegularExpressions.Regex.Match(Html, @"window\.location\.href\s*=\s*'([^']*)'");
+                if (!script.Success) break;
+                shownAlerts.AddRange(AlertsOf(Html));
+                var target = new Uri(Url, System.Text.RegularExpressions.Regex.Unescape(script.Groups[1].Value));
+                Redirects.Add(target);
+                response = client.GetAsync(target).Result;
             }
-            Url = response.RequestMessage.RequestUri;
-            Status = response.StatusCode;
-            Html = response.Content.ReadAsStringAsync().Result;
             Document = new HtmlDocument();
             Document.LoadHtml(Html);
             return this;
