@@ -468,7 +468,7 @@ namespace SelveTo.Historia
                 {
                     vdma = "1";
                 }
-                if (vtipedad == "Años")
+                if (vtipedad == "Año")
                 {
                     vdma = "1";
                 }
@@ -716,7 +716,7 @@ namespace SelveTo.Historia
             {
                 vdma = "1";
             }
-            if (vtipedad == "Años")
+            if (vtipedad == "Año")
             {
                 vdma = "1";
             }

@@ -312,7 +312,7 @@ namespace SelveTo.Historia
                     {
                         vdma = "1";
                     }
-                    if (vtipedad == "Años")
+                    if (vtipedad == "Año")
                     {
                         vdma = "1";
                     }

@@ -373,7 +373,7 @@ namespace SelveTo.Historia
                         vdma = "1"; 
 
 
-                    if (vtipedad == "Años") vdma = "1";
+                    if (vtipedad == "Año") vdma = "1";
                     if (vtipedad == "Meses") vdma = "2";
                     if (vtipedad == "Dias") vdma = "3";
 

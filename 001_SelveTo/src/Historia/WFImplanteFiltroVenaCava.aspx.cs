@@ -348,7 +348,7 @@ namespace SelveTo.Historia
                     if (vtipedad == "Años")
                         vdma = "1";
 
-                    if (vtipedad == "Años")
+                    if (vtipedad == "Año")
                         vdma = "1";
 
                     if (vtipedad == "Meses")

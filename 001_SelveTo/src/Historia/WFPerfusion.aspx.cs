@@ -334,7 +334,7 @@ namespace SelveTo.Historia
 
 						vtipedad = tipoedad.Text.Trim();
 						if (vtipedad == "Años") { vdma = "1"; }
-						if (vtipedad == "Años") { vdma = "1"; }
+						if (vtipedad == "Año") { vdma = "1"; }
 						if (vtipedad == "Meses") { vdma = "2"; }
 						if (vtipedad == "Dias") { vdma = "3"; }
 					}

@@ -512,15 +512,14 @@ namespace SelveTo.Historia
                     // vdma already set.
                     vtipedad = tipoedad.Text.Trim();
 
-                    // Maps the age unit to its DMA code: "Años" gives "1", "Meses" gives "2",
-                    // "Dias" gives "3". Text such as "Año", which the patient query yields at
-                    // exactly one year, matches none of these and leaves vdma empty.
+                    // Maps the age unit to its DMA code: "Años" and "Año" (which the patient query
+                    // yields at exactly one year) give "1", "Meses" gives "2", "Dias" gives "3".
                     if (vtipedad == "Años")
                     {
                         vdma = "1";
                     }
 
-                    if (vtipedad == "Años")
+                    if (vtipedad == "Año")
                     {
                         vdma = "1";
                     }

@@ -297,7 +297,7 @@ namespace SelveTo.Historia
                     vtipedad = tipoedad.Text.Trim();
                     if ((vtipedad == "Años"))
                     { vdma = "1"; }
-                    if ((vtipedad == "Años"))
+                    if ((vtipedad == "Año"))
                     { vdma = "1"; }
                     if ((vtipedad == "Meses"))
                     { vdma = "2"; }

@@ -500,7 +500,7 @@ namespace SelveTo.Historia
                     {
                         vdma = "1";
                     }
-                    if (vtipedad == "Años")
+                    if (vtipedad == "Año")
                     {
                         vdma = "1";
                     }

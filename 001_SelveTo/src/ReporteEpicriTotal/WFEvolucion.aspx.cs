@@ -491,7 +491,7 @@ namespace SelveTo.ReporteEpicriTotal
                 vtipedad = tipoedad.Text.Trim();
 
                 if (vtipedad == "Años") { vdma = "1"; }
-                if (vtipedad == "Años") { vdma = "1"; }
+                if (vtipedad == "Año") { vdma = "1"; }
                 if (vtipedad == "Meses") { vdma = "2"; }
                 if (vtipedad == "Dias") { vdma = "3"; }
 

@@ -307,7 +307,7 @@ namespace SelveTo.ReporteEpicriTotal
                     {
                         vdma = "1";
                     }
-                    if (vtipedad == "Años")
+                    if (vtipedad == "Año")
                     {
                         vdma = "1";
                     }

@@ -246,7 +246,7 @@ namespace SelveTo.ReporteEpicriTotal
                     vtipedad = tipoedad.Text.Trim();
                     if (vtipedad == "Años")
                         vdma = "1";
-                    if (vtipedad == "Años")
+                    if (vtipedad == "Año")
                         vdma = "1";
                     if (vtipedad == "Meses")
                         vdma = "2";

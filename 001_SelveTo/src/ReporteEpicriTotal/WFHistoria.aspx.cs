@@ -549,7 +549,7 @@ namespace SelveTo.ReporteEpicriTotal
 
                     //NUEVO DMA PARA ESCRIBIRLE EN HISTOCLINICA 
                     vtipedad = tipoedad.Text.Trim();
-                    // Maps the displayed unit to the DMA code: Años is 1, Meses is 2, Dias is 3,
+                    // Maps the displayed unit to the DMA code: Años and Año are 1, Meses 2, Dias 3,
                     // and any other text leaves vdma empty. This also runs in Page_Load on
                     // postbacks, before the save handler reads vdma.
                     if (vtipedad == "Años")
@@ -557,7 +557,7 @@ namespace SelveTo.ReporteEpicriTotal
                         vdma = "1";
                     }
 
-                    if (vtipedad == "Años")
+                    if (vtipedad == "Año")
                     {
                         vdma = "1";
                     }
