@@ -45,7 +45,7 @@ namespace SelveTo.ZValidacion
         private void Reporte_BeforePrint(object sender, System.Drawing.Printing.PrintEventArgs e)
         {
             string vrutafirma = "";
-            string vgHistoriaID = "";
+            string vgHistoriaID = "0";
 
             // Resets the logo URL on every print. xrPictureBox2_BeforePrint may then replace it
             // with an image loaded from disk.
@@ -210,7 +210,7 @@ namespace SelveTo.ZValidacion
             // design-time text.
             string vconsulta1 = "select p.nombre||' '||p.apellidos nombres,p.cedula,p.regprof,"
                 + "p.rutafirma,e.descripcion from profesional p, especialidad e where p.espeid=e.espeid"
-                + " and p.profid=" + vrutafirma;
+                + " and p.profid=" + (String.IsNullOrEmpty(vrutafirma) ? "0" : vrutafirma);
 
             dt.Clear();
             dt = ClassLibraryZALTEMEX.TNSBD.ZALTEMEX_QTConsulta(vconsulta1);

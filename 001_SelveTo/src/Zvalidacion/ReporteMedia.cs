@@ -72,7 +72,7 @@ namespace SelveTo.ZValidacion
                 }
                 vGProfId = vlprofid;
 
-                String vcSQL="select p.nombre||' '||p.apellidos nombres,p.cedula,p.regprof,p.rutafirma,e.descripcion from profesional p, especialidad e where p.espeid=e.espeid and p.profid="+vlprofid;
+                String vcSQL="select p.nombre||' '||p.apellidos nombres,p.cedula,p.regprof,p.rutafirma,e.descripcion from profesional p, especialidad e where p.espeid=e.espeid and p.profid="+(String.IsNullOrEmpty(vlprofid) ? "0" : vlprofid);
 
                 cFillHist.Clear();
                 cFillHist = TNSBD.ZALTEMEX_QTConsulta(vcSQL);                

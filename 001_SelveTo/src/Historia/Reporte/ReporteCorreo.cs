@@ -200,7 +200,7 @@ namespace SelveTo.Historia.Reporte
             }
 
             this.vGProfId = vGProfId;
-            String SQL = "select p.nombre||' '||p.apellidos nombres,p.cedula,p.regprof,p.rutafirma,e.descripcion from profesional p, especialidad e where p.espeid=e.espeid and p.profid=" + vGProfId;
+            String SQL = "select p.nombre||' '||p.apellidos nombres,p.cedula,p.regprof,p.rutafirma,e.descripcion from profesional p, especialidad e where p.espeid=e.espeid and p.profid=" + (String.IsNullOrEmpty(vGProfId) ? "0" : vGProfId);
             Data.Clear();
             Data = TNSBD.ZALTEMEX_QTConsulta(SQL);
             foreach (DataRow Row in Data.Rows)
