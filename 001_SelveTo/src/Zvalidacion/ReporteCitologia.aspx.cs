@@ -379,11 +379,11 @@ namespace SelveTo.ZValidacion
                         {
                             if (System.IO.File.Exists(dr["FIRMAPAT"].ToString()))
                             {
-                                ImFirmaPatologo.Image = System.Drawing.Image.FromFile(dr["FIRMAPAT"].ToString());
+                                ImFirmaPatologo.Image = CargarImagen(dr["FIRMAPAT"].ToString());
                             }
                             else if (System.IO.File.Exists(HttpContext.Current.Server.MapPath(dr["FIRMAPAT"].ToString())))
                             {
-                                ImFirmaPatologo.Image = System.Drawing.Image.FromFile(HttpContext.Current.Server.MapPath(dr["FIRMAPAT"].ToString()));
+                                ImFirmaPatologo.Image = CargarImagen(HttpContext.Current.Server.MapPath(dr["FIRMAPAT"].ToString()));
                             }
                         }
                         catch 

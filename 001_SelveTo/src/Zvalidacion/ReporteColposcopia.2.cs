@@ -49,7 +49,7 @@ namespace SelveTo.ZValidacion
             }
             if (Ruta_Logo != "")
             {
-                xrPictureBox1.Image = Image.FromFile(Ruta_Logo);
+                using (Image vlImagen = Image.FromFile(Ruta_Logo)) xrPictureBox1.Image = new Bitmap(vlImagen);
             }
         }
 
@@ -73,7 +73,7 @@ namespace SelveTo.ZValidacion
                 {
                     // Any exception from the lookup, MapPath or image load ends in the empty
                     // catch, which leaves the signature blank.
-                    ImFirmaMed.Image = Image.FromFile(Ruta_Logo);
+                    using (Image vlImagen = Image.FromFile(Ruta_Logo)) ImFirmaMed.Image = new Bitmap(vlImagen);
                 }
             }
             catch
@@ -90,7 +90,7 @@ namespace SelveTo.ZValidacion
             }
             if (Ruta_Logo != "")
             {
-                pctimagen.Image = Image.FromFile(Ruta_Logo);
+                using (Image vlImagen = Image.FromFile(Ruta_Logo)) pctimagen.Image = new Bitmap(vlImagen);
             }
         }
 

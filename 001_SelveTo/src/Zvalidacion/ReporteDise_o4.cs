@@ -253,7 +253,7 @@ namespace SelveTo.ZValidacion
             }
             if (imgPata != "")
             {
-                LogoEmpresa1.Image = Image.FromFile(imgPata);
+                using (Image vlImagen = Image.FromFile(imgPata)) LogoEmpresa1.Image = new Bitmap(vlImagen);
             }
         }
 
@@ -292,7 +292,7 @@ namespace SelveTo.ZValidacion
 
                 if (imgPata != "")
                 {
-                    ImFirma.Image = Image.FromFile(imgPata);
+                    using (Image vlImagen = Image.FromFile(imgPata)) ImFirma.Image = new Bitmap(vlImagen);
                 }
             }
             catch

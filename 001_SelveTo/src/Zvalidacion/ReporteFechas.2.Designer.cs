@@ -119,7 +119,7 @@ iif(u.estadocivil=0,'Soltero',iif(u.estadocivil=1,'Casado',iif(u.estadocivil=2,'
                         DatosImagen = HttpContext.Current.Server.MapPath(lvGGetDatas);
                     }
                     if (DatosImagen != "")
-                        xrPictureBox1.Image = Image.FromFile(DatosImagen);
+                        using (Image vlImagen = Image.FromFile(DatosImagen)) xrPictureBox1.Image = new Bitmap(vlImagen);
                 }
                 catch (Exception ex)
                 {

@@ -327,7 +327,7 @@ namespace SelveTo.ZValidacion
             }
             if (auxRutaLogoEmpresa != "")
             {
-                LogoEmpresa.Image = Image.FromFile(auxRutaLogoEmpresa);
+                using (Image vlImagen = Image.FromFile(auxRutaLogoEmpresa)) LogoEmpresa.Image = new Bitmap(vlImagen);
             }
             
         }
@@ -352,7 +352,7 @@ namespace SelveTo.ZValidacion
                     }
                     if (auxRutaFirma != "")
                     {
-                        ImFirma2.Image = Image.FromFile(auxRutaFirma);
+                        using (Image vlImagen = Image.FromFile(auxRutaFirma)) ImFirma2.Image = new Bitmap(vlImagen);
                     }
                 }
                 catch (Exception E)
@@ -382,7 +382,7 @@ namespace SelveTo.ZValidacion
                 }
                 if (auxRutaFirma != "")
                 {
-                    ImFirma.Image = Image.FromFile(auxRutaFirma);
+                    using (Image vlImagen = Image.FromFile(auxRutaFirma)) ImFirma.Image = new Bitmap(vlImagen);
                 }
             }
             catch (Exception E)

@@ -199,7 +199,7 @@ namespace SelveTo.ZValidacion
 
             if (strImg != "")
             {
-                LogoEmpresa.Image = System.Drawing.Image.FromFile(strImg);
+                using (System.Drawing.Image vlImagen = System.Drawing.Image.FromFile(strImg)) LogoEmpresa.Image = new System.Drawing.Bitmap(vlImagen);
             }
         }
 
@@ -228,7 +228,7 @@ namespace SelveTo.ZValidacion
                 // An empty strImg means neither form of the path existed.
                 if (strImg != "")
                 {
-                    ImFirma.Image = System.Drawing.Image.FromFile(strImg);
+                    using (System.Drawing.Image vlImagen = System.Drawing.Image.FromFile(strImg)) ImFirma.Image = new System.Drawing.Bitmap(vlImagen);
                 }
             }
             catch

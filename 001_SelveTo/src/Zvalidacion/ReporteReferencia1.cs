@@ -81,7 +81,7 @@ namespace SelveTo.ZValidacion
                 }
                 if (ruta != "")
                 {
-                    this.ImFirma.Image = System.Drawing.Image.FromFile(ruta);
+                    using (System.Drawing.Image vlImagen = System.Drawing.Image.FromFile(ruta)) this.ImFirma.Image = new System.Drawing.Bitmap(vlImagen);
                 }
             }
             catch
