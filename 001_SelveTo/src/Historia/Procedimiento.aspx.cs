@@ -485,6 +485,9 @@ namespace SelveTo.Historia
             if (vsexo != "O")
             {
                 OtroGenero.Visible = false;
+            }
+            else if (!OtroGenero.Text.StartsWith("Otro Género : "))
+            {
                 OtroGenero.Text = "Otro Género : " + this.OtroGenero.Text;
             }
         }

@@ -305,6 +305,9 @@ namespace SelveTo.Historia
             if (vsexo != "O")
             {
                 this.OtroGenero.Visible = false;
+            }
+            else if (!this.OtroGenero.Text.StartsWith("Otro Género : "))
+            {
                 this.OtroGenero.Text = "Otro Género : "+ this.OtroGenero.Text;
             }
 
