@@ -79,8 +79,10 @@ public partial class HistoClinicaDetalle : System.Web.UI.Page
    
     protected void ASPxButton1_Click(object sender, EventArgs e)
     {
-        Response.Redirect("WFEpicrisis.aspx?fechaini=" + Convert.ToDateTime(ASPxDateEdit1.Text).ToString("MM/dd/yyyy") +
-                          "&&fechafin=" + Convert.ToDateTime(ASPxDateEdit2.Text).ToString("MM/dd/yyyy") +
+        DateTime vFechaIni, vFechaFin;
+        if (!DateTime.TryParse(ASPxDateEdit1.Text, out vFechaIni) || !DateTime.TryParse(ASPxDateEdit2.Text, out vFechaFin)) return;
+        Response.Redirect("WFEpicrisis.aspx?fechaini=" + vFechaIni.ToString("MM/dd/yyyy") +
+                          "&&fechafin=" + vFechaFin.ToString("MM/dd/yyyy") +
                           "&&codtipo=" + HttpUtility.UrlEncode(TxProcedimiento.Text) + "&&getid=" + HttpUtility.UrlEncode(vIdPaciente));
     }
 

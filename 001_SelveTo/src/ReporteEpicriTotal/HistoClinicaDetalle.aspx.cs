@@ -136,8 +136,10 @@ namespace SelveTo.ReporteEpicriTotal
 
         protected void ASPxButton1_Click(object sender, EventArgs e)
         {
-            Response.Redirect("WFEpicrisis.aspx?fechaini=" + Convert.ToDateTime(ASPxDateEdit1.Text).ToString("MM/dd/yyyy") + 
-                "&&fechafin=" + Convert.ToDateTime(ASPxDateEdit2.Text).ToString("MM/dd/yyyy") + "&&codtipo=" + TxProcedimiento.Text + "&&getid=" + vIdPaciente);
+            DateTime vFechaIni, vFechaFin;
+            if (!DateTime.TryParse(ASPxDateEdit1.Text, out vFechaIni) || !DateTime.TryParse(ASPxDateEdit2.Text, out vFechaFin)) return;
+            Response.Redirect("WFEpicrisis.aspx?fechaini=" + vFechaIni.ToString("MM/dd/yyyy") + 
+                "&&fechafin=" + vFechaFin.ToString("MM/dd/yyyy") + "&&codtipo=" + HttpUtility.UrlEncode(TxProcedimiento.Text) + "&&getid=" + vIdPaciente);
         }
 
         protected void AnularHisto_Click(object sender, EventArgs e)
