@@ -165,7 +165,7 @@ namespace SelveTo.Configuracion
             {
                 // The alert is registered before the update runs. The update targets the id
                 // selected in the combo, so with no selection SelectedItem.Value throws.
-                ScriptManager.RegisterStartupScript(this, typeof(Page), "", "<script type='text/javascript'> alert('Plantilla ya existe se reemplazara.') </script>", false);
+                ScriptManager.RegisterStartupScript(this, typeof(Page), "PlantillaExiste", "<script type='text/javascript'> alert('Plantilla ya existe se reemplazara.') </script>", false);
                 if (TNSBD.ZALTEMEX_QComando("UPDATE PLANTILLASPORTAL  SET NOMPLANTILLA='" + SqlTexto(vNombrePlantilla) + "',LAYOUT='" + SqlTexto(vContenidoPlantilla) + "',GRUPOPLANTILLA='" + SqlTexto(vGrupoPlantilla) + "' WHERE TIPOMODULO='PS' AND PLANILLAID=" + SqlEntero(IdPlantilla.SelectedItem.Value.ToString())) == -1)
                 {
                     ScriptManager.RegisterStartupScript(this, typeof(Page), "", "<script type='text/javascript'> alert('No se pudo actualizar.') </script>", false);
