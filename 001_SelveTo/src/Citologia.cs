@@ -131,7 +131,7 @@ namespace SelveTo
             FbConnection conn = new FbConnection(ClassLibraryZALTEMEX.TNSBD.ZALTEMEX_GetSetConexionString());
             conn.Open();
 
-            FbTransaction transaction = conn.BeginTransaction();
+            FbTransaction transaction = conn.BeginTransaction(IsolationLevel.Snapshot);
 
             try
             {

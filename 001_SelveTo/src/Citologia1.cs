@@ -315,8 +315,7 @@ namespace SelveTo
                     }
 
                 }
-                // Without an id, the transaction is not committed here; it is only disposed in the
-                // finally block, and InsertaCitologiaSelf is skipped.
+                // Without an id, the transaction is rolled back and the error is reported.
                 if (historiaid != null && historiaid != "")
                 {
                     myTrans.Commit();
@@ -333,13 +332,19 @@ namespace SelveTo
                         return;
                     }
                 }
+                else
+                {
+                    myTrans.Rollback();
+                    HttpContext.Current.Session["ErrorTNSBD"] = string.Format("{0} \n\n Mensaje: {1} ", "No se puede Insertar el Registro. Por favor comuniquese con el administrador del sistema.", "");
+                    return;
+                }
 
                 // The full name is built from four name parts with coalesce, so a null part
                 // becomes an empty string instead of making the whole concatenation null.
                 LogEvento = TNSBD.ZALTEMEX_QValor("SELECT coalesce(U.NOMBRE1,'')||' '||coalesce(U.NOMBRE2,'')||' '||coalesce(U.APELL1,'')||' '||coalesce(U.APELL2,'') NOMBRE FROM  USUAHOSP U WHERE USUAHOSID='" + SqlTexto(usuahosid) + "'");
                 ClassLibraryZALTEMEX.TNSBD.AddLog("INS", "SE INSERTA REGISTRO INICIAL DE CITOLOGIA: " + LogEvento + "  IDENTIFICACION =" + consecutivo);
-                // This runs whenever no exception occurred and the HCSELF insert did not fail,
-                // including when no historiaid was found.
+                // This runs whenever a historiaid was found, no exception occurred and the HCSELF
+                // insert did not fail.
                 HttpContext.Current.Session["ErrorTNSBD"] = string.Format("{0} \n\n Mensaje: {1} ", "Registro Insertado con Exito.", "");
             }
             catch (Exception ex)

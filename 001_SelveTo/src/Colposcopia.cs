@@ -214,7 +214,7 @@ namespace SelveTo
             string vInsert = "";
             FbConnection vCon = new FbConnection(ClassLibraryZALTEMEX.TNSBD.ZALTEMEX_GetSetConexionString());
             vCon.Open();
-            FbTransaction vTrans = vCon.BeginTransaction();
+            FbTransaction vTrans = vCon.BeginTransaction(IsolationLevel.Snapshot);
             try
             {
                 vLinea = ClassLibraryZALTEMEX.TNSBD.ZALTEMEX_QValor("SELECT EXAMENCOLPID FROM EXAMENCOLP WHERE CONSECUTIVO='" + CreateText(this.consecutivo) + "'");
@@ -263,6 +263,12 @@ using (FbCommand vCmd = new FbCommand())
             if (this.examenid != null && this.examenid != "")
             {
                 vTrans.Commit();
+            }
+            else
+            {
+                vTrans.Rollback();
+                HttpContext.Current.Session["ErrorTNSBD"] = string.Format("{0}", "No se puede Insertar el Registro. Por favor comuniquese con el administrador del sistema.", "");
+                return;
             }
             ClassLibraryZALTEMEX.TNSBD.AddLog("INS", "SE INSERTA EXAMEN DE COLPOSCOPIA N°. " + this.consecutivo + "  PACIENTE: " + nombre + " IDENTIFICACION: " + numidentidad);
            ClassLibraryZALTEMEX.TNSBD.ZALTEMEX_GrabaVar("GCONSECEXCOLP", this.consecutivo);

@@ -87,7 +87,7 @@ namespace SelveTo
 
             FbConnection myConnection = new FbConnection(ClassLibraryZALTEMEX.TNSBD.ZALTEMEX_GetSetConexionString());
             myConnection.Open();
-            FbTransaction myTrans = myConnection.BeginTransaction();
+            FbTransaction myTrans = myConnection.BeginTransaction(IsolationLevel.Snapshot);
 
             try
             {
@@ -176,9 +176,9 @@ namespace SelveTo
                     comando.ExecuteNonQuery();
                 }
 
-                myTrans.Commit();
-
                 TNSBD.AddLog("INS", "SE ACTUALIZA EXAMEN DE PATOLOGIA N°. " + consecutivo + " PACIENTE: " + nombre + "  IDENTIFICACION =" + numidentidad);
+
+                myTrans.Commit();
 
                 HttpContext.Current.Session["ErrorTNSBD"] = string.Format("{0}", "Registro Actualizado con Exito.");
 
