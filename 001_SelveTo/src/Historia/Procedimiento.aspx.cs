@@ -182,7 +182,8 @@ namespace SelveTo.Historia
                 string vOperadorIn = "";
                 string vPlantilla = "";
 
-                BTActualizar.Visible = true;
+                if (!IsPostBack)
+                    BTActualizar.Visible = true;
                 BtInsertar.Visible = false;
                 BtImprimir.Visible = true;
                 FBData.SelectCommand = "SELECT H.HISTORIAID,H.CONSECUTIVO,H.USUAHOSID,EXTRACT(DAY FROM H.FECHA)||'/'|| iif(CHAR_LENGTH(EXTRACT(MONTH FROM H.FECHA)) = 1, '0'||EXTRACT(MONTH FROM H.FECHA),EXTRACT(MONTH FROM  H.FECHA))||'/'||EXTRACT(YEAR FROM H.FECHA)||' '||H.HORA  FECHA,H.PROFID,H.HORA,H.EDAD,IIF(H.DMA='3','Dias',IIF(H.DMA='2','Meses','Años')) TIPOEDAD,H.NOMBRE,P.NOMBRE PROFESIONAL,H.GENERO SEXO,substring(H.FECHANAC from 1 for 10) FECHANAC,H.TIPOIDENT TIPODOC,H.NUMIDENTIDAD CEDULA,H.ENTIDAD NOMENT,H.TIPOAFILIADO TIPOAFILIA,H.TIPOUSUARIO TIPOUSUA,H.SEDEATENCION,H.DIRECCION,H.CIUDAD,H.TELEFONOS TELEFONO,  H.RESPONSABLE,H.TELRESPONSABLE,H.PARENTESCO,H.PLANILLAID,h.EXAMENFISICO,H.IMPRESO,O.DESCRIPCION OCUPACION,U.ESCOLARIDAD,H.PESO,H.TALLA,H.IMC,H.FRECCARDIACA,H.FRECRESP,H.TEMPERATURA,H.TENSIONART,H.MOTIVOCONSULTA,H.TITULOPLANTILLA,H.DIAGID,H.DIAGID1,H.DIAGID2,H.DIAGID3,H.RIPCID,H.RIPPID,H.RIPMID,H.RIPOID,H.RIPRNID, H.RIPUID,H.RIPHID , U.EMAIL, U.EMAILACOMP , U.OTROGENERO from histoclinica H INNER JOIN PROFESIONAL P ON(H.PROFID=P.PROFID) INNER JOIN USUAHOSP U ON(H.USUAHOSID=U.USUAHOSID) LEFT JOIN OCUPACION O ON(U.OCUPID=O.OCUPID)  where H.HISTORIAID=" + VHistoriaid;
@@ -1138,7 +1139,7 @@ namespace SelveTo.Historia
                     }
                     catch (Exception er)
                     {
-                        HttpContext.Current.Session["ErrorTNSBD"] = string.Format("Problemas con el cargado de plantillas ", ClassLibraryZALTEMEX.TNSBD.ZALTEMEX_GetSetConexionString(), er.ToString());
+                        HttpContext.Current.Session["ErrorTNSBD"] = string.Format("Problemas con el cargado de plantillas: BD {0} \n\n Mensaje: {1} ", ClassLibraryZALTEMEX.TNSBD.ZALTEMEX_GetSetConexionString(), er.ToString());
                     }
                     if (pdiag == "S")
                     {

@@ -761,7 +761,7 @@ namespace SelveTo.Historia
                     }
                     catch (Exception ex)
                     {
-                        HttpContext.Current.Session["ErrorTNSBD"] = string.Format("Problemas con el cargado de plantillas ", ClassLibraryZALTEMEX.TNSBD.ZALTEMEX_GetSetConexionString(), ex.ToString()); 
+                        HttpContext.Current.Session["ErrorTNSBD"] = string.Format("Problemas con el cargado de plantillas: BD {0} \n\n Mensaje: {1} ", ClassLibraryZALTEMEX.TNSBD.ZALTEMEX_GetSetConexionString(), ex.ToString()); 
                     }
                 }
                 GVHistoclinica.FindItemOrGroupByName("plantilla").Visible = true;

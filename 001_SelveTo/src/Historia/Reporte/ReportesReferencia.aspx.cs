@@ -86,7 +86,7 @@ namespace SelveTo.Historia.Reporte
                 sURLTemp = sURLTemp.Replace("Reporte/ReportesReferencia.aspx?histoid=", "#");
             }
            
-            int fin = sURLTemp.IndexOf("&");
+            int fin = sURLTemp.IndexOf("&") < 0 ? sURLTemp.Length : sURLTemp.IndexOf("&");
             int fincod = sURLTemp.IndexOf("#") + 1;
             sURLTemp = sURLTemp.Substring(fincod, fin - fincod);
 
