@@ -2318,7 +2318,7 @@ namespace ClassLibraryZALTEMEX
 
                     clave = generador.Next(0, 1000);
 
-                    strClave = pass;
+                    strClave = pass.ToUpper();
                     largoCalc = strClave.Length;
 
                     sumaCalc = 0;

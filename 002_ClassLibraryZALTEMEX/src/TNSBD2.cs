@@ -75,7 +75,7 @@ namespace ClassLibraryZALTEMEX
             catch (Exception ex)
             {
                 b = false;
-                HttpContext.Current.Session["ErrorTNSBD"] = string.Format("No se puede abrir la Base de Datos: BD {0} \n\n Mensaje: {1} " + vcadConexion, @"", ex.ToString());
+                HttpContext.Current.Session["ErrorTNSBD"] = string.Format("No se puede abrir la Base de Datos: BD {0} \n\n Mensaje: {1} ", vcadConexion, ex.ToString());
             }
             finally
             {
