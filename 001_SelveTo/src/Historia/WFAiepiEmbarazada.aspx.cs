@@ -168,7 +168,7 @@ namespace SelveTo.Historia
                 vStrTemp = Request.Url.ToString();
                 vStrTemp2 = vStrTemp.Replace("campo=N", "campo=A");
                 vStrTemp = vStrTemp2.Replace("histoid=N", "histoid=" + aiepi.historiaid);
-                Response.Redirect(vStrTemp);
+                ScriptManager.RegisterStartupScript(this, typeof(Page), "redir", "<script type='text/javascript'> window.location.href='" + HttpUtility.JavaScriptStringEncode(vStrTemp) + "'; </script>", false);
             }
             else
             {

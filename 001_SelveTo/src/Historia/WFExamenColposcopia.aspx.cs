@@ -359,7 +359,7 @@ namespace SelveTo.Historia
         string url = Request.Url.ToString();
         url = url.Replace("campo=N", "campo=A");
         url = url.Replace("examenid=N", "examenid=" + dt.examenid);
-        Response.Redirect(url);
+        ScriptManager.RegisterStartupScript(this, typeof(Page), "redir", "<script type='text/javascript'> window.location.href='" + HttpUtility.JavaScriptStringEncode(url) + "'; </script>", false);
       }
       else
       {
@@ -383,7 +383,7 @@ namespace SelveTo.Historia
       String qmsg = System.Web.HttpContext.Current.Session["ErrorTNSBD"].ToString();
       ScriptManager.RegisterStartupScript(this, typeof(Page), "", "<script type='text/javascript'> alert('" + qmsg + ".') </script>", false);
       string url = Request.Url.ToString();
-      Response.Redirect(url);
+      ScriptManager.RegisterStartupScript(this, typeof(Page), "redir", "<script type='text/javascript'> window.location.href='" + HttpUtility.JavaScriptStringEncode(url) + "'; </script>", false);
 
     }
 
