@@ -199,7 +199,7 @@ namespace SelveTo.Historia
                 var vruta = Request.Url.ToString();
                 vruta = vruta.Replace("campo=N", "campo=A");
                 vruta = vruta.Replace("examenid=N", "examenid=" + vpatologia.examenid);
-                Response.Redirect(vruta);
+                ScriptManager.RegisterStartupScript(this, typeof(System.Web.UI.Page), "redir", "<script type='text/javascript'> window.location.href='" + HttpUtility.JavaScriptStringEncode(vruta) + "'; </script>", false);
             }
             else
             {
@@ -218,7 +218,7 @@ namespace SelveTo.Historia
             ScriptManager.RegisterStartupScript(this, typeof(System.Web.UI.Page),
                     "", "<script type='text/javascript'> alert('" + vmen + "') </script>", false);
             var vruta = Request.Url.ToString();
-            Response.Redirect(vruta);
+            ScriptManager.RegisterStartupScript(this, typeof(System.Web.UI.Page), "redir", "<script type='text/javascript'> window.location.href='" + HttpUtility.JavaScriptStringEncode(vruta) + "'; </script>", false);
 
 
         }
