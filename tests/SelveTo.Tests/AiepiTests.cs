@@ -166,7 +166,7 @@ namespace SelveTo.Tests
             browser.Post(new Dictionary<string, string> { { "Factura", "404" } }, "BtnConsultar");
             Assert.NotEqual("", browser.Element("numref").GetAttributeValue("value", ""));
             var referral = new Dictionary<string, string> { { "Profesional", "401" }, { "Servicio", "401" }, { "Refentidad", "1" },
-                { "problemas", "Dolor abdominal agudo" }, { "antecedentes", "Ninguno" }, { "examenfisico", "Abdomen en tabla" }, { "diagnostico", "Apendicitis" } };
+                { "problemas", "Dolor abdominal agudo" }, { "antecedentes", "Ninguno" }, { "examenfisico", "Abdomen en tabla" }, { "diagnostico", "Apendicitis" }, { "servicioparasol", "Cirugia general" } };
 
             browser.Post(referral, "BTInsertar");
             Assert.Contains("Referencia Insertada con Exito.", browser.Alerts());
@@ -184,6 +184,7 @@ namespace SelveTo.Tests
             browser.Post(null, "BTBorrar");
             Assert.Contains("Referencia Borrada con Exito.", browser.Alerts());
             Assert.Null(Db.Scalar("SELECT NUMREMSAL FROM FACTSERSELF WHERE FACTSERID = 404"));
+            Assert.Null(Db.Scalar("SELECT REFSERVEXT FROM FACTSERSELF WHERE FACTSERID = 404"));
         }
 
         [Fact]

@@ -144,6 +144,14 @@ namespace SelveTo.Tests
         }
 
         [Fact]
+        public void OneYearOldIsSavedWithTheYearsUnit()
+        {
+            Browser browser = NewPatient(613, 1, "WFConsultaNutricional", 136);
+            browser.Post(new Dictionary<string, string> { { "PesoActual", "10" }, { "Diagnostico", "600" } }, "BTGuardar");
+            Assert.Equal("1|1", Value("SELECT EDAD || '|' || DMA FROM HISTOCLINICA WHERE HISTORIAID = @p0", Saved(browser)));
+        }
+
+        [Fact]
         public void ProcedureNoteSavesAsType120UpdatesAndPrints()
         {
             Browser browser = NewPatient(606, 62, "WFProcedimiento", 139);

@@ -238,6 +238,8 @@ namespace SelveTo.Tests
             Db.Exec("UPDATE OR INSERT INTO OCUPACION (OCUPID, DESCRIPCION) VALUES (1, 'DOCENTE') MATCHING (OCUPID)");
             Db.Exec("UPDATE USUAHOSP SET OCUPID = 1 WHERE USUAHOSID = 708");
             Db.Exec("DELETE FROM RADIO223 WHERE USUAHOSID = 708");
+            Db.Exec("UPDATE OR INSERT INTO ESPECIALIDAD (ESPEID, DESCRIPCION) VALUES (701, 'MEDICINA NUCLEAR') MATCHING (ESPEID)");
+            Db.Exec("UPDATE PROFESIONAL SET ESPEID = 701 WHERE PROFID = 701");
             Clinic.Setting("PSPERMHISTXPACIEN", "S");
             try
             {
@@ -263,6 +265,7 @@ namespace SelveTo.Tests
                 Assert.Contains("TAC de tórax: Sí - Sin lesiones", WebUtility.HtmlDecode(browser.Html));
                 foreach (string label in new[] { "xnombre1", "xnumero1" })
                     Assert.Matches("RAUL +RADIO|7000708", browser.Document.DocumentNode.SelectSingleNode("//span[@data-name='" + label + "']").InnerText);
+                Assert.Equal("ANA MEDICO", browser.Document.DocumentNode.SelectSingleNode("//span[@data-name='Especialista']")?.InnerText);
             }
             finally
             {

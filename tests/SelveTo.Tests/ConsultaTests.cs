@@ -174,7 +174,7 @@ namespace SelveTo.Tests
             form.Post(new Dictionary<string, string> { { "motivo", "Dolor toracico" }, { "glasgow", "15" }, { "Diagnostico", "302" }, { "Clastriage", "2" } }, "BtInsertar");
 
             string id = Query(form, "histoid");
-            Assert.Equal("Dolor toracico|15|2|TRIAGE|2", History("MOTIVO || '|' || GLASGOW || '|' || TRIAGE || '|' || TITULOPLANTILLA || '|' || TIPOHISTOCLINICAID", id));
+            Assert.Equal("Dolor toracico|15|2|TRIAGE|2|301", History("MOTIVO || '|' || GLASGOW || '|' || TRIAGE || '|' || TITULOPLANTILLA || '|' || TIPOHISTOCLINICAID || '|' || PLANILLAID", id));
             Assert.Contains("Signos de alarma:", History("MOTIVOCONSULTA", id));
 
             form.Post(new Dictionary<string, string> { { "glasgow", "14" } }, "BTActualizar");

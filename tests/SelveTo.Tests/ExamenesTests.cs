@@ -127,6 +127,7 @@ namespace SelveTo.Tests
             Assert.Equal("EXAMEN DE ECOGRAFIA OBSTETRICA TRANSVAGINAL 11-14", browser.Text("Titulo"));
 
             browser.Post(new Dictionary<string, string> { { "observaciones", "GESTACION DE 12 SEMANAS" }, { "recomendaciones", "CONTROL PRENATAL" } }, "BtnGuardar");
+            Assert.Contains(browser.Alerts(), alert => alert.StartsWith("Registro Insertado con Exito"));
             int id = ExamId(browser);
             Assert.Equal("8", Fields("EXAMEN", id, "TIPOEXAMENID"));
             Assert.Equal(DateTime.Today, Db.Scalar("SELECT FECHA FROM EXAMEN WHERE EXAMENID = @p0", id));
@@ -170,8 +171,10 @@ namespace SelveTo.Tests
             }, "BtnActualizar");
             Assert.Equal("SA|AE|S|AS|502", Fields("EXAMENCITO", id, "CALIDADMUESTRA", "CATEGORIZACIONGEN", "HONGOS", "ANORESCAMOSAS", "PROFADICID"));
 
+            Db.Exec("UPDATE OR INSERT INTO USUARES4505 (USUARESID, USUAID) VALUES (504, 504) MATCHING (USUARESID)");
             browser.Post(null, "BtnFinalizar");
             Assert.Equal("3", Fields("EXAMENCITO", id, "ESTADO"));
+            Assert.Equal("2|2", Convert.ToString(Db.Scalar("SELECT CITOCER || '|' || CALMUESTRACC FROM USUARES4505 WHERE USUARESID = 504")));
             Assert.Null(browser.Element("BtnActualizar"));
 
             Assert.Equal("SelveTo.ZValidacion.ReporteCitologia", Print(browser));
