@@ -697,9 +697,8 @@ namespace SelveTo.Historia
         }
 
         /// <summary>
-        /// Updates an existing record in two steps: first the header's extra professional and date
-        /// through ActHistoClinica, then the detail row together with a log entry in a second
-        /// transaction.
+        /// Updates an existing record in one transaction: a log entry, the header's extra
+        /// professional and date, then the detail row.
         /// </summary>
         protected void BTActualizar_Click1(object sender, EventArgs e)
         {//validar perfil del usuario
@@ -712,10 +711,6 @@ namespace SelveTo.Historia
                 string vimp = ClassLibraryZALTEMEX.TNSBD.ZALTEMEX_Lockup(VHistoriaid, "HISTOCLINICA", "HISTORIAID", "IMPRESO");
                 if (Global_asax.ZALTEMEX_PermiteEditarHC(vfechahc, vimp) == true)
                 {
-
-                    // ActHistoClinica commits on its own. If the detail update below fails, the
-                    // header change stays saved.
-                    if (ActHistoClinica() == false) { return; }
 
                     string b = "";
                     FbConnection MyDB = new FbConnection(ClassLibraryZALTEMEX.TNSBD.ZALTEMEX_GetSetConexionString());
@@ -754,6 +749,9 @@ namespace SelveTo.Historia
                             // before the update, so the log entry and the change commit or roll
                             // back together.
                             myCommand.CommandText = Global_asax.CrearLog(VHistoriaid);
+                            myCommand.ExecuteNonQuery();
+                            CrudCommandMaster(myCommand);
+                            myCommand.CommandText = "UPDATE HISTOCLINICA SET PROFADIC=@PROFADIC, FECHAPS=@FECHAPS WHERE HISTORIAID=" + VHistoriaid;
                             myCommand.ExecuteNonQuery();
                             // Bound after the log command has run, because CrudCommandDetalle
                             // clears the command's parameters.

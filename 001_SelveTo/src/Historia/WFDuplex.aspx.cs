@@ -474,11 +474,6 @@ namespace SelveTo.Historia
             {
                 if (Global_asax.ZALTEMEX_PermiteEditarHC(TNSBD.ZALTEMEX_Lockup(VHistoriaid, "HISTOCLINICA", "HISTORIAID", "FECHA"), TNSBD.ZALTEMEX_Lockup(VHistoriaid, "HISTOCLINICA", "HISTORIAID", "IMPRESO")))
                 {
-					if (!ActHistoClinica())
-                    {
-                        return;
-                    }
-
                     string vComando = "";
                     FbConnection myConnection = new FbConnection(TNSBD.ZALTEMEX_GetSetConexionString());
                     myConnection.Open();
@@ -493,6 +488,11 @@ namespace SelveTo.Historia
                             myCommand.Transaction = tran;
 
                             myCommand.CommandText = Global_asax.CrearLog(VHistoriaid); 
+                            myCommand.ExecuteNonQuery();
+
+                            CrudCommandMaster(myCommand);
+                            myCommand.Parameters.Add("HISTORIAID", VHistoriaid);
+                            myCommand.CommandText = "UPDATE HISTOCLINICA SET PROFADIC=@PROFADIC, FECHAPS=@FECHAPS WHERE HISTORIAID=@HISTORIAID";
                             myCommand.ExecuteNonQuery();
 
                             CrudCommandDetalle(myCommand);

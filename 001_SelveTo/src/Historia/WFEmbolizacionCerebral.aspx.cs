@@ -513,10 +513,9 @@ namespace SelveTo.Historia
         
         
         /// <summary>
-        /// Saves edits in two steps. First the header's additional professional and date go through
-        /// ActHistoClinica. Then the detail row is updated with a log entry in a second
-        /// transaction. It needs permission PS2 or ADMIN, and ZALTEMEX_PermiteEditarHC must allow
-        /// editing for the stored date and IMPRESO flag.
+        /// Saves edits in one transaction: a log entry, the header's additional professional and
+        /// date, then the detail row. It needs permission PS2 or ADMIN, and ZALTEMEX_PermiteEditarHC
+        /// must allow editing for the stored date and IMPRESO flag.
         /// </summary>
         protected void BTActualizar_Click(object sender, EventArgs e)
         {
@@ -525,10 +524,6 @@ namespace SelveTo.Historia
             {
                 if (Global_asax.ZALTEMEX_PermiteEditarHC(ClassLibraryZALTEMEX.TNSBD.ZALTEMEX_Lockup(this.VHistoriaid, "HISTOCLINICA", "HISTORIAID", "FECHA"), ClassLibraryZALTEMEX.TNSBD.ZALTEMEX_Lockup(this.VHistoriaid, "HISTOCLINICA", "HISTORIAID", "IMPRESO")))
                 {
-                    // The header update commits in its own transaction before this one opens. If
-                    // that step fails, it has already alerted the user and the handler stops. If
-                    // the detail update fails later, the header change stays committed.
-                    if (!ActHistoClinica()) return;
                     string sql = "";
                     FbConnection mycon;
                     FbTransaction mitrans;
@@ -546,6 +541,10 @@ namespace SelveTo.Historia
                             // CrearLog returns SQL text that runs first in this transaction, so
                             // the log entry and the detail update commit or roll back together.
                             Vcomand.CommandText = Global_asax.CrearLog(this.VHistoriaid);
+                            Vcomand.ExecuteNonQuery();
+                            CrudCommandMaster(Vcomand);
+                            Vcomand.Parameters.Add("VHISTORIAID", this.VHistoriaid);
+                            Vcomand.CommandText = "UPDATE HISTOCLINICA SET PROFADIC=@PROFADIC, FECHAPS=@FECHAPS WHERE HISTORIAID=@VHISTORIAID";
                             Vcomand.ExecuteNonQuery();
                             CrudCommandDetalle(Vcomand);
                             Vcomand.CommandText = sql;

@@ -5,8 +5,8 @@
  * takes one of two paths: it loads a stored history for viewing, printing and possibly updating,
  * or it builds a query that prefills patient data for a new entry. BTGuardar_Click inserts the
  * histoclinica header and the HCIMPLANTEMARCAPASO detail in one transaction, signs the record,
- * then reloads the page with the new id. BTActualizar_Click updates the header through
- * ActHistoClinica and then the detail, and BtnImprimir_Click checks the signature and opens the
+ * then reloads the page with the new id. BTActualizar_Click updates the header and then the
+ * detail in one transaction, and BtnImprimir_Click checks the signature and opens the
  * report. CrudCommandMaster and CrudCommandDetalle fill the parameter sets for those statements,
  * using fields that Page_Load must set earlier in the same request.
  */
@@ -454,11 +454,6 @@ namespace SelveTo.Historia {
             string vusuario = Session["UserId"] != null ? Session["UserId"].ToString().ToUpper() : "";
             if (Convert.ToInt32(TNSBD.ZALTEMEX_QValor("select count(*) from USUARIOS u inner join deusuarios d on u.usuid=d.usuid where u.nombre='" + vusuario.Replace("'", "''") + "' and d.codigo='PS2'")) > 0 || vusuario == "ADMIN") {
                 if (Global_asax.ZALTEMEX_PermiteEditarHC(TNSBD.ZALTEMEX_Lockup(VHistoriaid, "HISTOCLINICA", "HISTORIAID", "FECHA"), TNSBD.ZALTEMEX_Lockup(VHistoriaid, "HISTOCLINICA", "HISTORIAID", "IMPRESO"))) {
-                    // ActHistoClinica commits its own transaction before the detail transaction
-                    // opens, so a later rollback does not undo its change. When it returns false
-                    // it has already shown its alert.
-                    if (!ActHistoClinica())
-                        return; 
                         string Instructor = "";
                         FbConnection XConex = new FbConnection(TNSBD.ZALTEMEX_GetSetConexionString());
                         XConex.Open();
@@ -478,6 +473,10 @@ namespace SelveTo.Historia {
                                 // inside the same transaction as the detail update, so both commit
                                 // or roll back together.
                                 XComm.CommandText = Global_asax.CrearLog(VHistoriaid);
+                                XComm.ExecuteNonQuery();
+                                CrudCommandMaster(XComm);
+                                XComm.Parameters.Add("ACTHISTORIAID", VHistoriaid);
+                                XComm.CommandText = "UPDATE HISTOCLINICA SET PROFADIC=@PROFADIC, FECHAPS=@FECHAPS WHERE HISTORIAID=@ACTHISTORIAID";
                                 XComm.ExecuteNonQuery();
                                 // Must come after the log statement, because CrudCommandDetalle
                                 // clears any parameters already on the command.

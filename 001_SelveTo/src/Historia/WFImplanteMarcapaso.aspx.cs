@@ -690,8 +690,8 @@ namespace SelveTo.Historia
 
         /// <summary>
         /// Updates an existing record. It first checks the PS2 permission and the edit rule, then
-        /// updates the header fields in their own transaction, then writes the change log and the
-        /// detail update in a second transaction. It re-signs and logs after the second commit.
+        /// writes the change log, the header fields and the detail update in one transaction. It
+        /// re-signs and logs after the commit.
         /// </summary>
         protected void BTActualizar_Click(object sender, EventArgs e)
         {
@@ -706,14 +706,6 @@ namespace SelveTo.Historia
                 // showing.
                 if (Global_asax.ZALTEMEX_PermiteEditarHC(TNSBD.ZALTEMEX_Lockup(VHistoriaid, "HISTOCLINICA", "HISTORIAID", "FECHA"), TNSBD.ZALTEMEX_Lockup(VHistoriaid, "HISTOCLINICA", "HISTORIAID", "IMPRESO")))/*Valida si el Estado de la Historia esta en Impreso*/
                 {
-                    // The header fields commit on their own connection before the detail
-                    // transaction opens. A rollback below therefore leaves PROFADIC and FECHAPS
-                    // already updated.
-                    if (ActHistoClinica() == false)
-                    {
-                        return;
-                    }
-
                     String Iquery = "";
                     FbConnection cn = new FbConnection(TNSBD.ZALTEMEX_GetSetConexionString());
                     cn.Open();
@@ -736,6 +728,10 @@ namespace SelveTo.Historia
                             // the log entry and the detail update commit or roll back together.
                             String vlogs = Global_asax.CrearLog(VHistoriaid);
                             com.CommandText = vlogs;
+                            com.ExecuteNonQuery();
+
+                            this.CrudCommandMaster(com);
+                            com.CommandText = "UPDATE HISTOCLINICA SET PROFADIC=@PROFADIC, FECHAPS=@FECHAPS WHERE HISTORIAID=" + VHistoriaid;
                             com.ExecuteNonQuery();
 
                             // Binds every detail parameter from the controls. Diagnoses and the

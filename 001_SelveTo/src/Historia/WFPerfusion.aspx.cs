@@ -425,8 +425,6 @@ namespace SelveTo.Historia
 				bool vPermiteEditar = Global_asax.ZALTEMEX_PermiteEditarHC(TNSBD.ZALTEMEX_Lockup(VHistoriaid, "HISTOCLINICA", "HISTORIAID", "FECHA"), TNSBD.ZALTEMEX_Lockup(VHistoriaid, "HISTOCLINICA", "HISTORIAID", "IMPRESO"));
 				if (vPermiteEditar)
 				{
-					if (!ActHistoClinica()) { return; }
-
 					string vsql = "";
 					FbConnection vcnn = new FbConnection(TNSBD.ZALTEMEX_GetSetConexionString());
 					vcnn.Open();
@@ -441,6 +439,11 @@ namespace SelveTo.Historia
 							vcmd.Transaction = zaltemex_Transaccion;
 
 							vcmd.CommandText = Global_asax.CrearLog(VHistoriaid);
+							vcmd.ExecuteNonQuery();
+
+							CrudCommandMaster(vcmd);
+							vcmd.Parameters.Add("HISTORIAID", VHistoriaid);
+							vcmd.CommandText = "UPDATE HISTOCLINICA SET PROFADIC=@PROFADIC, FECHAPS=@FECHAPS WHERE HISTORIAID=@HISTORIAID";
 							vcmd.ExecuteNonQuery();
 
 							CrudCommandDetalle(vcmd);

@@ -710,14 +710,6 @@ namespace SelveTo.Historia
                 if (Global_asax.ZALTEMEX_PermiteEditarHC(TNSBD.ZALTEMEX_Lockup(VHistoriaid, "HISTOCLINICA", "HISTORIAID", "FECHA"), TNSBD.ZALTEMEX_Lockup(VHistoriaid, "HISTOCLINICA", "HISTORIAID", "IMPRESO")))
                 {
 
-                    // Header fields are committed in a separate transaction first. If that fails,
-                    // its alert has already been registered and nothing else runs. If the detail
-                    // update below fails, the header change stays committed.
-                    if (!ActHistoClinica())
-                    {
-                        return;
-                    }
-
                     vstrquery = "";
 
                     FbConnection vvConexion = new FbConnection(TNSBD.ZALTEMEX_GetSetConexionString());
@@ -736,6 +728,11 @@ namespace SelveTo.Historia
                             // transaction as the update, so the log statement and the update
                             // commit or roll back together.
                             FbCommand2.CommandText = Global_asax.CrearLog(VHistoriaid);
+                            FbCommand2.ExecuteNonQuery();
+
+                            CrudCommandMaster(FbCommand2);
+                            FbCommand2.Parameters.Add("PEHISTORIAID", VHistoriaid);
+                            FbCommand2.CommandText = "UPDATE HISTOCLINICA SET PROFADIC=@PROFADIC, FECHAPS=@FECHAPS WHERE HISTORIAID=@PEHISTORIAID";
                             FbCommand2.ExecuteNonQuery();
 
                             // Parameters are added only after the log statement has run, because

@@ -566,7 +566,6 @@ namespace SelveTo.Historia
             {                
                 if (Global_asax.ZALTEMEX_PermiteEditarHC(TNSBD.ZALTEMEX_Lockup(VHistoriaid, "HISTOCLINICA", "HISTORIAID", "FECHA"), TNSBD.ZALTEMEX_Lockup(VHistoriaid, "HISTOCLINICA", "HISTORIAID", "IMPRESO")))
                 {
-                    if (ActHistoClinica())
                     {
                         string VSQLupdate = "";
 
@@ -591,6 +590,10 @@ namespace SelveTo.Historia
                                 //SP de auditoria 
 
                                 comando.CommandText = Global_asax.CrearLog(VHistoriaid);
+                                comando.ExecuteNonQuery();
+                                CrudCommandMaster(comando);
+                                comando.Parameters.Add("PEHISTORIAID", VHistoriaid);
+                                comando.CommandText = "UPDATE HISTOCLINICA SET SEDEATENCION=@PESEDEATENCION, PROFADIC=@PROFADIC, DIAGID=@DIAGID,DIAGID1=@DIAGID1,DIAGID2=@DIAGID2,DIAGID3=@DIAGID3, FECHAPS=@FECHAPS WHERE HISTORIAID=@PEHISTORIAID";
                                 comando.ExecuteNonQuery();
 
 

@@ -535,9 +535,8 @@ namespace SelveTo.Historia
         }
 
         /// <summary>
-        /// Saves changes to an existing record in two steps. ActHistoClinica updates the header in
-        /// its own transaction, then the log entry, the detail update and the patient's score are
-        /// written in a second transaction.
+        /// Saves changes to an existing record. The log entry, the header update and the detail
+        /// update are written in one transaction, and the patient's score just before its commit.
         /// </summary>
         protected void BtnUpdate_Click(object sender, EventArgs e)
         {
@@ -550,10 +549,6 @@ namespace SelveTo.Historia
                 if (Global_asax.ZALTEMEX_PermiteEditarHC(ClassLibraryZALTEMEX.TNSBD.ZALTEMEX_Lockup(VHistoriaid, "HISTOCLINICA", "HISTORIAID", "FECHA")
                 , ClassLibraryZALTEMEX.TNSBD.ZALTEMEX_Lockup(VHistoriaid, "HISTOCLINICA", "HISTORIAID", "IMPRESO")) == true)
                 {
-
-                    // ActHistoClinica commits on its own connection before the detail transaction
-                    // begins, so the header changes stay even if the detail step later rolls back.
-                    if (ActHistoClinica() == false) { return; }
 
                     {
                         FbConnection myConnection = new FbConnection(ClassLibraryZALTEMEX.TNSBD.ZALTEMEX_GetSetConexionString());
@@ -572,6 +567,9 @@ namespace SelveTo.Historia
                                 mycommand.Transaction = myTrans;
                                 //guarda el log de la actualizacion
                                 mycommand.CommandText = Global_asax.CrearLog(VHistoriaid);
+                                mycommand.ExecuteNonQuery();
+                                CrudCommandMaster(mycommand);
+                                mycommand.CommandText = "UPDATE HISTOCLINICA SET SEDEATENCION=@PESEDEATENCION, PROFADIC=@PROFADIC, DIAGID=@DIAGID,DIAGID1=@DIAGID1,DIAGID2=@DIAGID2,DIAGID3=@DIAGID3, FECHAPS=@FECHAPS WHERE HISTORIAID=" + VHistoriaid;
                                 mycommand.ExecuteNonQuery();
                                 //Se asigna todos los parametros
                                 CrudCommandDetalle(mycommand);
@@ -617,8 +615,7 @@ namespace SelveTo.Historia
 
         /// <summary>
         /// Updates only the editable header fields: sede, additional professional, the four
-        /// diagnoses and FECHAPS. It returns false after a rollback and an alert, and
-        /// BtnUpdate_Click then stops.
+        /// diagnoses and FECHAPS. It returns false after a rollback and an alert.
         /// </summary>
         protected bool ActHistoClinica()
         {

@@ -370,11 +370,6 @@ namespace SelveTo.Historia
             {
                 if (Global_asax.ZALTEMEX_PermiteEditarHC(TNSBD.ZALTEMEX_Lockup(VHistoriaid, "HISTOCLINICA", "HISTORIAID", "FECHA"), TNSBD.ZALTEMEX_Lockup(VHistoriaid, "HISTOCLINICA", "HISTORIAID", "IMPRESO")))
                 {
-                    bool histactualizada = ActHistoClinica();
-                    if (histactualizada == false)
-                    {    
-                        return;
-                    }
                     string SQLD = "";
 
                     FbConnection connV = new FbConnection(TNSBD.ZALTEMEX_GetSetConexionString());
@@ -389,6 +384,10 @@ namespace SelveTo.Historia
                             comm.Connection = connV;
                             comm.Transaction = tx;
                             comm.CommandText = Global_asax.CrearLog(VHistoriaid);
+                            comm.ExecuteNonQuery();
+                            CrudCommandMaster(comm);
+                            comm.Parameters.Add("PEHISTORIAID", VHistoriaid);
+                            comm.CommandText = "UPDATE HISTOCLINICA SET SEDEATENCION=@PESEDEATENCION, PROFADIC=@PROFADIC, DIAGID=@DIAGID WHERE HISTORIAID=@PEHISTORIAID";
                             comm.ExecuteNonQuery();
                             CrudCommandDetalle(comm);
                             comm.CommandText = SQLD;

@@ -606,11 +606,6 @@ namespace SelveTo.Historia
             //Actualizar Historia
             if (Global_asax.ZALTEMEX_PermiteEditarHC(ClassLibraryZALTEMEX.TNSBD.ZALTEMEX_Lockup(VHistoriaid, "HISTOCLINICA", "HISTORIAID", "FECHA"), ClassLibraryZALTEMEX.TNSBD.ZALTEMEX_Lockup(VHistoriaid, "HISTOCLINICA", "HISTORIAID", "IMPRESO")))
             {
-                //Actualizar Historia Clínica
-                if (!ActHistoClinica())
-                {
-                    return;
-                }
                 //Actualizar Detalle del Ecocardiograma
                 string vConsulta1 = "";
                 FbConnection vconexion = new FbConnection(ClassLibraryZALTEMEX.TNSBD.ZALTEMEX_GetSetConexionString());
@@ -626,6 +621,11 @@ namespace SelveTo.Historia
 
                         //Logueo de Datos antes del Update
                         vcomand.CommandText = Global_asax.CrearLog(VHistoriaid);
+                        vcomand.ExecuteNonQuery();
+                        //Actualizar Historia Clínica
+                        CrudCommandMaster(vcomand);
+                        vcomand.Parameters.Add("PEHISTORIAID", VHistoriaid);
+                        vcomand.CommandText = "UPDATE HISTOCLINICA SET PROFADIC=@PROFADIC, FECHAPS=@FECHAPS WHERE HISTORIAID=@PEHISTORIAID";
                         vcomand.ExecuteNonQuery();
                         //Actualizar Datos
                         CrudCommandDetalle(vcomand);

@@ -612,11 +612,6 @@ namespace SelveTo.ReporteEpicriTotal
             {
                 if (Global_asax.ZALTEMEX_PermiteEditarHC(TNSBD.ZALTEMEX_Lockup(VHistoriaid, "HISTOCLINICA", "HISTORIAID", "FECHA"), TNSBD.ZALTEMEX_Lockup(VHistoriaid, "HISTOCLINICA", "HISTORIAID", "IMPRESO")))
                 {
-                    if (!ActHistoClinica())
-                    {
-                        return;
-                    }
-
                     string sqlh = "";
 
                     FbConnection objFB = new FbConnection(TNSBD.ZALTEMEX_GetSetConexionString());
@@ -643,6 +638,10 @@ namespace SelveTo.ReporteEpicriTotal
                             //SE GENERA LOG
                                 cmdDat2.CommandText = Global_asax.CrearLog(VHistoriaid);
                                 cmdDat2.ExecuteNonQuery();
+
+                            CrudCommandMaster(cmdDat2);
+                            cmdDat2.CommandText = "UPDATE HISTOCLINICA SET PROFADIC=@PROFADIC, FECHAPS=@FECHAPS WHERE HISTORIAID=" + VHistoriaid + "";
+                            cmdDat2.ExecuteNonQuery();
                                                         
                             CrudCommandDetalle(cmdDat2);
                             cmdDat2.CommandText = sqlh;

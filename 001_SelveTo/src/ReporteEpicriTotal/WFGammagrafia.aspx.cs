@@ -333,8 +333,6 @@ namespace SelveTo.ReporteEpicriTotal
 
                 if (vFechaHoraEdic)
                 {
-                if (!ActHistoClinica())
-                    return;
                 string hSQL = "";
                 FbConnection myConnection = new FbConnection(TNSBD.ZALTEMEX_GetSetConexionString());
                 myConnection.Open();
@@ -349,6 +347,9 @@ namespace SelveTo.ReporteEpicriTotal
                         VCdComan.Connection = myConnection;
                         VCdComan.Transaction = myTrans;
                         VCdComan.CommandText = Global_asax.CrearLog(VHistoriaid); VCdComan.ExecuteNonQuery();
+                        CrudCommandMaster(VCdComan);
+                        VCdComan.Parameters.Add("VHISTORIAID", VHistoriaid);
+                        VCdComan.CommandText = @"UPDATE HISTOCLINICA SET PROFADIC=@PROFADIC, FECHAPS=@FECHAPS WHERE HISTORIAID=@VHISTORIAID"; VCdComan.ExecuteNonQuery();
                         CrudCommandDetalle(VCdComan);
                         VCdComan.CommandText = hSQL; VCdComan.ExecuteNonQuery();
 

@@ -815,8 +815,8 @@ namespace SelveTo.ReporteEpicriTotal
 
         /// <summary>
         /// Fills the header parameters from the labels and, as a side effect, sets vfecha, vhora
-        /// and vprofid. Both the insert and ActHistoClinica call it. The date is sent as today's
-        /// short-date text and the time as HH:mm, for example 14:05.
+        /// and vprofid. The insert, the update and ActHistoClinica call it. The date is sent as
+        /// today's short-date text and the time as HH:mm, for example 14:05.
         /// </summary>
         protected void CrudCommandMaster(FbCommand Vcomand)
         {
@@ -966,13 +966,6 @@ namespace SelveTo.ReporteEpicriTotal
 
             if (Global_asax.ZALTEMEX_PermiteEditarHC(vsHCfecha, visPrint))
             {
-                // The header fields PROFADIC and FECHAPS are saved first, in their own
-                // transaction. A false result means the user has already been alerted, so the
-                // handler stops.
-                if (ActHistoClinica() == false)
-                    return;
-
-
                 string vsentencia = "";
                 FbConnection myConnection;
                 myConnection = new FirebirdSql.Data.FirebirdClient.FbConnection(TNSBD.ZALTEMEX_GetSetConexionString());
@@ -992,9 +985,14 @@ namespace SelveTo.ReporteEpicriTotal
                     {
                         vcomand.Connection = myConnection;
                         vcomand.Transaction = vtran;
-                        // Whatever statement CrearLog returns for this history runs first, in the
-                        // same transaction, so it is rolled back together with a failed update.
+                        // Whatever statement CrearLog returns for this history runs first, then the
+                        // header fields PROFADIC and FECHAPS, all in the same transaction, so they
+                        // are rolled back together with a failed update.
                         vcomand.CommandText = Global_asax.CrearLog(VHistoriaid);
+                        vcomand.ExecuteNonQuery();
+                        CrudCommandMaster(vcomand);
+                        vcomand.Parameters.Add("HISTORIAID", VHistoriaid);
+                        vcomand.CommandText = "UPDATE HISTOCLINICA SET PROFADIC=@PROFADIC, FECHAPS=@FECHAPS WHERE HISTORIAID=@HISTORIAID";
                         vcomand.ExecuteNonQuery();
                         CrudCommandDetalle(vcomand);
                         vcomand.CommandText = vsentencia;
