@@ -9,9 +9,9 @@ namespace SelveTo.Tests
     /// <summary>The cardiology procedure and study reports of Main.Master's tree (Historia/WFArteriografia,
     /// WFEmbolizacionCerebral, WFImplanteFiltroVenaCava, WFImplanteMarcapaso, WFImplanteCardioResincronizador,
     /// WFPrimeraReprogramacion, ecotransesofagico, WFPerfusion).</summary>
-    public class CardioBTests
+    public class CardioProcedureReportsTests
     {
-        public CardioBTests()
+        public CardioProcedureReportsTests()
         {
             Clinic.Professional(650, "RAUL");
             Clinic.Patient(650, "PEDRO", "CORAZON", "6500650", "M", 58);

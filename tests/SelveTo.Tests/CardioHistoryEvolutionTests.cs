@@ -7,9 +7,9 @@ using Xunit;
 
 namespace SelveTo.Tests
 {
-    public class CardioCTests
+    public class CardioHistoryEvolutionTests
     {
-        public CardioCTests()
+        public CardioHistoryEvolutionTests()
         {
             Clinic.Professional(701, "ANA");
             Clinic.UserProfessional("ADMIN", 701);

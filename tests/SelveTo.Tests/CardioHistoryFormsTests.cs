@@ -8,9 +8,9 @@ namespace SelveTo.Tests
 {
     /// <summary>The cardiology history forms of Main.Master's tree: each saves, reopens, updates
     /// and prints a history of a patient of its own (600-612).</summary>
-    public class CardioATests
+    public class CardioHistoryFormsTests
     {
-        public CardioATests()
+        public CardioHistoryFormsTests()
         {
             Clinic.Professional(1, "ANA");
             Clinic.UserProfessional("ADMIN", 1);
