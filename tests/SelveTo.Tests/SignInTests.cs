@@ -46,7 +46,7 @@ namespace SelveTo.Tests
         {
             Db.Exec("UPDATE OR INSERT INTO SUCURSAL (SUCID, CODSUC, NOMSUC) VALUES (2, '02', 'SEDE NORTE') MATCHING (SUCID)");
             var browser = new Browser();
-            browser.Get("RenbeLor/Login.aspx").Post(new Dictionary<string, string>
+            browser.Get("Account/Login.aspx").Post(new Dictionary<string, string>
             {
                 { "GLEmpresas", "1" }, { "tbUserName", "ADMIN" }, { "tbPassword", "ADMIN" }
             }, "btnNative");

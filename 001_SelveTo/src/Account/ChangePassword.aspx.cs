@@ -11,7 +11,7 @@ using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Data.SqlClient;
 
-namespace AlviBex
+namespace SelveTo.Account
 {
     public partial class ChangePassword : System.Web.UI.Page
     {

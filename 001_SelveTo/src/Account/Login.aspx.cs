@@ -18,7 +18,7 @@ using DevExpress.Web;
 using System.Data.SqlClient;
 using ClassLibraryZALTEMEX;
 
-namespace RenbeLor
+namespace SelveTo.Account
 {
     public partial class Login : System.Web.UI.Page
     {

@@ -1,4 +1,4 @@
-namespace AlviBex
+namespace SelveTo.Account
 {
     public partial class ChangePassword
     {

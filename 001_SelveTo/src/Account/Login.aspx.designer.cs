@@ -1,4 +1,4 @@
-namespace RenbeLor
+namespace SelveTo.Account
 {
     public partial class Login
     {
