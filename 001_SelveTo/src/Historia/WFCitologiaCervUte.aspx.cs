@@ -101,7 +101,7 @@ namespace SelveTo.Historia
                     BtnFinalizar2.Visible = false;
                     BtnFinalizar1.Visible = false;
 
-                    Citologia1 ct = new Citologia1();
+                    CitologiaCervUte ct = new CitologiaCervUte();
                     GVHistoclinica.DataSource = (ct.ReadCitologia(VHistoriaid));
 
                     if (TNSBD.ZALTEMEX_Lockup(VHistoriaid, "HCSELF", "HISTORIAID", "CAUTCUELLOUTERINO") == "S")
@@ -229,7 +229,7 @@ namespace SelveTo.Historia
                     vfecha = System.DateTime.Now;
                     fecatencion.Text = vfecha.ToString("F");
 
-                    Citologia1 ct1 = new Citologia1();
+                    CitologiaCervUte ct1 = new CitologiaCervUte();
                     DataTable dt;
                     dt = ct1.ReadNuevaCitologia(vIdPaciente);
                     GVHistoclinica.DataSource = (ct1.ReadNuevaCitologia(vIdPaciente));
@@ -261,7 +261,7 @@ namespace SelveTo.Historia
 
 
 
-        protected Citologia1 Instacia()
+        protected CitologiaCervUte Instacia()
         {
             DateTime time = System.DateTime.Now;
             string vDiagnostico; string vDiagnosticoNombre; string vDiagnostico1; string vDiagnostico2; string vDiagnostico3;
@@ -322,7 +322,7 @@ namespace SelveTo.Historia
                 VCUELLO = "S";
             }
 
-            return new Citologia1(histoclinica.Text, vIdPaciente, time, time, edad.Text, vDMA, vDiagnosticoNombre, vDiagnostico, vDiagnostico1, vDiagnostico2,
+            return new CitologiaCervUte(histoclinica.Text, vIdPaciente, time, time, edad.Text, vDMA, vDiagnosticoNombre, vDiagnostico, vDiagnostico1, vDiagnostico2,
                vDiagnostico3, vContaid, vTipohistoId, nombre.Text, sexo.Text, fecnaci.Text, identipo.Text, numerodoc.Text, entidad.Text, tipoafilia.Text,
                tipousua.Text, sedatencion.Text, direccion.Text, ciudad.Text, telefono.Text,
                responsable.Text, telresponsable.Text, parentesco.Text, "", fecultimamestruacion.Text, cantgestacion.Text,
@@ -336,7 +336,7 @@ namespace SelveTo.Historia
         {// Boton guardar registros
             string sabeUrl; string vmensa;
 
-            Citologia1 ct = Instacia();
+            CitologiaCervUte ct = Instacia();
 
             ct.InsertaCitologia();
                                    //  Aquí se halla el valor de la variable de sesion
@@ -364,7 +364,7 @@ namespace SelveTo.Historia
                 Estado = "1";
             }
 
-            Citologia1 ct = Instacia();
+            CitologiaCervUte ct = Instacia();
             if (Estado == "1")
             {
                 ct.ActualizarCitologia(VHistoriaid);
@@ -471,7 +471,7 @@ namespace SelveTo.Historia
         protected void BtnCambiar_Estado(object sender, EventArgs e)
         {
             string vURL;
-            Citologia1 ct = Instacia();
+            CitologiaCervUte ct = Instacia();
             ActCitologia(ct);
             ct.CambioDeEstadoCitologia(VHistoriaid);
 
@@ -488,7 +488,7 @@ namespace SelveTo.Historia
         {
             string vURL;
 
-            Citologia1 ct = Instacia();
+            CitologiaCervUte ct = Instacia();
             ActCitologia(ct);
             ct.FinalizarCitologia(VHistoriaid);
             ct.GeneraraRes4505(VHistoriaid);
@@ -501,7 +501,7 @@ namespace SelveTo.Historia
             ScriptManager.RegisterStartupScript(this, typeof(System.Web.UI.Page), "", "<script type='text/javascript'> alert('" + vmensa + ".'); window.location.href='" + HttpUtility.JavaScriptStringEncode(vURL) + "'; </script>", false);
         }
 
-        protected void ActCitologia(Citologia1 x)
+        protected void ActCitologia(CitologiaCervUte x)
         {
             String vEstado = TNSBD.ZALTEMEX_Lockup(VHistoriaid, "HCSELF", "HISTORIAID", "ESTADOCITOLOGIA");
             if (vEstado == "" || vEstado == null)

@@ -26,7 +26,7 @@ namespace SelveTo
     /// properties rather than taking arguments, while the stage methods receive their values as
     /// parameters together with the historiaid.
     /// </summary>
-    public class Citologia1
+    public class CitologiaCervUte
     {
         /// <summary>
         /// Not set by either constructor. InsertaCitologia fills it with the id it finds after its
@@ -118,7 +118,7 @@ namespace SelveTo
         /// an active HttpContext with a UserId session value, since both session reads call
         /// ToString on it.
         /// </summary>
-        public Citologia1(string pconsecutivo,
+        public CitologiaCervUte(string pconsecutivo,
             string pusuahosid,
             DateTime pfecha,
             DateTime phora,
@@ -234,7 +234,7 @@ namespace SelveTo
         /// the stage methods that take historiaid as an argument; the insert and the full update
         /// need the populated constructor.
         /// </summary>
-        public Citologia1()
+        public CitologiaCervUte()
         { }
 
         /// <summary>
