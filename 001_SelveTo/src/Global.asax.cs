@@ -825,7 +825,7 @@ namespace SelveTo
         }
 
         /// <summary>The chemotherapy protocols of patient idpaciente from fechaini to fechafin
-        /// (MM/dd/yyyy, empty: no limit) as one HTML (WFEpicrisisTratQuimio1): each one's title, body
+        /// (MM/dd/yyyy, empty: no limit) as one HTML (WFEpicrisisTratQuimio): each one's title, body
         /// and professional.</summary>
         public static string ZALTEMEX_GenerarHtmlReporteTratQuimioFechas(string idpaciente, string fechaini, string fechafin)
         {

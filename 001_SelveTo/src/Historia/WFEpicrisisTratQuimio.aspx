@@ -1,4 +1,4 @@
-<%@ Page Language="C#" MasterPageFile="~/MainSalud.Master" AutoEventWireup="true" CodeBehind="WFEpicrisisTratQuimio1.aspx.cs" Inherits="SelveTo.Historia.WFEpicrisisTratQuimio1" %>
+<%@ Page Language="C#" MasterPageFile="~/MainSalud.Master" AutoEventWireup="true" CodeBehind="WFEpicrisisTratQuimio.aspx.cs" Inherits="SelveTo.Historia.WFEpicrisisTratQuimio" %>
 <asp:Content ContentPlaceHolderID="MainContent" runat="server">
     <asp:Button ID="Imprimir" runat="server" Text="Imprimir" OnClick="Imprimir_Click" />
     <dx:ASPxHtmlEditor ID="HtmlEpicrisisTratQuimioTotal" runat="server" />

@@ -6,7 +6,7 @@ using DevExpress.XtraReports.UI;
 using ClassLibraryZALTEMEX;
 namespace SelveTo.Historia
 {
-    public partial class WFEpicrisisTratQuimio1 : System.Web.UI.Page
+    public partial class WFEpicrisisTratQuimio : System.Web.UI.Page
     {
         private String vIdPaciente;
         private String vcodtipo;
