@@ -358,20 +358,20 @@ namespace ClassLibraryZALTEMEX
             vCodEmpresa = ZALTEMEX_LeerCookie("CodEmpresa");
             vUserId = ZALTEMEX_LeerCookie("Usuario");
             vClave = ZALTEMEX_LeerCookie("Clave");
-            bool rВерно = true;
+            bool sesionValida = true;
             if (HttpContext.Current.Session["UserId"] == null)
             {
-                rВерно = false;
+                sesionValida = false;
                 if (HttpContext.Current.Request.Cookies["NoCerrarSesion"] != null & vCodEmpresa != null & vUserId != null & vClave != null && HttpContext.Current.Request.Cookies["NoCerrarSesion"]["Expression"] == "True")
                 {
                     if (vCodEmpresa != null)
                     {
                         if (ZALTEMEX_VerificaConectarAEmpresa(vCodEmpresa) & ZALTEMEX_VerificarUsuario(vUserId, vClave, vCodEmpresa))
                         {
-                            rВерно = true;
+                            sesionValida = true;
                         }
                     }
-                    if (rВерно)
+                    if (sesionValida)
                     {
                         string nameUsuario = HttpContext.Current.Session["UserId"].ToString();
                         HttpContext.Current.Session["IP"] = GetUserIP();
@@ -399,7 +399,7 @@ namespace ClassLibraryZALTEMEX
                 }
 
             }
-            if (rВерно)
+            if (sesionValida)
             {
                 CargarVariablesConfiguracion("PS");
                 #region Aqui se le asigna los valores de conexión del usuario
@@ -412,7 +412,7 @@ namespace ClassLibraryZALTEMEX
 
 
 
-            if (rВерно == false)
+            if (sesionValida == false)
             {
                 if (HttpContext.Current.Request.Browser.IsMobileDevice)
                 {
@@ -824,10 +824,10 @@ namespace ClassLibraryZALTEMEX
         public static bool ZALTEMEX_Buscar(string pValor, string pTabla, string pCampo)
         {
 
-            const bool rВерно = false;
+            const bool encontrado = false;
             if (ZALTEMEX_GetSetConexionString() == "")
             {
-                return rВерно;
+                return encontrado;
             }
             FbConnection xConexion = new FbConnection(ZALTEMEX_GetSetConexionString());
 
@@ -846,12 +846,12 @@ namespace ClassLibraryZALTEMEX
                 }
                 argReader.Close();
 
-                return rВерно;
+                return encontrado;
             }
             catch (System.Exception xPregunta)
             {
                 HttpContext.Current.Session["ErrorTNSBD"] = String.Format("No se puede abrir: BD {0} \n\n Mensaje: {1} ", ZALTEMEX_GetSetConexionString(), xPregunta.ToString());
-                return rВерно;
+                return encontrado;
             }
             finally
             {
