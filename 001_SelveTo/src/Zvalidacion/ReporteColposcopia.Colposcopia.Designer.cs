@@ -18,817 +18,817 @@ namespace SelveTo.ZValidacion {
         /// over any report style.
         /// </summary>
         private void InitializeComponentPart5() {
-            ((XRControl)xrLabel82).Font = new Font("Arial", 10f,
-                ((FontStyle)((FontStyle.Bold))), GraphicsUnit.Pixel);
-            ((XRControl)xrLabel82).LocationFloat =
+            xrLabel82.Font = new Font("Arial", 10f,
+                FontStyle.Bold, GraphicsUnit.Pixel);
+            xrLabel82.LocationFloat =
                 new DevExpress.Utils.PointFloat(217.4623f, 234.7917f);
-            ((XRControl)xrLabel82).Name = "xrLabel82";
-            ((XRControl)xrLabel82).Padding =
+            xrLabel82.Name = "xrLabel82";
+            xrLabel82.Padding =
                 new PaddingInfo(2, 2, 0, 0, 100F);
-            ((XRControl)xrLabel82).SizeF = new SizeF(132.0715f, 16.74997f);
-            ((XRControl)xrLabel82).StylePriority.UseBorders = false;
-            ((XRControl)xrLabel82).StylePriority.UseFont = false;
-            ((XRControl)xrLabel82).StylePriority.UseTextAlignment = false;
-            ((XRControl)xrLabel82).Text = "1. Completamente visible";
-            ((XRControl)xrLabel82).TextAlignment =
+            xrLabel82.SizeF = new SizeF(132.0715f, 16.74997f);
+            xrLabel82.StylePriority.UseBorders = false;
+            xrLabel82.StylePriority.UseFont = false;
+            xrLabel82.StylePriority.UseTextAlignment = false;
+            xrLabel82.Text = "1. Completamente visible";
+            xrLabel82.TextAlignment =
                 DevExpress.XtraPrinting.TextAlignment.MiddleLeft;
-            ((XRControl)viscompleta).Borders =
+            viscompleta.Borders =
                 DevExpress.XtraPrinting.BorderSide.None;
-            ((XRControl)viscompleta).Font = new Font("Arial", 10f,
-                ((FontStyle)((FontStyle.Bold))), GraphicsUnit.Pixel);
-            ((XRControl)viscompleta).LocationFloat =
+            viscompleta.Font = new Font("Arial", 10f,
+                FontStyle.Bold, GraphicsUnit.Pixel);
+            viscompleta.LocationFloat =
                 new DevExpress.Utils.PointFloat(349.5338f, 234.7917f);
-            ((XRControl)viscompleta).Name = "viscompleta";
-            ((XRControl)viscompleta).Padding =
+            viscompleta.Name = "viscompleta";
+            viscompleta.Padding =
                 new PaddingInfo(2, 2, 0, 0, 100F);
-            ((XRControl)viscompleta).SizeF = new SizeF(27.17263f, 16.74997f);
-            ((XRControl)viscompleta).StylePriority.UseBorders = false;
-            ((XRControl)viscompleta).StylePriority.UseFont = false;
-            ((XRControl)viscompleta).StylePriority.UseTextAlignment = false;
-            ((XRControl)viscompleta).TextAlignment =
+            viscompleta.SizeF = new SizeF(27.17263f, 16.74997f);
+            viscompleta.StylePriority.UseBorders = false;
+            viscompleta.StylePriority.UseFont = false;
+            viscompleta.StylePriority.UseTextAlignment = false;
+            viscompleta.TextAlignment =
                 DevExpress.XtraPrinting.TextAlignment.MiddleLeft;
-            ((XRControl)xrLabel98).Borders =
+            xrLabel98.Borders =
                 DevExpress.XtraPrinting.BorderSide.None;
-            ((XRControl)xrLabel98).Font = new Font("Arial", 10f,
-                ((FontStyle)((FontStyle.Bold))), GraphicsUnit.Pixel);
-            ((XRControl)xrLabel98).LocationFloat =
+            xrLabel98.Font = new Font("Arial", 10f,
+                FontStyle.Bold, GraphicsUnit.Pixel);
+            xrLabel98.LocationFloat =
                 new DevExpress.Utils.PointFloat(217.1319f, 251.5417f);
-            ((XRControl)xrLabel98).Name = "xrLabel98";
-            ((XRControl)xrLabel98).Padding =
+            xrLabel98.Name = "xrLabel98";
+            xrLabel98.Padding =
                 new PaddingInfo(2, 2, 0, 0, 100F);
-            ((XRControl)xrLabel98).SizeF = new SizeF(132.4019f, 16.74997f);
-            ((XRControl)xrLabel98).StylePriority.UseBorders = false;
-            ((XRControl)xrLabel98).StylePriority.UseFont = false;
-            ((XRControl)xrLabel98).StylePriority.UseTextAlignment = false;
-            ((XRControl)xrLabel98).Text = "2. Parcialmente visible";
-            ((XRControl)xrLabel98).TextAlignment =
+            xrLabel98.SizeF = new SizeF(132.4019f, 16.74997f);
+            xrLabel98.StylePriority.UseBorders = false;
+            xrLabel98.StylePriority.UseFont = false;
+            xrLabel98.StylePriority.UseTextAlignment = false;
+            xrLabel98.Text = "2. Parcialmente visible";
+            xrLabel98.TextAlignment =
                 DevExpress.XtraPrinting.TextAlignment.MiddleLeft;
-            ((XRControl)visparcial).Borders =
+            visparcial.Borders =
                 DevExpress.XtraPrinting.BorderSide.None;
-            ((XRControl)visparcial).Font = new Font("Arial", 10f,
-                ((FontStyle)((FontStyle.Bold))), GraphicsUnit.Pixel);
-            ((XRControl)visparcial).LocationFloat =
+            visparcial.Font = new Font("Arial", 10f,
+                FontStyle.Bold, GraphicsUnit.Pixel);
+            visparcial.LocationFloat =
                 new DevExpress.Utils.PointFloat(349.5338f, 251.5416f);
-            ((XRControl)visparcial).Name = "visparcial";
-            ((XRControl)visparcial).Padding =
+            visparcial.Name = "visparcial";
+            visparcial.Padding =
                 new PaddingInfo(2, 2, 0, 0, 100F);
-            ((XRControl)visparcial).SizeF = new SizeF(27.17263f, 16.74997f);
-            ((XRControl)visparcial).StylePriority.UseBorders = false;
-            ((XRControl)visparcial).StylePriority.UseFont = false;
-            ((XRControl)visparcial).StylePriority.UseTextAlignment = false;
-            ((XRControl)visparcial).TextAlignment =
+            visparcial.SizeF = new SizeF(27.17263f, 16.74997f);
+            visparcial.StylePriority.UseBorders = false;
+            visparcial.StylePriority.UseFont = false;
+            visparcial.StylePriority.UseTextAlignment = false;
+            visparcial.TextAlignment =
                 DevExpress.XtraPrinting.TextAlignment.MiddleLeft;
-            ((XRControl)xrLabel96).Borders =
+            xrLabel96.Borders =
                 DevExpress.XtraPrinting.BorderSide.None;
-            ((XRControl)xrLabel96).Font = new Font("Arial", 10f,
-                ((FontStyle)((FontStyle.Bold))), GraphicsUnit.Pixel);
-            ((XRControl)xrLabel96).LocationFloat =
+            xrLabel96.Font = new Font("Arial", 10f,
+                FontStyle.Bold, GraphicsUnit.Pixel);
+            xrLabel96.LocationFloat =
                 new DevExpress.Utils.PointFloat(201.5091f, 217.0417f);
-            ((XRControl)xrLabel96).Name = "xrLabel96";
-            ((XRControl)xrLabel96).Padding =
+            xrLabel96.Name = "xrLabel96";
+            xrLabel96.Padding =
                 new PaddingInfo(2, 2, 0, 0, 100F);
-            ((XRControl)xrLabel96).SizeF = new SizeF(232.3382f, 16.74997f);
-            ((XRControl)xrLabel96).StylePriority.UseBorders = false;
-            ((XRControl)xrLabel96).StylePriority.UseFont = false;
-            ((XRControl)xrLabel96).StylePriority.UseTextAlignment = false;
-            ((XRControl)xrLabel96).Text = "VISIBILIDAD UNION ESCAMOCELULAR";
-            ((XRControl)xrLabel96).TextAlignment =
+            xrLabel96.SizeF = new SizeF(232.3382f, 16.74997f);
+            xrLabel96.StylePriority.UseBorders = false;
+            xrLabel96.StylePriority.UseFont = false;
+            xrLabel96.StylePriority.UseTextAlignment = false;
+            xrLabel96.Text = "VISIBILIDAD UNION ESCAMOCELULAR";
+            xrLabel96.TextAlignment =
                 DevExpress.XtraPrinting.TextAlignment.MiddleLeft;
-            ((XRControl)colpoinadecuada).Borders =
+            colpoinadecuada.Borders =
                 DevExpress.XtraPrinting.BorderSide.None;
-            ((XRControl)colpoinadecuada).Font = new Font("Arial", 10f,
-                ((FontStyle)((FontStyle.Bold))), GraphicsUnit.Pixel);
-            ((XRControl)colpoinadecuada).LocationFloat =
+            colpoinadecuada.Font = new Font("Arial", 10f,
+                FontStyle.Bold, GraphicsUnit.Pixel);
+            colpoinadecuada.LocationFloat =
                 new DevExpress.Utils.PointFloat(93.26284f, 251.5416f);
-            ((XRControl)colpoinadecuada).Name = "colpoinadecuada";
-            ((XRControl)colpoinadecuada).Padding =
+            colpoinadecuada.Name = "colpoinadecuada";
+            colpoinadecuada.Padding =
                 new PaddingInfo(2, 2, 0, 0, 100F);
-            ((XRControl)colpoinadecuada).SizeF =
+            colpoinadecuada.SizeF =
                 new SizeF(27.17263f, 16.74997f);
-            ((XRControl)colpoinadecuada).StylePriority.UseBorders = false;
-            ((XRControl)colpoinadecuada).StylePriority.UseFont = false;
-            ((XRControl)colpoinadecuada).StylePriority.UseTextAlignment = false;
-            ((XRControl)colpoinadecuada).TextAlignment =
+            colpoinadecuada.StylePriority.UseBorders = false;
+            colpoinadecuada.StylePriority.UseFont = false;
+            colpoinadecuada.StylePriority.UseTextAlignment = false;
+            colpoinadecuada.TextAlignment =
                 DevExpress.XtraPrinting.TextAlignment.MiddleLeft;
-            ((XRControl)colpoadecuada).Borders =
+            colpoadecuada.Borders =
                 DevExpress.XtraPrinting.BorderSide.None;
-            ((XRControl)colpoadecuada).Font = new Font("Arial", 10f,
-                ((FontStyle)((FontStyle.Bold))), GraphicsUnit.Pixel);
-            ((XRControl)colpoadecuada).LocationFloat =
+            colpoadecuada.Font = new Font("Arial", 10f,
+                FontStyle.Bold, GraphicsUnit.Pixel);
+            colpoadecuada.LocationFloat =
                 new DevExpress.Utils.PointFloat(93.26284f, 234.7917f);
-            ((XRControl)colpoadecuada).Name = "colpoadecuada";
-            ((XRControl)colpoadecuada).Padding =
+            colpoadecuada.Name = "colpoadecuada";
+            colpoadecuada.Padding =
                 new PaddingInfo(2, 2, 0, 0, 100F);
-            ((XRControl)colpoadecuada).SizeF =
+            colpoadecuada.SizeF =
                 new SizeF(27.17263f, 16.74997f);
-            ((XRControl)colpoadecuada).StylePriority.UseBorders = false;
-            ((XRControl)colpoadecuada).StylePriority.UseFont = false;
-            ((XRControl)colpoadecuada).StylePriority.UseTextAlignment = false;
-            ((XRControl)colpoadecuada).TextAlignment =
+            colpoadecuada.StylePriority.UseBorders = false;
+            colpoadecuada.StylePriority.UseFont = false;
+            colpoadecuada.StylePriority.UseTextAlignment = false;
+            colpoadecuada.TextAlignment =
                 DevExpress.XtraPrinting.TextAlignment.MiddleLeft;
-            ((XRControl)xrLabel11).Borders =
+            xrLabel11.Borders =
                 DevExpress.XtraPrinting.BorderSide.None;
-            ((XRControl)xrLabel11).Font = new Font("Arial", 10f,
-                ((FontStyle)((FontStyle.Bold))), GraphicsUnit.Pixel);
-            ((XRControl)xrLabel11).LocationFloat =
+            xrLabel11.Font = new Font("Arial", 10f,
+                FontStyle.Bold, GraphicsUnit.Pixel);
+            xrLabel11.LocationFloat =
                 new DevExpress.Utils.PointFloat(16.25093f, 251.5416f);
-            ((XRControl)xrLabel11).Name = "xrLabel11";
-            ((XRControl)xrLabel11).Padding =
+            xrLabel11.Name = "xrLabel11";
+            xrLabel11.Padding =
                 new PaddingInfo(2, 2, 0, 0, 100F);
-            ((XRControl)xrLabel11).SizeF =
+            xrLabel11.SizeF =
                 new SizeF(77.01192f, 16.74997f);
-            ((XRControl)xrLabel11).StylePriority.UseBorders = false;
-            ((XRControl)xrLabel11).StylePriority.UseFont = false;
-            ((XRControl)xrLabel11).StylePriority.UseTextAlignment = false;
-            ((XRControl)xrLabel11).Text = "2. Inadecuada";
-            ((XRControl)xrLabel11).TextAlignment =
+            xrLabel11.StylePriority.UseBorders = false;
+            xrLabel11.StylePriority.UseFont = false;
+            xrLabel11.StylePriority.UseTextAlignment = false;
+            xrLabel11.Text = "2. Inadecuada";
+            xrLabel11.TextAlignment =
                 DevExpress.XtraPrinting.TextAlignment.MiddleLeft;
-            ((XRControl)xrLabel10).Borders =
+            xrLabel10.Borders =
                 DevExpress.XtraPrinting.BorderSide.None;
-            ((XRControl)xrLabel10).Font = new Font("Arial", 10f,
-                ((FontStyle)((FontStyle.Bold))), GraphicsUnit.Pixel);
-            ((XRControl)xrLabel10).LocationFloat =
+            xrLabel10.Font = new Font("Arial", 10f,
+                FontStyle.Bold, GraphicsUnit.Pixel);
+            xrLabel10.LocationFloat =
                 new DevExpress.Utils.PointFloat(16.25093f, 234.7917f);
-            ((XRControl)xrLabel10).Name = "xrLabel10";
-            ((XRControl)xrLabel10).Padding =
+            xrLabel10.Name = "xrLabel10";
+            xrLabel10.Padding =
                 new PaddingInfo(2, 2, 0, 0, 100F);
-            ((XRControl)xrLabel10).SizeF =
+            xrLabel10.SizeF =
                 new SizeF(77.01192f, 16.74997f);
-            ((XRControl)xrLabel10).StylePriority.UseBorders = false;
-            ((XRControl)xrLabel10).StylePriority.UseFont = false;
-            ((XRControl)xrLabel10).StylePriority.UseTextAlignment = false;
-            ((XRControl)xrLabel10).Text = "1. Adecuada";
-            ((XRControl)xrLabel10).TextAlignment =
+            xrLabel10.StylePriority.UseBorders = false;
+            xrLabel10.StylePriority.UseFont = false;
+            xrLabel10.StylePriority.UseTextAlignment = false;
+            xrLabel10.Text = "1. Adecuada";
+            xrLabel10.TextAlignment =
                 DevExpress.XtraPrinting.TextAlignment.MiddleLeft;
-            ((XRControl)fup).Borders =
+            fup.Borders =
                 DevExpress.XtraPrinting.BorderSide.Bottom;
-            ((XRControl)fup).Font = new Font("Arial", 10f,
+            fup.Font = new Font("Arial", 10f,
                 FontStyle.Regular, GraphicsUnit.Pixel);
-            ((XRControl)fup).LocationFloat =
+            fup.LocationFloat =
                 new DevExpress.Utils.PointFloat(41.13805f, 189.5833f);
-            ((XRControl)fup).Name = "fup";
-            ((XRControl)fup).Padding =
+            fup.Name = "fup";
+            fup.Padding =
                 new PaddingInfo(2, 2, 0, 0,
                         100F);
-            ((XRControl)fup).SizeF =
+            fup.SizeF =
                 new SizeF(27.17263f,
                            16.74997f);
-            ((XRControl)fup).StylePriority.
+            fup.StylePriority.
                 UseBorders = false;
-            ((XRControl)fup).StylePriority.
+            fup.StylePriority.
                 UseFont = false;
-            ((XRControl)fup).StylePriority.
+            fup.StylePriority.
                 UseTextAlignment = false;
-            ((XRControl)fup).TextAlignment =
+            fup.TextAlignment =
                 DevExpress.XtraPrinting.
                     TextAlignment.MiddleCenter;
-            ((XRControl)c).Borders =
+            c.Borders =
                 DevExpress.XtraPrinting.BorderSide.
                     Bottom;
-            ((XRControl)c).Font = new Font("Arial",
+            c.Font = new Font("Arial",
                 10f,
                 FontStyle.Regular, GraphicsUnit.Pixel);
-            ((XRControl)c).LocationFloat =
+            c.LocationFloat =
                 new DevExpress.Utils.PointFloat(571.5737f,
                     169.625f);
-            ((XRControl)c).Name = "c";
-            ((XRControl)c).Padding =
+            c.Name = "c";
+            c.Padding =
                 new PaddingInfo(2, 2, 0, 0,
                         100F);
-            ((XRControl)c).SizeF =
+            c.SizeF =
                 new SizeF(27.17263f,
                            16.74997f);
-            ((XRControl)c).StylePriority.
+            c.StylePriority.
                 UseBorders = false;
-            ((XRControl)c).StylePriority.
+            c.StylePriority.
                 UseFont = false;
-            ((XRControl)c).StylePriority.
+            c.StylePriority.
                 UseTextAlignment = false;
-            ((XRControl)c).TextAlignment =
+            c.TextAlignment =
                 DevExpress.XtraPrinting.
                     TextAlignment.MiddleCenter;
-            ((XRControl)a).Borders =
+            a.Borders =
                 DevExpress.XtraPrinting.BorderSide.
                     Bottom;
-            ((XRControl)a).Font = new Font("Arial",
+            a.Font = new Font("Arial",
                 10f,
                 FontStyle.Regular, GraphicsUnit.Pixel);
-            ((XRControl)a).LocationFloat =
+            a.LocationFloat =
                 new DevExpress.Utils.PointFloat(483.4082f,
                     169.625f);
-            ((XRControl)a).Name = "a";
-            ((XRControl)a).Padding =
+            a.Name = "a";
+            a.Padding =
                 new PaddingInfo(2, 2, 0, 0,
                         100F);
-            ((XRControl)a).SizeF =
+            a.SizeF =
                 new SizeF(27.17263f,
                            16.74997f);
-            ((XRControl)a).StylePriority.
+            a.StylePriority.
                 UseBorders = false;
-            ((XRControl)a).StylePriority.
+            a.StylePriority.
                 UseFont = false;
-            ((XRControl)a).StylePriority.
+            a.StylePriority.
                 UseTextAlignment = false;
-            ((XRControl)a).TextAlignment =
+            a.TextAlignment =
                 DevExpress.XtraPrinting.
                     TextAlignment.MiddleCenter;
-            ((XRControl)p).Borders =
+            p.Borders =
                 DevExpress.XtraPrinting.BorderSide.
                     Bottom;
-            ((XRControl)p).Font = new Font("Arial",
+            p.Font = new Font("Arial",
                 10f,
                 FontStyle.Regular, GraphicsUnit.Pixel);
-            ((XRControl)p).LocationFloat =
+            p.LocationFloat =
                 new DevExpress.Utils.PointFloat(392.6408f,
                     169.625f);
-            ((XRControl)p).Name = "p";
-            ((XRControl)p).Padding =
+            p.Name = "p";
+            p.Padding =
                 new PaddingInfo(2, 2, 0, 0,
                         100F);
-            ((XRControl)p).SizeF =
+            p.SizeF =
                 new SizeF(27.17263f,
                            16.74997f);
-            ((XRControl)p).StylePriority.
+            p.StylePriority.
                 UseBorders = false;
-            ((XRControl)p).StylePriority.
+            p.StylePriority.
                 UseFont = false;
-            ((XRControl)p).StylePriority.
+            p.StylePriority.
                 UseTextAlignment = false;
-            ((XRControl)p).TextAlignment =
+            p.TextAlignment =
                 DevExpress.XtraPrinting.
                     TextAlignment.MiddleCenter;
-            ((XRControl)g).Borders =
+            g.Borders =
                 DevExpress.XtraPrinting.BorderSide.
                     Bottom;
-            ((XRControl)g).Font = new Font("Arial",
+            g.Font = new Font("Arial",
                 10f,
                 FontStyle.Regular, GraphicsUnit.Pixel);
-            ((XRControl)g).LocationFloat =
+            g.LocationFloat =
                 new DevExpress.Utils.PointFloat(305.9592f,
                     169.625f);
-            ((XRControl)g).Name = "g";
-            ((XRControl)g).Padding =
+            g.Name = "g";
+            g.Padding =
                 new PaddingInfo(2, 2, 0, 0,
                         100F);
-            ((XRControl)g).SizeF =
+            g.SizeF =
                 new SizeF(27.17263f,
                            16.74997f);
-            ((XRControl)g).StylePriority.
+            g.StylePriority.
                 UseBorders = false;
-            ((XRControl)g).StylePriority.
+            g.StylePriority.
                 UseFont = false;
-            ((XRControl)g).StylePriority.
+            g.StylePriority.
                 UseTextAlignment = false;
-            ((XRControl)g).TextAlignment =
+            g.TextAlignment =
                 DevExpress.XtraPrinting.
                     TextAlignment.MiddleCenter;
-            ((XRControl)pp).Borders =
+            pp.Borders =
                 DevExpress.XtraPrinting.BorderSide.
                     Bottom;
-            ((XRControl)pp).Font = new Font("Arial",
+            pp.Font = new Font("Arial",
                 10f,
                 FontStyle.Regular, GraphicsUnit.Pixel);
-            ((XRControl)pp).LocationFloat =
+            pp.LocationFloat =
                 new DevExpress.Utils.PointFloat(221.7224f,
                     169.625f);
-            ((XRControl)pp).Name = "pp";
-            ((XRControl)pp).Padding =
+            pp.Name = "pp";
+            pp.Padding =
                 new PaddingInfo(2, 2, 0, 0,
                         100F);
-            ((XRControl)pp).SizeF =
+            pp.SizeF =
                 new SizeF(27.17263f,
                            16.74997f);
-            ((XRControl)pp).StylePriority.
+            pp.StylePriority.
                 UseBorders = false;
-            ((XRControl)pp).StylePriority.
+            pp.StylePriority.
                 UseFont = false;
-            ((XRControl)pp).StylePriority.
+            pp.StylePriority.
                 UseTextAlignment = false;
-            ((XRControl)pp).TextAlignment =
+            pp.TextAlignment =
                 DevExpress.XtraPrinting.
                     TextAlignment.MiddleCenter;
-            ((XRControl)cs).Borders =
+            cs.Borders =
                 DevExpress.XtraPrinting.BorderSide.
                     Bottom;
-            ((XRControl)cs).Font = new Font("Arial",
+            cs.Font = new Font("Arial",
                 10f,
                 FontStyle.Regular, GraphicsUnit.Pixel);
-            ((XRControl)cs).LocationFloat =
+            cs.LocationFloat =
                 new DevExpress.Utils.PointFloat(133.1606f,
                     169.625f);
-            ((XRControl)cs).Name = "cs";
-            ((XRControl)cs).Padding =
+            cs.Name = "cs";
+            cs.Padding =
                 new PaddingInfo(2, 2, 0, 0,
                         100F);
-            ((XRControl)cs).SizeF =
+            cs.SizeF =
                 new SizeF(27.17263f,
                            16.74997f);
-            ((XRControl)cs).StylePriority.
+            cs.StylePriority.
                 UseBorders = false;
-            ((XRControl)cs).StylePriority.
+            cs.StylePriority.
                 UseFont = false;
-            ((XRControl)cs).StylePriority.
+            cs.StylePriority.
                 UseTextAlignment = false;
-            ((XRControl)cs).TextAlignment =
+            cs.TextAlignment =
                 DevExpress.XtraPrinting.
                     TextAlignment.MiddleCenter;
-            ((XRControl)pc).Borders =
+            pc.Borders =
                 DevExpress.XtraPrinting.BorderSide.
                     Bottom;
-            ((XRControl)pc).Font = new Font("Arial",
+            pc.Font = new Font("Arial",
                 10f,
                 FontStyle.Regular, GraphicsUnit.Pixel);
-            ((XRControl)pc).LocationFloat =
+            pc.LocationFloat =
                 new DevExpress.Utils.PointFloat(37.13805f,
                     169.625f);
-            ((XRControl)pc).Name = "pc";
-            ((XRControl)pc).Padding =
+            pc.Name = "pc";
+            pc.Padding =
                 new PaddingInfo(2, 2, 0, 0,
                         100F);
-            ((XRControl)pc).SizeF =
+            pc.SizeF =
                 new SizeF(27.17263f,
                            16.74997f);
-            ((XRControl)pc).StylePriority.
+            pc.StylePriority.
                 UseBorders = false;
-            ((XRControl)pc).StylePriority.
+            pc.StylePriority.
                 UseFont = false;
-            ((XRControl)pc).StylePriority.
+            pc.StylePriority.
                 UseTextAlignment = false;
-            ((XRControl)pc).TextAlignment =
+            pc.TextAlignment =
                 DevExpress.XtraPrinting.
                     TextAlignment.MiddleCenter;
-            ((XRControl)xrLabel9).Borders =
+            xrLabel9.Borders =
                 DevExpress.XtraPrinting.BorderSide.None;
-            ((XRControl)xrLabel9).Font = new Font("Arial", 10f,
-                ((FontStyle)((FontStyle.Bold))), GraphicsUnit.Pixel);
-            ((XRControl)xrLabel9).LocationFloat =
+            xrLabel9.Font = new Font("Arial", 10f,
+                FontStyle.Bold, GraphicsUnit.Pixel);
+            xrLabel9.LocationFloat =
                 new DevExpress.Utils.PointFloat(5.250859f, 217.0417f);
-            ((XRControl)xrLabel9).Name = "xrLabel9";
-            ((XRControl)xrLabel9).Padding =
+            xrLabel9.Name = "xrLabel9";
+            xrLabel9.Padding =
                 new PaddingInfo(2, 2, 0, 0, 100F);
-            ((XRControl)xrLabel9).SizeF =
+            xrLabel9.SizeF =
                 new SizeF(121.4495f, 16.74997f);
-            ((XRControl)xrLabel9).StylePriority.UseBorders = false;
-            ((XRControl)xrLabel9).StylePriority.UseFont = false;
-            ((XRControl)xrLabel9).StylePriority.UseTextAlignment = false;
-            ((XRControl)xrLabel9).Text = "8. COLPOSCOPIA";
-            ((XRControl)xrLabel9).TextAlignment =
+            xrLabel9.StylePriority.UseBorders = false;
+            xrLabel9.StylePriority.UseFont = false;
+            xrLabel9.StylePriority.UseTextAlignment = false;
+            xrLabel9.Text = "8. COLPOSCOPIA";
+            xrLabel9.TextAlignment =
                 DevExpress.XtraPrinting.TextAlignment.MiddleLeft;
-            ((XRControl)xrLabel7).Borders =
+            xrLabel7.Borders =
                 DevExpress.XtraPrinting.BorderSide.Bottom;
-            ((XRControl)xrLabel7).Font = new Font("Arial", 10f,
-                ((FontStyle)((FontStyle.Bold))), GraphicsUnit.Pixel);
-            ((XRControl)xrLabel7).LocationFloat =
+            xrLabel7.Font = new Font("Arial", 10f,
+                FontStyle.Bold, GraphicsUnit.Pixel);
+            xrLabel7.LocationFloat =
                 new DevExpress.Utils.PointFloat(1.339007f, 211.3056f);
-            ((XRControl)xrLabel7).Name = "xrLabel7";
-            ((XRControl)xrLabel7).Padding =
+            xrLabel7.Name = "xrLabel7";
+            xrLabel7.Padding =
                 new PaddingInfo(2, 2, 0, 0, 100F);
-            ((XRControl)xrLabel7).SizeF =
+            xrLabel7.SizeF =
                 new SizeF(797.6608f, 2f);
-            ((XRControl)xrLabel7).StylePriority.UseBorders = false;
-            ((XRControl)xrLabel7).StylePriority.UseFont = false;
-            ((XRControl)xrLabel7).StylePriority.UseTextAlignment = false;
-            ((XRControl)xrLabel7).TextAlignment =
+            xrLabel7.StylePriority.UseBorders = false;
+            xrLabel7.StylePriority.UseFont = false;
+            xrLabel7.StylePriority.UseTextAlignment = false;
+            xrLabel7.TextAlignment =
                 DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
-            ((XRControl)crio).Borders =
+            crio.Borders =
                 DevExpress.XtraPrinting.BorderSide.None;
-            ((XRControl)crio).Font = new Font("Arial", 10f,
+            crio.Font = new Font("Arial", 10f,
                 FontStyle.Regular, GraphicsUnit.Pixel);
-            ((XRControl)crio).LocationFloat =
+            crio.LocationFloat =
                 new DevExpress.Utils.PointFloat(249.895f, 189.5834f);
-            ((XRControl)crio).Name = "crio";
-            ((XRControl)crio).Padding =
+            crio.Name = "crio";
+            crio.Padding =
                 new PaddingInfo(2, 2, 0, 0, 100F);
-            ((XRControl)crio).SizeF =
+            crio.SizeF =
                 new SizeF(89.23686f, 16.74997f);
-            ((XRControl)crio).StylePriority.UseBorders = false;
-            ((XRControl)crio).StylePriority.UseFont = false;
-            ((XRControl)crio).StylePriority.UseTextAlignment = false;
-            ((XRControl)crio).TextAlignment =
+            crio.StylePriority.UseBorders = false;
+            crio.StylePriority.UseFont = false;
+            crio.StylePriority.UseTextAlignment = false;
+            crio.TextAlignment =
                 DevExpress.XtraPrinting.TextAlignment.MiddleLeft;
-            ((XRControl)xrLabel100).Borders =
+            xrLabel100.Borders =
                 DevExpress.XtraPrinting.BorderSide.None;
-            ((XRControl)xrLabel100).Font = new Font("Arial", 10f,
-                ((FontStyle)((FontStyle.Bold))), GraphicsUnit.Pixel);
-            ((XRControl)xrLabel100).LocationFloat =
+            xrLabel100.Font = new Font("Arial", 10f,
+                FontStyle.Bold, GraphicsUnit.Pixel);
+            xrLabel100.LocationFloat =
                 new
                     DevExpress.Utils.PointFloat(182.4514f, 189.5833f);
-            ((XRControl)xrLabel100).Name = "xrLabel100";
-            ((XRControl)xrLabel100).Padding =
+            xrLabel100.Name = "xrLabel100";
+            xrLabel100.Padding =
                 new PaddingInfo(2, 2, 0, 0,
                         100F);
-            ((XRControl)xrLabel100).SizeF =
+            xrLabel100.SizeF =
                 new SizeF(67.44355f, 16.74997f);
-            ((XRControl)xrLabel100).StylePriority.
+            xrLabel100.StylePriority.
                 UseBorders = false;
-            ((XRControl)xrLabel100).StylePriority.UseFont =
+            xrLabel100.StylePriority.UseFont =
                 false;
-            ((XRControl)xrLabel100).StylePriority.
+            xrLabel100.StylePriority.
                 UseTextAlignment = false;
-            ((XRControl)xrLabel100).Text = "CRIO:";
-            ((XRControl)xrLabel100).TextAlignment =
+            xrLabel100.Text = "CRIO:";
+            xrLabel100.TextAlignment =
                 DevExpress.XtraPrinting.TextAlignment.MiddleLeft;
-            ((XRControl)xrLabel99).Borders =
+            xrLabel99.Borders =
                 DevExpress.XtraPrinting.BorderSide.None;
-            ((XRControl)xrLabel99).Font = new Font("Arial", 10f,
-                ((FontStyle)((FontStyle.Bold))), GraphicsUnit.Pixel);
-            ((XRControl)xrLabel99).LocationFloat =
+            xrLabel99.Font = new Font("Arial", 10f,
+                FontStyle.Bold, GraphicsUnit.Pixel);
+            xrLabel99.LocationFloat =
                 new DevExpress.Utils.PointFloat(93.88978f, 189.5833f);
-            ((XRControl)xrLabel99).Name = "xrLabel99";
-            ((XRControl)xrLabel99).Padding =
+            xrLabel99.Name = "xrLabel99";
+            xrLabel99.Padding =
                 new PaddingInfo(2, 2, 0, 0,
                         100F);
-            ((XRControl)xrLabel99).SizeF =
+            xrLabel99.SizeF =
                 new SizeF(67.44355f, 16.74997f);
-            ((XRControl)xrLabel99).StylePriority.
+            xrLabel99.StylePriority.
                 UseBorders = false;
-            ((XRControl)xrLabel99).StylePriority.UseFont =
+            xrLabel99.StylePriority.UseFont =
                 false;
-            ((XRControl)xrLabel99).StylePriority.
+            xrLabel99.StylePriority.
                 UseTextAlignment = false;
-            ((XRControl)xrLabel99).Text = "TX: (   )  (   )";
-            ((XRControl)xrLabel99).TextAlignment =
+            xrLabel99.Text = "TX: (   )  (   )";
+            xrLabel99.TextAlignment =
                 DevExpress.XtraPrinting.TextAlignment.MiddleLeft;
-            ((XRControl)xrLabel99).Visible = false;
-            ((XRControl)xfup).Borders =
+            xrLabel99.Visible = false;
+            xfup.Borders =
                 DevExpress.XtraPrinting.BorderSide.None;
-            ((XRControl)xfup).Font = new Font("Arial", 10f,
-                ((FontStyle)((FontStyle.Bold))), GraphicsUnit.Pixel);
-            ((XRControl)xfup).LocationFloat =
+            xfup.Font = new Font("Arial", 10f,
+                FontStyle.Bold, GraphicsUnit.Pixel);
+            xfup.LocationFloat =
                 new DevExpress.Utils.PointFloat(5.250867f, 189.5833f);
-            ((XRControl)xfup).Name = "xfup";
-            ((XRControl)xfup).Padding =
+            xfup.Name = "xfup";
+            xfup.Padding =
                 new PaddingInfo(2, 2, 0, 0,
                         100F);
-            ((XRControl)xfup).SizeF =
+            xfup.SizeF =
                 new SizeF(32.86613f, 16.74997f);
-            ((XRControl)xfup).StylePriority.
+            xfup.StylePriority.
                 UseBorders = false;
-            ((XRControl)xfup).StylePriority.
+            xfup.StylePriority.
                 UseFont = false;
-            ((XRControl)xfup).StylePriority.
+            xfup.StylePriority.
                 UseTextAlignment = false;
-            ((XRControl)xfup).Text = "FUP:";
-            ((XRControl)xfup).TextAlignment =
+            xfup.Text = "FUP:";
+            xfup.TextAlignment =
                 DevExpress.XtraPrinting.TextAlignment.MiddleLeft;
-            ((XRControl)xc).Borders =
+            xc.Borders =
                 DevExpress.XtraPrinting.BorderSide.None;
-            ((XRControl)xc).Font = new Font("Arial", 10f,
-                ((FontStyle)((FontStyle.Bold))), GraphicsUnit.Pixel);
-            ((XRControl)xc).LocationFloat =
+            xc.Font = new Font("Arial", 10f,
+                FontStyle.Bold, GraphicsUnit.Pixel);
+            xc.LocationFloat =
                 new DevExpress.Utils.PointFloat(535.4168f, 169.625f);
-            ((XRControl)xc).Name = "xc";
-            ((XRControl)xc).Padding =
+            xc.Name = "xc";
+            xc.Padding =
                 new PaddingInfo(2, 2, 0, 0,
                         100F);
-            ((XRControl)xc).SizeF =
+            xc.SizeF =
                 new SizeF(33.1568f, 16.74997f);
-            ((XRControl)xc).StylePriority.
+            xc.StylePriority.
                 UseBorders = false;
-            ((XRControl)xc).StylePriority.
+            xc.StylePriority.
                 UseFont = false;
-            ((XRControl)xc).StylePriority.
+            xc.StylePriority.
                 UseTextAlignment = false;
-            ((XRControl)xc).Text = "C:";
-            ((XRControl)xc).TextAlignment =
+            xc.Text = "C:";
+            xc.TextAlignment =
                 DevExpress.XtraPrinting.TextAlignment.MiddleLeft;
-            ((XRControl)xa).Borders =
+            xa.Borders =
                 DevExpress.XtraPrinting.BorderSide.None;
-            ((XRControl)xa).Font = new Font("Arial", 10f,
-                ((FontStyle)((FontStyle.Bold))), GraphicsUnit.Pixel);
-            ((XRControl)xa).LocationFloat =
+            xa.Font = new Font("Arial", 10f,
+                FontStyle.Bold, GraphicsUnit.Pixel);
+            xa.LocationFloat =
                 new DevExpress.Utils.PointFloat(450.6671f, 169.625f);
-            ((XRControl)xa).Name = "xa";
-            ((XRControl)xa).Padding =
+            xa.Name = "xa";
+            xa.Padding =
                 new PaddingInfo(2, 2, 0, 0,
                         100F);
-            ((XRControl)xa).SizeF =
+            xa.SizeF =
                 new SizeF(27.88437f, 16.74997f);
-            ((XRControl)xa).StylePriority.
+            xa.StylePriority.
                 UseBorders = false;
-            ((XRControl)xa).StylePriority.
+            xa.StylePriority.
                 UseFont = false;
-            ((XRControl)xa).StylePriority.
+            xa.StylePriority.
                 UseTextAlignment = false;
-            ((XRControl)xa).Text = "A:";
-            ((XRControl)xa).TextAlignment =
+            xa.Text = "A:";
+            xa.TextAlignment =
                 DevExpress.XtraPrinting.TextAlignment.MiddleLeft;
-            ((XRControl)xp).Borders =
+            xp.Borders =
                 DevExpress.XtraPrinting.BorderSide.None;
-            ((XRControl)xp).Font = new Font("Arial", 10f,
-                ((FontStyle)((FontStyle.Bold))), GraphicsUnit.Pixel);
-            ((XRControl)xp).LocationFloat =
+            xp.Font = new Font("Arial", 10f,
+                FontStyle.Bold, GraphicsUnit.Pixel);
+            xp.LocationFloat =
                 new DevExpress.Utils.PointFloat(360.0278f, 169.625f);
-            ((XRControl)xp).Name = "xp";
-            ((XRControl)xp).Padding =
+            xp.Name = "xp";
+            xp.Padding =
                 new PaddingInfo(2, 2, 0, 0,
                         100F);
-            ((XRControl)xp).SizeF =
+            xp.SizeF =
                 new SizeF(29.40164f, 16.74997f);
-            ((XRControl)xp).StylePriority.
+            xp.StylePriority.
                 UseBorders = false;
-            ((XRControl)xp).StylePriority.
+            xp.StylePriority.
                 UseFont = false;
-            ((XRControl)xp).StylePriority.
+            xp.StylePriority.
                 UseTextAlignment = false;
-            ((XRControl)xp).Text = "P:";
-            ((XRControl)xp).TextAlignment =
+            xp.Text = "P:";
+            xp.TextAlignment =
                 DevExpress.XtraPrinting.TextAlignment.MiddleLeft;
-            ((XRControl)xg).Borders =
+            xg.Borders =
                 DevExpress.XtraPrinting.BorderSide.None;
-            ((XRControl)xg).Font = new Font("Arial", 10f,
-                ((FontStyle)((FontStyle.Bold))), GraphicsUnit.Pixel);
-            ((XRControl)xg).LocationFloat =
+            xg.Font = new Font("Arial", 10f,
+                FontStyle.Bold, GraphicsUnit.Pixel);
+            xg.LocationFloat =
                 new DevExpress.Utils.PointFloat(271.6883f, 169.625f);
-            ((XRControl)xg).Name = "xg";
-            ((XRControl)xg).Padding =
+            xg.Name = "xg";
+            xg.Padding =
                 new PaddingInfo(2, 2, 0, 0,
                         100F);
-            ((XRControl)xg).SizeF =
+            xg.SizeF =
                 new SizeF(28.51157f, 16.74997f);
-            ((XRControl)xg).StylePriority.
+            xg.StylePriority.
                 UseBorders = false;
-            ((XRControl)xg).StylePriority.
+            xg.StylePriority.
                 UseFont = false;
-            ((XRControl)xg).StylePriority.
+            xg.StylePriority.
                 UseTextAlignment = false;
-            ((XRControl)xg).Text = "G:";
-            ((XRControl)xg).TextAlignment =
+            xg.Text = "G:";
+            xg.TextAlignment =
                 DevExpress.XtraPrinting.TextAlignment.MiddleLeft;
-            ((XRControl)xpp).Borders =
+            xpp.Borders =
                 DevExpress.XtraPrinting.BorderSide.None;
-            ((XRControl)xpp).Font = new Font("Arial", 10f,
-                ((FontStyle)((FontStyle.Bold))), GraphicsUnit.Pixel);
-            ((XRControl)xpp).LocationFloat =
+            xpp.Font = new Font("Arial", 10f,
+                FontStyle.Bold, GraphicsUnit.Pixel);
+            xpp.LocationFloat =
                 new DevExpress.Utils.PointFloat(182.4514f,
                     169.625f);
-            ((XRControl)xpp).Name = "xpp";
-            ((XRControl)xpp).Padding =
+            xpp.Name = "xpp";
+            xpp.Padding =
                 new PaddingInfo(2, 2, 0, 0,
                         100F);
-            ((XRControl)xpp).SizeF =
+            xpp.SizeF =
                 new SizeF(32.91545f,
                            16.74997f);
-            ((XRControl)xpp).StylePriority.
+            xpp.StylePriority.
                 UseBorders = false;
-            ((XRControl)xpp).StylePriority.
+            xpp.StylePriority.
                 UseFont = false;
-            ((XRControl)xpp).StylePriority.
+            xpp.StylePriority.
                 UseTextAlignment = false;
-            ((XRControl)xpp).Text = "PP:";
-            ((XRControl)xpp).TextAlignment =
+            xpp.Text = "PP:";
+            xpp.TextAlignment =
                 DevExpress.XtraPrinting.
                     TextAlignment.MiddleLeft;
-            ((XRControl)xcs).Borders =
+            xcs.Borders =
                 DevExpress.XtraPrinting.BorderSide.None;
-            ((XRControl)xcs).Font = new Font("Arial", 10f,
-                ((FontStyle)((FontStyle.Bold))), GraphicsUnit.Pixel);
-            ((XRControl)xcs).LocationFloat =
+            xcs.Font = new Font("Arial", 10f,
+                FontStyle.Bold, GraphicsUnit.Pixel);
+            xcs.LocationFloat =
                 new DevExpress.Utils.PointFloat(93.88975f,
                     169.625f);
-            ((XRControl)xcs).Name = "xcs";
-            ((XRControl)xcs).Padding =
+            xcs.Name = "xcs";
+            xcs.Padding =
                 new PaddingInfo(2, 2, 0, 0,
                         100F);
-            ((XRControl)xcs).SizeF =
+            xcs.SizeF =
                 new SizeF(32.8106f, 16.74997f);
-            ((XRControl)xcs).StylePriority.
+            xcs.StylePriority.
                 UseBorders = false;
-            ((XRControl)xcs).StylePriority.
+            xcs.StylePriority.
                 UseFont = false;
-            ((XRControl)xcs).StylePriority.
+            xcs.StylePriority.
                 UseTextAlignment = false;
-            ((XRControl)xcs).Text = "CS:";
-            ((XRControl)xcs).TextAlignment =
+            xcs.Text = "CS:";
+            xcs.TextAlignment =
                 DevExpress.XtraPrinting.
                     TextAlignment.MiddleLeft;
-            ((XRControl)xrLabel92).Borders =
+            xrLabel92.Borders =
                 DevExpress.XtraPrinting.BorderSide.Bottom;
-            ((XRControl)xrLabel92).Font = new Font("Arial", 10f,
-                ((FontStyle)((FontStyle.Bold))), GraphicsUnit.Pixel);
-            ((XRControl)xrLabel92).LocationFloat =
+            xrLabel92.Font = new Font("Arial", 10f,
+                FontStyle.Bold, GraphicsUnit.Pixel);
+            xrLabel92.LocationFloat =
                 new
                     DevExpress.Utils.PointFloat(2.000108f, 147.8366f);
-            ((XRControl)xrLabel92).Name = "xrLabel92";
-            ((XRControl)xrLabel92).Padding =
+            xrLabel92.Name = "xrLabel92";
+            xrLabel92.Padding =
                 new PaddingInfo(2, 2, 0, 0,
                         100F);
-            ((XRControl)xrLabel92).SizeF =
+            xrLabel92.SizeF =
                 new SizeF(796.9997f, 16.74998f);
-            ((XRControl)xrLabel92).StylePriority.
+            xrLabel92.StylePriority.
                 UseBorders = false;
-            ((XRControl)xrLabel92).StylePriority.UseFont =
+            xrLabel92.StylePriority.UseFont =
                 false;
-            ((XRControl)xrLabel92).StylePriority.
+            xrLabel92.StylePriority.
                 UseTextAlignment = false;
-            ((XRControl)xrLabel92).Text = "EVALUACION COLPOSCOPICA";
-            ((XRControl)xrLabel92).TextAlignment =
+            xrLabel92.Text = "EVALUACION COLPOSCOPICA";
+            xrLabel92.TextAlignment =
                 DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
-            ((XRControl)xresultcitant).Borders =
+            xresultcitant.Borders =
                 (DevExpress.XtraPrinting.BorderSide.Right |
                     DevExpress.XtraPrinting.BorderSide.
                         Bottom);
-            ((XRControl)xresultcitant).Font = new Font("Arial", 10F,
+            xresultcitant.Font = new Font("Arial", 10F,
                 FontStyle.Regular, GraphicsUnit.Pixel);
-            ((XRControl)xresultcitant).LocationFloat =
+            xresultcitant.LocationFloat =
                 new DevExpress.Utils.PointFloat(300.1999f, 122.2627f);
-            ((XRControl)xresultcitant).Name = "xresultcitant";
-            ((XRControl)xresultcitant).Padding =
+            xresultcitant.Name = "xresultcitant";
+            xresultcitant.Padding =
                 new PaddingInfo(2, 2, 0, 0,
                         100F);
-            ((XRControl)xresultcitant).SizeF =
+            xresultcitant.SizeF =
                 new SizeF(190.0572f, 25.36559f);
-            ((XRControl)xresultcitant).StylePriority.
+            xresultcitant.StylePriority.
                 UseBorders = false;
-            ((XRControl)xresultcitant).StylePriority.
+            xresultcitant.StylePriority.
                 UseFont = false;
-            ((XRControl)xresultcitant).StylePriority.
+            xresultcitant.StylePriority.
                 UseTextAlignment = false;
-            ((XRControl)xresultcitant).TextAlignment =
+            xresultcitant.TextAlignment =
                 DevExpress.XtraPrinting.TextAlignment.MiddleLeft;
-            ((XRControl)xciclosfur).Borders =
+            xciclosfur.Borders =
                 (DevExpress.XtraPrinting.BorderSide.Right |
                     DevExpress.XtraPrinting.BorderSide.
                         Bottom);
-            ((XRControl)xciclosfur).Font = new Font("Arial", 10f,
+            xciclosfur.Font = new Font("Arial", 10f,
                 FontStyle.Regular, GraphicsUnit.Pixel);
-            ((XRControl)xciclosfur).LocationFloat =
+            xciclosfur.LocationFloat =
                 new DevExpress.Utils.PointFloat(147.263f, 122.2627f);
-            ((XRControl)xciclosfur).Name = "xciclosfur";
-            ((XRControl)xciclosfur).Padding =
+            xciclosfur.Name = "xciclosfur";
+            xciclosfur.Padding =
                 new PaddingInfo(2, 2, 0, 0,
                         100F);
-            ((XRControl)xciclosfur).SizeF =
+            xciclosfur.SizeF =
                 new SizeF(152.9369f, 25.3656f);
-            ((XRControl)xciclosfur).StylePriority.
+            xciclosfur.StylePriority.
                 UseBorders = false;
-            ((XRControl)xciclosfur).StylePriority.
+            xciclosfur.StylePriority.
                 UseFont = false;
-            ((XRControl)xciclosfur).StylePriority.
+            xciclosfur.StylePriority.
                 UseTextAlignment = false;
-            ((XRControl)xciclosfur).TextAlignment =
+            xciclosfur.TextAlignment =
                 DevExpress.XtraPrinting.TextAlignment.MiddleLeft;
-            ((XRControl)xrLabel81).Borders =
+            xrLabel81.Borders =
                 DevExpress.XtraPrinting.BorderSide.Right;
-            ((XRControl)xrLabel81).Font = new Font("Arial", 10f,
-                ((FontStyle)((FontStyle.Bold))), GraphicsUnit.Pixel);
-            ((XRControl)xrLabel81).LocationFloat =
+            xrLabel81.Font = new Font("Arial", 10f,
+                FontStyle.Bold, GraphicsUnit.Pixel);
+            xrLabel81.LocationFloat =
                 new DevExpress.Utils.PointFloat(300.1999f, 107.8366f);
-            ((XRControl)xrLabel81).Name = "xrLabel81";
-            ((XRControl)xrLabel81).Padding =
+            xrLabel81.Name = "xrLabel81";
+            xrLabel81.Padding =
                 new PaddingInfo(2, 2, 0, 0,
                         100F);
-            ((XRControl)xrLabel81).SizeF =
+            xrLabel81.SizeF =
                 new SizeF(190.2084f, 14.4261f);
-            ((XRControl)xrLabel81).StylePriority.
+            xrLabel81.StylePriority.
                 UseBorders = false;
-            ((XRControl)xrLabel81).StylePriority.
+            xrLabel81.StylePriority.
                 UseFont = false;
-            ((XRControl)xrLabel81).StylePriority.
+            xrLabel81.StylePriority.
                 UseTextAlignment = false;
-            ((XRControl)xrLabel81).Text = "RESULTADO";
-            ((XRControl)xrLabel81).TextAlignment =
+            xrLabel81.Text = "RESULTADO";
+            xrLabel81.TextAlignment =
                 DevExpress.XtraPrinting.TextAlignment.MiddleLeft;
-            ((XRControl)xrLabel75).Borders =
+            xrLabel75.Borders =
                 DevExpress.XtraPrinting.BorderSide.Right;
-            ((XRControl)xrLabel75).Font = new Font("Arial", 10f,
-                ((FontStyle)((FontStyle.Bold))), GraphicsUnit.Pixel);
-            ((XRControl)xrLabel75).LocationFloat =
+            xrLabel75.Font = new Font("Arial", 10f,
+                FontStyle.Bold, GraphicsUnit.Pixel);
+            xrLabel75.LocationFloat =
                 new DevExpress.Utils.PointFloat(147.263f,
                     107.8366f);
-            ((XRControl)xrLabel75).Name = "xrLabel75";
-            ((XRControl)xrLabel75).Padding =
+            xrLabel75.Name = "xrLabel75";
+            xrLabel75.Padding =
                 new PaddingInfo(2, 2, 0, 0,
                         100F);
-            ((XRControl)xrLabel75).SizeF =
+            xrLabel75.SizeF =
                 new SizeF(152.9369f, 14.4261f);
-            ((XRControl)xrLabel75).StylePriority.
+            xrLabel75.StylePriority.
                 UseBorders = false;
-            ((XRControl)xrLabel75).StylePriority.
+            xrLabel75.StylePriority.
                 UseFont = false;
-            ((XRControl)xrLabel75).StylePriority.
+            xrLabel75.StylePriority.
                 UseTextAlignment = false;
-            ((XRControl)xrLabel75).Text = "CICLOS";
-            ((XRControl)xrLabel75).TextAlignment =
+            xrLabel75.Text = "CICLOS";
+            xrLabel75.TextAlignment =
                 DevExpress.XtraPrinting.TextAlignment.MiddleLeft;
-            ((XRControl)xestadocivil).Borders =
+            xestadocivil.Borders =
                 (DevExpress.XtraPrinting.BorderSide.Right |
                     DevExpress.XtraPrinting.BorderSide.
                         Bottom);
-            ((XRControl)xestadocivil).Font = new Font("Arial",
+            xestadocivil.Font = new Font("Arial",
                 10f,
                 FontStyle.Regular, GraphicsUnit.Pixel);
-            ((XRControl)xestadocivil).LocationFloat =
+            xestadocivil.LocationFloat =
                 new DevExpress.Utils.PointFloat(2.000093f, 107.8366f);
-            ((XRControl)xestadocivil).Name = "xestadocivil";
-            ((XRControl)xestadocivil).Padding =
+            xestadocivil.Name = "xestadocivil";
+            xestadocivil.Padding =
                 new PaddingInfo(2, 2, 0, 0,
                         100F);
-            ((XRControl)xestadocivil).SizeF =
+            xestadocivil.SizeF =
                 new SizeF(145.2629f,
                            39.79166f);
-            ((XRControl)xestadocivil).StylePriority.
+            xestadocivil.StylePriority.
                 UseBorders = false;
-            ((XRControl)xestadocivil).StylePriority.
+            xestadocivil.StylePriority.
                 UseFont = false;
-            ((XRControl)xestadocivil).StylePriority.
+            xestadocivil.StylePriority.
                 UseTextAlignment = false;
-            ((XRControl)xestadocivil).TextAlignment =
+            xestadocivil.TextAlignment =
                 DevExpress.XtraPrinting.TextAlignment.MiddleLeft;
-            ((XRControl)xfeccitant).Borders =
+            xfeccitant.Borders =
                 (DevExpress.XtraPrinting.BorderSide.Right |
                     DevExpress.XtraPrinting.BorderSide.
                         Bottom);
-            ((XRControl)xfeccitant).Font = new Font("Arial", 10f,
-                ((FontStyle)((FontStyle.Bold))), GraphicsUnit.Pixel);
-            ((XRControl)xfeccitant).LocationFloat =
+            xfeccitant.Font = new Font("Arial", 10f,
+                FontStyle.Bold, GraphicsUnit.Pixel);
+            xfeccitant.LocationFloat =
                 new DevExpress.Utils.PointFloat(300.1999f,
                     87.96161f);
-            ((XRControl)xfeccitant).Name = "xfeccitant";
-            ((XRControl)xfeccitant).Padding =
+            xfeccitant.Name = "xfeccitant";
+            xfeccitant.Padding =
                 new PaddingInfo(2, 2, 0, 0,
                         100F);
-            ((XRControl)xfeccitant).SizeF =
+            xfeccitant.SizeF =
                 new SizeF(190.2084f, 19.875f);
-            ((XRControl)xfeccitant).StylePriority.
+            xfeccitant.StylePriority.
                 UseBorders = false;
-            ((XRControl)xfeccitant).StylePriority.
+            xfeccitant.StylePriority.
                 UseFont = false;
-            ((XRControl)xfeccitant).StylePriority.
+            xfeccitant.StylePriority.
                 UseTextAlignment = false;
-            ((XRControl)xfeccitant).Text = "AÑO/MES/DIA";
-            ((XRControl)xfeccitant).TextAlignment =
+            xfeccitant.Text = "AÑO/MES/DIA";
+            xfeccitant.TextAlignment =
                 DevExpress.XtraPrinting.TextAlignment.MiddleLeft;
-            ((XRControl)xfecfur).Borders =
+            xfecfur.Borders =
                 (DevExpress.XtraPrinting.BorderSide.Right |
                     DevExpress.XtraPrinting.BorderSide.
                         Bottom);
-            ((XRControl)xfecfur).Font = new Font("Arial", 10f,
-                ((FontStyle)((FontStyle.Bold))), GraphicsUnit.Pixel);
-            ((XRControl)xfecfur).LocationFloat =
+            xfecfur.Font = new Font("Arial", 10f,
+                FontStyle.Bold, GraphicsUnit.Pixel);
+            xfecfur.LocationFloat =
                 new DevExpress.Utils.PointFloat(147.263f, 87.96161f);
-            ((XRControl)xfecfur).Name = "xfecfur";
-            ((XRControl)xfecfur).Padding =
+            xfecfur.Name = "xfecfur";
+            xfecfur.Padding =
                 new PaddingInfo(2, 2, 0, 0,
                         100F);
-            ((XRControl)xfecfur).SizeF =
+            xfecfur.SizeF =
                 new SizeF(152.9369f, 19.87498f);
-            ((XRControl)xfecfur).StylePriority.
+            xfecfur.StylePriority.
                 UseBorders = false;
-            ((XRControl)xfecfur).StylePriority.
+            xfecfur.StylePriority.
                 UseFont = false;
-            ((XRControl)xfecfur).StylePriority.
+            xfecfur.StylePriority.
                 UseTextAlignment = false;
-            ((XRControl)xfecfur).Text = "AÑO/MES/DIA";
-            ((XRControl)xfecfur).TextAlignment =
+            xfecfur.Text = "AÑO/MES/DIA";
+            xfecfur.TextAlignment =
                 DevExpress.XtraPrinting.TextAlignment.MiddleLeft;
-            ((XRControl)xedad1).Borders =
+            xedad1.Borders =
                 DevExpress.XtraPrinting.BorderSide.Bottom;
-            ((XRControl)xedad1).Font = new Font("Arial", 8.25f,
+            xedad1.Font = new Font("Arial", 8.25f,
                 FontStyle.Regular, GraphicsUnit.Point,
                 ((byte)(0)));
-            ((XRControl)xedad1).LocationFloat =
+            xedad1.LocationFloat =
                 new DevExpress.Utils.PointFloat(696.6171f, 35.49996f);
-            ((XRControl)xedad1).Name = "xedad1";
-            ((XRControl)xedad1).Padding =
+            xedad1.Name = "xedad1";
+            xedad1.Padding =
                 new PaddingInfo(2, 2, 0, 0,
                         100F);
-            ((XRControl)xedad1).SizeF =
+            xedad1.SizeF =
                 new SizeF(102.4024f, 112.1283f);
-            ((XRControl)xedad1).StylePriority.
+            xedad1.StylePriority.
                 UseBorders = false;
-            ((XRControl)xedad1).StylePriority.
+            xedad1.StylePriority.
                 UseFont = false;
-            ((XRControl)xedad1).StylePriority.
+            xedad1.StylePriority.
                 UseTextAlignment = false;
-            ((XRControl)xedad1).TextAlignment =
+            xedad1.TextAlignment =
                 DevExpress.XtraPrinting.TextAlignment.MiddleLeft;
-            ((XRControl)xantactual).Borders =
+            xantactual.Borders =
                 (DevExpress.XtraPrinting.BorderSide.Right |
                     DevExpress.XtraPrinting.BorderSide.
                         Bottom);
-            ((XRControl)xantactual).Font = new Font("Arial", 8.25f,
+            xantactual.Font = new Font("Arial", 8.25f,
                 FontStyle.Regular, GraphicsUnit.Point,
                 ((byte)(0)));
-            ((XRControl)xantactual).LocationFloat =
+            xantactual.LocationFloat =
                 new DevExpress.Utils.PointFloat(490.4083f,
                     35.49995f);
-            ((XRControl)xantactual).Name = "xantactual";
-            ((XRControl)xantactual).Padding =
+            xantactual.Name = "xantactual";
+            xantactual.Padding =
                 new PaddingInfo(2, 2, 0, 0,
                         100F);
-            ((XRControl)xantactual).SizeF =
+            xantactual.SizeF =
                 new SizeF(206.1891f,
                            112.1283f);
-            ((XRControl)xantactual).StylePriority.
+            xantactual.StylePriority.
                 UseBorders = false;
-            ((XRControl)xantactual).StylePriority.
+            xantactual.StylePriority.
                 UseFont = false;
-            ((XRControl)xantactual).StylePriority.
+            xantactual.StylePriority.
                 UseTextAlignment = false;
-            ((XRControl)xantactual).TextAlignment =
+            xantactual.TextAlignment =
                 DevExpress.XtraPrinting.TextAlignment.MiddleLeft;
-            ((XRControl)xcitanterior).Borders =
+            xcitanterior.Borders =
                 (DevExpress.XtraPrinting.BorderSide.Right |
                     DevExpress.XtraPrinting.BorderSide.
                         Bottom);
