@@ -30,16 +30,16 @@ namespace SelveTo
         {
             if (Request.QueryString["master"] != null)
             {
-                vmaster = (string)Request.QueryString["master"];
+                vmaster = Request.QueryString["master"];
                 if (vmaster == "1")
                 { MasterPageFile = "~/Editar.Master"; }
                 else { MasterPageFile = "~/MainSalud.Master"; }
-                nuevo = (string)Request.QueryString["campo"];
+                nuevo = Request.QueryString["campo"];
                 if (Request.QueryString["Id"] != null)
-                { VHistoriaid = (string)Request.QueryString["Id"]; }
+                { VHistoriaid = Request.QueryString["Id"]; }
                 else { return; }
                 if (Request.QueryString["getid"] != null)
-                { vIdPaciente = (string)Request.QueryString["getid"]; }
+                { vIdPaciente = Request.QueryString["getid"]; }
                 else { return; }
             }
             if (Session["IdUsu"] != null) { DevExpress.Web.ASPxWebControl.GlobalTheme = TNSBD.ZALTEMEX_LeeVar("TEMA" + Session["IdUsu"]); }

@@ -37,7 +37,7 @@ namespace SelveTo.Historia
             if (Session["TNSBD_Conexion"] == null) TNSBD.ZALTEMEX_VerificarSesion();
             if (TNSBD.ZALTEMEX_permisos("PS6", Session["TNSBD_Conexion"].ToString()) == false)
             {
-                ScriptManager.RegisterStartupScript((System.Web.UI.Page)this, typeof(System.Web.UI.Page), "", "<script type='text/javascript'> alert('Acceso Denegado para el Usuario.') </script>", false);
+                ScriptManager.RegisterStartupScript(this, typeof(System.Web.UI.Page), "", "<script type='text/javascript'> alert('Acceso Denegado para el Usuario.') </script>", false);
 
                 Response.Redirect("~/Pacientes.aspx");
             }
@@ -168,12 +168,12 @@ namespace SelveTo.Historia
                     vid = AnularHistoid.Text.Substring(0, AnularHistoid.Text.Length - 1);
                     vtipo = AnularHistoid.Text.Substring(vid.Length, 1);
 
-                    vcedula = TNSBD.ZALTEMEX_Lockup((string)Request.QueryString["getid"], "USUAHOSP", "USUAHOSID", "CEDULA");
+                    vcedula = TNSBD.ZALTEMEX_Lockup(Request.QueryString["getid"], "USUAHOSP", "USUAHOSID", "CEDULA");
 
-                    vpacienteci = TNSBD.ZALTEMEX_Lockup((string)Request.QueryString["getid"], "USUAHOSP", "USUAHOSID", "NOMBRE1");
-                    vpacienteci = vpacienteci + " " + TNSBD.ZALTEMEX_Lockup((string)Request.QueryString["getid"], "USUAHOSP", "USUAHOSID", "NOMBRE2");
-                    vpacienteci = vpacienteci + " " + TNSBD.ZALTEMEX_Lockup((string)Request.QueryString["getid"], "USUAHOSP", "USUAHOSID", "APELL1");
-                    vpacienteci = vpacienteci + " " + TNSBD.ZALTEMEX_Lockup((string)Request.QueryString["getid"], "USUAHOSP", "USUAHOSID", "APELL2");
+                    vpacienteci = TNSBD.ZALTEMEX_Lockup(Request.QueryString["getid"], "USUAHOSP", "USUAHOSID", "NOMBRE1");
+                    vpacienteci = vpacienteci + " " + TNSBD.ZALTEMEX_Lockup(Request.QueryString["getid"], "USUAHOSP", "USUAHOSID", "NOMBRE2");
+                    vpacienteci = vpacienteci + " " + TNSBD.ZALTEMEX_Lockup(Request.QueryString["getid"], "USUAHOSP", "USUAHOSID", "APELL1");
+                    vpacienteci = vpacienteci + " " + TNSBD.ZALTEMEX_Lockup(Request.QueryString["getid"], "USUAHOSP", "USUAHOSID", "APELL2");
 
 
                     if (vtipo == "A")
@@ -211,13 +211,13 @@ namespace SelveTo.Historia
 
                     LocalTransaction.Commit();
                     TNSBD.AddLog("DEL","SE ELIMINA EXAMEN DE " + vtipo + " N°. " + vconsec + " PACIENTE: " + vpacienteci + "  IDENTIFICACION: " + vcedula);
-                    ScriptManager.RegisterStartupScript((System.Web.UI.Page)this, typeof(System.Web.UI.Page), "", "<script type='text/javascript'> alert('Registro Eliminado con Exito.') </script>", false);
+                    ScriptManager.RegisterStartupScript(this, typeof(System.Web.UI.Page), "", "<script type='text/javascript'> alert('Registro Eliminado con Exito.') </script>", false);
 
                 }
                 catch (Exception)
                 {
                     LocalTransaction.Rollback();
-                    ScriptManager.RegisterStartupScript((System.Web.UI.Page)this, typeof(System.Web.UI.Page), "", "<script type='text/javascript'> alert('No se puede Eliminar el Registro. Por favor comuniquese con el administrador del sistema.') </script>", false);
+                    ScriptManager.RegisterStartupScript(this, typeof(System.Web.UI.Page), "", "<script type='text/javascript'> alert('No se puede Eliminar el Registro. Por favor comuniquese con el administrador del sistema.') </script>", false);
 
                 }
                 finally
@@ -233,7 +233,7 @@ namespace SelveTo.Historia
             }
             else
             {
-                ScriptManager.RegisterStartupScript((System.Web.UI.Page)this, typeof(System.Web.UI.Page), "", "<script type='text/javascript'> alert('El Usuario No Tiene Permiso de Realizar este Proceso.') </script>", false);
+                ScriptManager.RegisterStartupScript(this, typeof(System.Web.UI.Page), "", "<script type='text/javascript'> alert('El Usuario No Tiene Permiso de Realizar este Proceso.') </script>", false);
             }
         }
         protected string GetImageName(object datavalue)

@@ -124,7 +124,7 @@ namespace SelveTo.Historia
                     vIdPaciente = IdNumerico(Request.QueryString["getid"]);
                 }
 
-                if (Request.QueryString["contaid"] != null && (String)Request.QueryString["contaid"] != "")
+                if (Request.QueryString["contaid"] != null && Request.QueryString["contaid"] != "")
                 {
                     vContaid = Request.QueryString["contaid"];
                 }

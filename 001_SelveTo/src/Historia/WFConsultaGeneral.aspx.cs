@@ -282,7 +282,7 @@ namespace SelveTo.Historia
             string comm = "";
             string campo = "";
             string valorc = "";
-            string ripsino = (string)tiporip.Text.Trim();
+            string ripsino = tiporip.Text.Trim();
             if (ripsino != null && ripsino != "")
             {
                 switch (ripsino)
@@ -790,7 +790,7 @@ namespace SelveTo.Historia
             fechaop = TNSBD.ZALTEMEX_LeeVar("GFECHAOPERFACTHOS");
             opcfechaconsulta = TNSBD.ZALTEMEX_LeeVar("GDIAOPERFACHOS");
 
-            string tipo = (string)tiporip.Text.Trim();
+            string tipo = tiporip.Text.Trim();
             string escojarip1 = "";
             string escojarip2 = "";
             string escojarip3 = "";

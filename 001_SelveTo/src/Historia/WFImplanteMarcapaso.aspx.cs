@@ -187,11 +187,11 @@ namespace SelveTo.Historia
                 // "".
                 if (Request.QueryString["contaid"] != null && Request.QueryString["contaid"] != "")
                 {
-                    this.vContaid = (string)Request.QueryString["contaid"];
+                    this.vContaid = Request.QueryString["contaid"];
                 }
                 if (Request.QueryString["citaid"] != null && Request.QueryString["citaid"] != "")
                 {
-                    this.vCitaid = (string)Request.QueryString["citaid"];
+                    this.vCitaid = Request.QueryString["citaid"];
                 }
             }
 
@@ -649,7 +649,7 @@ namespace SelveTo.Historia
                     Global_asax.GenFirmaDigitalHC(VHistoriaid, vTipohistoId);
 
                     TNSBD.AddLog("INS", "SE INSERTA " + this.Titulo.Text.ToUpper() + " DEL PACIENTE: " + this.nombre.Text.ToUpper() + " IDENTIFICACION:" + numerodoc.Text);
-                    System.Web.UI.ScriptManager.RegisterStartupScript((System.Web.UI.Page)this, typeof(System.Web.UI.Page), "", ("<script type='text/javascript'> alert('Registro Guardado con Exito.') </script>"), false);
+                    System.Web.UI.ScriptManager.RegisterStartupScript(this, typeof(System.Web.UI.Page), "", ("<script type='text/javascript'> alert('Registro Guardado con Exito.') </script>"), false);
 
                 }
                 catch (Exception ex)
@@ -661,7 +661,7 @@ namespace SelveTo.Historia
                         trans.Rollback();
                     }
                     HttpContext.Current.Session["ErrorTNSBD"] = string.Format("No se puede abrir: BD {0} \n\n Mensaje: {1} ", Session["TNSBD_Conexion"], ex.ToString());
-                    System.Web.UI.ScriptManager.RegisterStartupScript((System.Web.UI.Page)this, typeof(System.Web.UI.Page), "", ("<script type='text/javascript'> alert('No se puede Insertar el Registro. Por favor comuniquese con el administrador del sistema.') </script>"), false);
+                    System.Web.UI.ScriptManager.RegisterStartupScript(this, typeof(System.Web.UI.Page), "", ("<script type='text/javascript'> alert('No se puede Insertar el Registro. Por favor comuniquese con el administrador del sistema.') </script>"), false);
                     return;
 
                 }
@@ -684,7 +684,7 @@ namespace SelveTo.Historia
             }
             else
             {
-                System.Web.UI.ScriptManager.RegisterStartupScript((System.Web.UI.Page)this, typeof(System.Web.UI.Page), "", ("<script type='text/javascript'> alert('El usuario logueado no tiene permiso para insertar historias clínicas.')</script>"), false);
+                System.Web.UI.ScriptManager.RegisterStartupScript(this, typeof(System.Web.UI.Page), "", ("<script type='text/javascript'> alert('El usuario logueado no tiene permiso para insertar historias clínicas.')</script>"), false);
             }
         }
 
@@ -748,13 +748,13 @@ namespace SelveTo.Historia
                         Global_asax.GenFirmaDigitalHC(VHistoriaid, vTipohistoId);
 
                         TNSBD.AddLog("INS", "SE MODIFICA " + this.Titulo.Text.ToUpper() + " DEL PACIENTE: " + this.nombre.Text.ToUpper() + " IDENTIFICACION =" + numerodoc.Text);
-                        System.Web.UI.ScriptManager.RegisterStartupScript((System.Web.UI.Page)this, typeof(System.Web.UI.Page), "", ("<script type='text/javascript'> alert('Registro Actualizado con Exito.') </script>"), false);
+                        System.Web.UI.ScriptManager.RegisterStartupScript(this, typeof(System.Web.UI.Page), "", ("<script type='text/javascript'> alert('Registro Actualizado con Exito.') </script>"), false);
                     }
                     catch (Exception ex)
                     {
                         trans.Rollback();
                         HttpContext.Current.Session["ErrorTNSBD"] = string.Format("No se puede abrir: BD {0} \n\n Mensaje: {1} ", Session["TNSBD_Conexion"], ex.ToString());
-                        System.Web.UI.ScriptManager.RegisterStartupScript((System.Web.UI.Page)this, typeof(System.Web.UI.Page), "", ("<script type='text/javascript'> alert('No se puede Actualizar el Registro. Por favor comuniquese con el administrador del sistema.') </script>"), false);
+                        System.Web.UI.ScriptManager.RegisterStartupScript(this, typeof(System.Web.UI.Page), "", ("<script type='text/javascript'> alert('No se puede Actualizar el Registro. Por favor comuniquese con el administrador del sistema.') </script>"), false);
                         return;
 
                     }
@@ -774,13 +774,13 @@ namespace SelveTo.Historia
                 }
                 else
                 {
-                    System.Web.UI.ScriptManager.RegisterStartupScript((System.Web.UI.Page)this, typeof(System.Web.UI.Page), "", ("<script type='text/javascript'> alert('La Historia Clínica se Encuentra Impresa, No se Puede Editar.') </script>"), false);
+                    System.Web.UI.ScriptManager.RegisterStartupScript(this, typeof(System.Web.UI.Page), "", ("<script type='text/javascript'> alert('La Historia Clínica se Encuentra Impresa, No se Puede Editar.') </script>"), false);
                     return;
                 }
             }
             else
             {
-                System.Web.UI.ScriptManager.RegisterStartupScript((System.Web.UI.Page)this, typeof(System.Web.UI.Page), "", ("<script type='text/javascript'> alert('El usuario logueado no tiene permiso para editar historias clínicas.')</script>"), false);
+                System.Web.UI.ScriptManager.RegisterStartupScript(this, typeof(System.Web.UI.Page), "", ("<script type='text/javascript'> alert('El usuario logueado no tiene permiso para editar historias clínicas.')</script>"), false);
             }
         }
 
@@ -823,7 +823,7 @@ namespace SelveTo.Historia
             {
                 trans.Rollback();
                 HttpContext.Current.Session["ErrorTNSBD"] = string.Format("No se puede abrir: BD {0} \n\n Mensaje: {1} ", Session["TNSBD_Conexion"], ex.ToString());
-                System.Web.UI.ScriptManager.RegisterStartupScript((System.Web.UI.Page)this, typeof(System.Web.UI.Page), "", ("<script type='text/javascript'> alert('No se puede Actualizar el Registro. Por favor comuniquese con el administrador del sistema.') </script>"), false);
+                System.Web.UI.ScriptManager.RegisterStartupScript(this, typeof(System.Web.UI.Page), "", ("<script type='text/javascript'> alert('No se puede Actualizar el Registro. Por favor comuniquese con el administrador del sistema.') </script>"), false);
                 return false;
             }
             finally
@@ -1014,7 +1014,7 @@ namespace SelveTo.Historia
                     }
                     else
                     {
-                        ScriptManager.RegisterStartupScript((System.Web.UI.Page)this, typeof(System.Web.UI.Page), "",("<script type='text/javascript'> alert('No Fue Posible Autenticar la Firma Digital de la Historia Clínica. No se Permite Imprimir Reporte.')</script>"), false);
+                        ScriptManager.RegisterStartupScript(this, typeof(System.Web.UI.Page), "",("<script type='text/javascript'> alert('No Fue Posible Autenticar la Firma Digital de la Historia Clínica. No se Permite Imprimir Reporte.')</script>"), false);
                         return;
                     }
                 }
@@ -1029,7 +1029,7 @@ namespace SelveTo.Historia
             }
             else
             {
-                System.Web.UI.ScriptManager.RegisterStartupScript((System.Web.UI.Page)this, typeof(System.Web.UI.Page), "", ("<script type='text/javascript'> alert('El usuario logueado no tiene permiso para imprimir historias clínicas.')</script>"), false);
+                System.Web.UI.ScriptManager.RegisterStartupScript(this, typeof(System.Web.UI.Page), "", ("<script type='text/javascript'> alert('El usuario logueado no tiene permiso para imprimir historias clínicas.')</script>"), false);
             }
         }
 
