@@ -527,7 +527,15 @@ namespace SelveTo
         {
             if (string.IsNullOrEmpty(ruta)) return null;
             if (!System.IO.File.Exists(ruta)) ruta = HttpContext.Current.Server.MapPath(ruta);
-            return System.IO.File.Exists(ruta) ? System.Drawing.Image.FromFile(ruta) : null;
+            return System.IO.File.Exists(ruta) ? CopiaImagen(ruta) : null;
+        }
+
+        /// <summary>The picture in the file ruta, copied into memory so that the file is released at
+        /// once (a report may print it on every request).</summary>
+        internal static System.Drawing.Image CopiaImagen(string ruta)
+        {
+            using (System.Drawing.Image archivo = System.Drawing.Image.FromFile(ruta))
+                return new System.Drawing.Bitmap(archivo);
         }
 
         /// <summary>Appends a caption and its HTML when the HTML is not empty.</summary>

@@ -164,10 +164,7 @@ namespace SelveTo.ZValidacion
 
             if (vlurl != "")
             {
-                using (System.Drawing.Image vlImg = System.Drawing.Image.FromFile(vlurl))
-                {
-                    LogoEmpresa.Image = new System.Drawing.Bitmap(vlImg);
-                }
+                LogoEmpresa.Image = Global_asax.CopiaImagen(vlurl);
             }
         }
 
@@ -191,10 +188,7 @@ namespace SelveTo.ZValidacion
 
                 if (vlFirma != "")
                 {
-                    using (System.Drawing.Image vlImg = System.Drawing.Image.FromFile(vlFirma))
-                    {
-                        ImFirma.Image = new System.Drawing.Bitmap(vlImg);
-                    }
+                    ImFirma.Image = Global_asax.CopiaImagen(vlFirma);
                 }
             }
             catch

@@ -351,11 +351,11 @@ namespace SelveTo.ZValidacion
                         {
                             if (System.IO.File.Exists(dr["FIRMACIT"].ToString()))
                             {
-                                ImFirmaCitologo.Image = CargarImagen(dr["FIRMACIT"].ToString());
+                                ImFirmaCitologo.Image = Global_asax.CopiaImagen(dr["FIRMACIT"].ToString());
                             }
                             else if (System.IO.File.Exists(HttpContext.Current.Server.MapPath(dr["FIRMACIT"].ToString())))
                             {
-                                ImFirmaCitologo.Image = CargarImagen(HttpContext.Current.Server.MapPath(dr["FIRMACIT"].ToString()));
+                                ImFirmaCitologo.Image = Global_asax.CopiaImagen(HttpContext.Current.Server.MapPath(dr["FIRMACIT"].ToString()));
                             }
                         }
                         catch 
@@ -379,11 +379,11 @@ namespace SelveTo.ZValidacion
                         {
                             if (System.IO.File.Exists(dr["FIRMAPAT"].ToString()))
                             {
-                                ImFirmaPatologo.Image = CargarImagen(dr["FIRMAPAT"].ToString());
+                                ImFirmaPatologo.Image = Global_asax.CopiaImagen(dr["FIRMAPAT"].ToString());
                             }
                             else if (System.IO.File.Exists(HttpContext.Current.Server.MapPath(dr["FIRMAPAT"].ToString())))
                             {
-                                ImFirmaPatologo.Image = CargarImagen(HttpContext.Current.Server.MapPath(dr["FIRMAPAT"].ToString()));
+                                ImFirmaPatologo.Image = Global_asax.CopiaImagen(HttpContext.Current.Server.MapPath(dr["FIRMAPAT"].ToString()));
                             }
                         }
                         catch 
@@ -410,17 +410,10 @@ namespace SelveTo.ZValidacion
 
             if (FilePath != "")
             {
-                LogoEmpresa.Image = CargarImagen(FilePath);
+                LogoEmpresa.Image = Global_asax.CopiaImagen(FilePath);
             }
         }
 
-        private static System.Drawing.Image CargarImagen(string ruta)
-        {
-            using (System.Drawing.Image img = System.Drawing.Image.FromFile(ruta))
-            {
-                return new Bitmap(img);
-            }
-        }
 
         private void ImFirmaCitologo_BeforePrint(object sender, System.Drawing.Printing.PrintEventArgs e)
         {

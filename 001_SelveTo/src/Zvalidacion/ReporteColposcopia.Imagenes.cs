@@ -32,7 +32,7 @@ namespace SelveTo.ZValidacion
             if (Ruta_Logo != "")
             {
                 Image anterior = LogoEmpresa.Image;
-                LogoEmpresa.Image = Image.FromFile(Ruta_Logo);
+                LogoEmpresa.Image = Global_asax.CopiaImagen(Ruta_Logo);
                 if (anterior != null)
                 {
                     anterior.Dispose();
@@ -49,7 +49,7 @@ namespace SelveTo.ZValidacion
             }
             if (Ruta_Logo != "")
             {
-                using (Image vlImagen = Image.FromFile(Ruta_Logo)) xrPictureBox1.Image = new Bitmap(vlImagen);
+                xrPictureBox1.Image = Global_asax.CopiaImagen(Ruta_Logo);
             }
         }
 
@@ -73,7 +73,7 @@ namespace SelveTo.ZValidacion
                 {
                     // Any exception from the lookup, MapPath or image load ends in the empty
                     // catch, which leaves the signature blank.
-                    using (Image vlImagen = Image.FromFile(Ruta_Logo)) ImFirmaMed.Image = new Bitmap(vlImagen);
+                    ImFirmaMed.Image = Global_asax.CopiaImagen(Ruta_Logo);
                 }
             }
             catch
@@ -90,7 +90,7 @@ namespace SelveTo.ZValidacion
             }
             if (Ruta_Logo != "")
             {
-                using (Image vlImagen = Image.FromFile(Ruta_Logo)) pctimagen.Image = new Bitmap(vlImagen);
+                pctimagen.Image = Global_asax.CopiaImagen(Ruta_Logo);
             }
         }
 

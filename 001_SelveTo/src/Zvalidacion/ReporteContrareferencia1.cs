@@ -157,7 +157,7 @@ namespace SelveTo.ZValidacion {
 
                 if (vlRutaImagen != "")
                 {
-                    using (System.Drawing.Image vlImagen = System.Drawing.Image.FromFile(vlRutaImagen)) ImFirma.Image = new System.Drawing.Bitmap(vlImagen);
+                    ImFirma.Image = Global_asax.CopiaImagen(vlRutaImagen);
                 }
             
             }

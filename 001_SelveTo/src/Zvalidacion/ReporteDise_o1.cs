@@ -214,11 +214,7 @@ public class ReporteDiseño1 : XtraReport
 
     if (imgpath != "")
     {
-      System.Drawing.Image img;
-      using (System.Drawing.Image src = System.Drawing.Image.FromFile(imgpath))
-      {
-        img = new Bitmap(src);
-      }
+      System.Drawing.Image img = Global_asax.CopiaImagen(imgpath);
       xrPictureBox2.Image = img;
     }
     #endregion
@@ -235,11 +231,7 @@ public class ReporteDiseño1 : XtraReport
 
     if (imgpath != "")
     {
-      System.Drawing.Image img;
-      using (System.Drawing.Image src = System.Drawing.Image.FromFile(imgpath))
-      {
-        img = new Bitmap(src);
-      }
+      System.Drawing.Image img = Global_asax.CopiaImagen(imgpath);
       xrPictureBox1.Image = img;
     }
     #endregion
@@ -263,11 +255,7 @@ public class ReporteDiseño1 : XtraReport
 
       if (imgpath != "")
       {
-        System.Drawing.Image img;
-        using (System.Drawing.Image src = System.Drawing.Image.FromFile(imgpath))
-        {
-          img = new Bitmap(src);
-        }
+        System.Drawing.Image img = Global_asax.CopiaImagen(imgpath);
         ImFirma.Image = img;
       }
     }

@@ -150,10 +150,7 @@ namespace SelveTo.ZValidacion
                 {
 
 
-                    using (Image vImgArchivo = Image.FromFile(vLocalFile))
-                    {
-                        ImFirma.Image = new Bitmap(vImgArchivo);
-                    }
+                    ImFirma.Image = Global_asax.CopiaImagen(vLocalFile);
                 }
 
             }

@@ -362,10 +362,7 @@ namespace SelveTo.ZValidacion
                 {
                     // Any failure while mapping the path or loading the image is caught by the
                     // empty catch. The report still prints, with or without the signature.
-                    using (System.Drawing.Image vimgfirma = System.Drawing.Image.FromFile(vimagenfirma))
-                    {
-                        ImFirma.Image = new System.Drawing.Bitmap(vimgfirma);
-                    }
+                    ImFirma.Image = Global_asax.CopiaImagen(vimagenfirma);
                 }
             }
             catch { }
@@ -385,10 +382,7 @@ namespace SelveTo.ZValidacion
 
             if (vimagenfirma != "")
             {
-                using (System.Drawing.Image vimglogo = System.Drawing.Image.FromFile(vimagenfirma))
-                {
-                    xrPictureBox2.Image = new System.Drawing.Bitmap(vimglogo);
-                }
+                xrPictureBox2.Image = Global_asax.CopiaImagen(vimagenfirma);
             }
         }
 

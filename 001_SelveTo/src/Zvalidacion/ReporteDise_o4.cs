@@ -227,10 +227,7 @@ namespace SelveTo.ZValidacion
             }
             if (imgPata != "" && LogoEmpresa.Image == null)
             {
-                using (Image vlImg = Image.FromFile(imgPata))
-                {
-                    LogoEmpresa.Image = new Bitmap(vlImg);
-                }
+                LogoEmpresa.Image = Global_asax.CopiaImagen(imgPata);
             }
         }
 
@@ -253,7 +250,7 @@ namespace SelveTo.ZValidacion
             }
             if (imgPata != "")
             {
-                using (Image vlImagen = Image.FromFile(imgPata)) LogoEmpresa1.Image = new Bitmap(vlImagen);
+                LogoEmpresa1.Image = Global_asax.CopiaImagen(imgPata);
             }
         }
 
@@ -266,10 +263,7 @@ namespace SelveTo.ZValidacion
             }
             if (imgPata != "" && xrPictureBox1.Image == null)
             {
-                using (Image vlImg = Image.FromFile(imgPata))
-                {
-                    xrPictureBox1.Image = new Bitmap(vlImg);
-                }
+                xrPictureBox1.Image = Global_asax.CopiaImagen(imgPata);
             }
         }
 
@@ -292,7 +286,7 @@ namespace SelveTo.ZValidacion
 
                 if (imgPata != "")
                 {
-                    using (Image vlImagen = Image.FromFile(imgPata)) ImFirma.Image = new Bitmap(vlImagen);
+                    ImFirma.Image = Global_asax.CopiaImagen(imgPata);
                 }
             }
             catch

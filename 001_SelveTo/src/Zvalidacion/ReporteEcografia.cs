@@ -104,10 +104,7 @@ namespace SelveTo.ZValidacion
 
             if (vLRutaArchivo != "")
             {
-                using (System.Drawing.Image vLImagen = System.Drawing.Image.FromFile(vLRutaArchivo))
-                {
-                    LogoEmpresa.Image = new System.Drawing.Bitmap(vLImagen);
-                }
+                LogoEmpresa.Image = Global_asax.CopiaImagen(vLRutaArchivo);
             }
 
         }//FIN PROCEDIMIENTO
@@ -129,10 +126,7 @@ namespace SelveTo.ZValidacion
 
                 if (vLRutaArchivo != "")
                 {
-                    using (System.Drawing.Image vLImagen = System.Drawing.Image.FromFile(vLRutaArchivo))
-                    {
-                        ImFirma.Image = new System.Drawing.Bitmap(vLImagen);
-                    }
+                    ImFirma.Image = Global_asax.CopiaImagen(vLRutaArchivo);
                 }
             }
             catch

@@ -178,7 +178,7 @@ namespace SelveTo.ZValidacion
                 vPto = HttpContext.Current.Server.MapPath("~/Images/Reportes/LogoReporte.png");
             if (vPto != "")
             {
-                using (System.Drawing.Image vlImagen = System.Drawing.Image.FromFile(vPto)) LogoEmpresa.Image = new System.Drawing.Bitmap(vlImagen);
+                LogoEmpresa.Image = Global_asax.CopiaImagen(vPto);
             }
         }
         private void ImFirma_BeforePrint(object sender, System.Drawing.Printing.PrintEventArgs e)
@@ -194,7 +194,7 @@ namespace SelveTo.ZValidacion
 				vPto = System.Web.HttpContext.Current.Server.MapPath(TNSBD.ZALTEMEX_Lockup(vGProfId, "profesional", "profid", "rutafirma"));
 			if (vPto != "")
             {
-                    using (System.Drawing.Image vlImagen = System.Drawing.Image.FromFile(vPto)) ImFirma.Image = new System.Drawing.Bitmap(vlImagen);
+                    ImFirma.Image = Global_asax.CopiaImagen(vPto);
             }
              }catch(Exception ersg)
              {}

@@ -155,8 +155,7 @@ namespace SelveTo.ZValidacion
                  }
 
                  if (VGurlIMG != "")
-                     using (System.Drawing.Image vlImgArchivo = System.Drawing.Bitmap.FromFile(VGurlIMG))
-                         ImFirma.Image = new System.Drawing.Bitmap(vlImgArchivo);
+                     ImFirma.Image = Global_asax.CopiaImagen(VGurlIMG);
              }
              catch (Exception)
              { 

@@ -101,8 +101,7 @@ iif(u.estadocivil=0,'Soltero',iif(u.estadocivil=1,'Casado',iif(u.estadocivil=2,'
 
                 if (DatosImagen != "")
                 {
-                    using (Image vLvImagen = Image.FromFile(DatosImagen))
-                        xrPictureBox1.Image = new Bitmap(vLvImagen);
+                    xrPictureBox1.Image = Global_asax.CopiaImagen(DatosImagen);
                 }
             }
             catch (Exception exx)
@@ -119,7 +118,7 @@ iif(u.estadocivil=0,'Soltero',iif(u.estadocivil=1,'Casado',iif(u.estadocivil=2,'
                         DatosImagen = HttpContext.Current.Server.MapPath(lvGGetDatas);
                     }
                     if (DatosImagen != "")
-                        using (Image vlImagen = Image.FromFile(DatosImagen)) xrPictureBox1.Image = new Bitmap(vlImagen);
+                        xrPictureBox1.Image = Global_asax.CopiaImagen(DatosImagen);
                 }
                 catch (Exception ex)
                 {
@@ -149,8 +148,7 @@ iif(u.estadocivil=0,'Soltero',iif(u.estadocivil=1,'Casado',iif(u.estadocivil=2,'
             }
             if(DatosImagen!="")
             {
-                using (Image vLvLogo = Image.FromFile(DatosImagen))
-                    LogoEmpresa.Image= new Bitmap(vLvLogo);
+                LogoEmpresa.Image = Global_asax.CopiaImagen(DatosImagen);
             }
         }
     }

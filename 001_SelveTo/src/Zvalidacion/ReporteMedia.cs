@@ -147,7 +147,7 @@ namespace SelveTo.ZValidacion
             }
             if (archivo != "")
             {
-                using (System.Drawing.Image img = System.Drawing.Image.FromFile(archivo)) LogoEmpresa.Image = new Bitmap(img);
+                LogoEmpresa.Image = Global_asax.CopiaImagen(archivo);
             }
         }
 
@@ -167,7 +167,7 @@ namespace SelveTo.ZValidacion
                 
                 if (archivo != "")
                 {
-                    using (System.Drawing.Image img = System.Drawing.Image.FromFile(archivo)) ImFirma.Image = new Bitmap(img);
+                    ImFirma.Image = Global_asax.CopiaImagen(archivo);
                 }
             }
             catch

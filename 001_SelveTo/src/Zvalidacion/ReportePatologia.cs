@@ -180,7 +180,7 @@ namespace SelveTo.ZValidacion {
 
             if (vRutaLogo != "") {
 
-                LogoEmpresa.Image = CargarImagen(vRutaLogo);
+                LogoEmpresa.Image = Global_asax.CopiaImagen(vRutaLogo);
             }
         }
 
@@ -210,7 +210,7 @@ namespace SelveTo.ZValidacion {
                 if (vRutaLogo != "")
                 {
 
-                    ImFirma.Image = CargarImagen(vRutaLogo);
+                    ImFirma.Image = Global_asax.CopiaImagen(vRutaLogo);
                 }
 
 
@@ -218,14 +218,6 @@ namespace SelveTo.ZValidacion {
             catch { }
         }
 
-        /// <summary>
-        /// Copies the image into memory so the file on disk is not kept open.
-        /// </summary>
-        private static Image CargarImagen(string vRuta) {
-            using (Image vOriginal = Image.FromFile(vRuta)) {
-                return new Bitmap(vOriginal);
-            }
-        }
 
         /// <summary>
         /// components is disposed only when it is non-null, before base disposal.

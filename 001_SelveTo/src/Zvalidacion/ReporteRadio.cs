@@ -327,7 +327,7 @@ namespace SelveTo.ZValidacion
             }
             if (auxRutaLogoEmpresa != "")
             {
-                using (Image vlImagen = Image.FromFile(auxRutaLogoEmpresa)) LogoEmpresa.Image = new Bitmap(vlImagen);
+                LogoEmpresa.Image = Global_asax.CopiaImagen(auxRutaLogoEmpresa);
             }
             
         }
@@ -352,7 +352,7 @@ namespace SelveTo.ZValidacion
                     }
                     if (auxRutaFirma != "")
                     {
-                        using (Image vlImagen = Image.FromFile(auxRutaFirma)) ImFirma2.Image = new Bitmap(vlImagen);
+                        ImFirma2.Image = Global_asax.CopiaImagen(auxRutaFirma);
                     }
                 }
                 catch (Exception E)
@@ -382,7 +382,7 @@ namespace SelveTo.ZValidacion
                 }
                 if (auxRutaFirma != "")
                 {
-                    using (Image vlImagen = Image.FromFile(auxRutaFirma)) ImFirma.Image = new Bitmap(vlImagen);
+                    ImFirma.Image = Global_asax.CopiaImagen(auxRutaFirma);
                 }
             }
             catch (Exception E)

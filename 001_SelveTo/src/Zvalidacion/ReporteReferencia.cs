@@ -199,7 +199,7 @@ namespace SelveTo.ZValidacion
 
             if (strImg != "")
             {
-                using (System.Drawing.Image vlImagen = System.Drawing.Image.FromFile(strImg)) LogoEmpresa.Image = new System.Drawing.Bitmap(vlImagen);
+                LogoEmpresa.Image = Global_asax.CopiaImagen(strImg);
             }
         }
 
@@ -228,7 +228,7 @@ namespace SelveTo.ZValidacion
                 // An empty strImg means neither form of the path existed.
                 if (strImg != "")
                 {
-                    using (System.Drawing.Image vlImagen = System.Drawing.Image.FromFile(strImg)) ImFirma.Image = new System.Drawing.Bitmap(vlImagen);
+                    ImFirma.Image = Global_asax.CopiaImagen(strImg);
                 }
             }
             catch

@@ -81,7 +81,7 @@ namespace SelveTo.ZValidacion
                 }
                 if (ruta != "")
                 {
-                    using (System.Drawing.Image vlImagen = System.Drawing.Image.FromFile(ruta)) this.ImFirma.Image = new System.Drawing.Bitmap(vlImagen);
+                    this.ImFirma.Image = Global_asax.CopiaImagen(ruta);
                 }
             }
             catch

@@ -171,7 +171,7 @@ namespace SelveTo.ZValidacion
                 }
                 if (rutac != "")
                 {
-                    ImFirma.Image = CargarImagen(rutac);
+                    ImFirma.Image = Global_asax.CopiaImagen(rutac);
                 }
             }
             catch
@@ -188,17 +188,10 @@ namespace SelveTo.ZValidacion
             }
             if (logoc != "")
             {
-                LogoEmpresa.Image = CargarImagen(logoc);
+                LogoEmpresa.Image = Global_asax.CopiaImagen(logoc);
             }
         }
 
-        private static Image CargarImagen(string ruta)
-        {
-            using (Image img = Image.FromFile(ruta))
-            {
-                return new Bitmap(img);
-            }
-        }
 
         protected override void Dispose(bool disposing)
         {

@@ -81,12 +81,9 @@ namespace SelveTo.Historia.Reporte
 
         private System.Drawing.Image CargarImagen(String ruta)
         {
-            using (System.Drawing.Image tmp = System.Drawing.Image.FromFile(ruta))
-            {
-                System.Drawing.Image copia = new System.Drawing.Bitmap(tmp);
-                imagenesCargadas.Add(copia);
-                return copia;
-            }
+            System.Drawing.Image copia = Global_asax.CopiaImagen(ruta);
+            imagenesCargadas.Add(copia);
+            return copia;
         }
         private void xrPictureBox2_BeforePrint(object sender, PrintEventArgs e)
         {
