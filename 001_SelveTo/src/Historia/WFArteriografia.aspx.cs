@@ -792,53 +792,6 @@ namespace SelveTo.Historia
         }
 
         /// <summary>
-        /// Updates only PROFADIC and FECHAPS on the header, in its own transaction. It returns
-        /// false after rollback and an alert, so the caller can stop.
-        /// </summary>
-        protected bool ActHistoClinica()
-        {
-            string b = "";
-            FbConnection MyDB = new FbConnection(ClassLibraryZALTEMEX.TNSBD.ZALTEMEX_GetSetConexionString());
-            MyDB.Open();
-            FbTransaction MyTrans = MyDB.BeginTransaction();
-            // The history id is placed directly in the text, while the two changed values are
-            // bound as parameters.
-            b = "UPDATE HISTOCLINICA " +
-                "SET PROFADIC=@PROFADIC, FECHAPS=@FECHAPS " +
-                "WHERE HISTORIAID=" + VHistoriaid;
-
-            try
-            {
-                using (FbCommand myCommand = new FbCommand())
-                {
-                    myCommand.Connection = MyDB;
-                    myCommand.Transaction = MyTrans;
-                    // Adds the full header parameter set, of which this statement uses only
-                    // @PROFADIC and @FECHAPS. It also resets vfecha, vhora and vprofid.
-                    CrudCommandMaster(myCommand);
-                    myCommand.CommandText = b;
-                    myCommand.ExecuteNonQuery();
-                }
-                MyTrans.Commit();
-            }
-            catch (Exception Terror)
-            {
-                MyTrans.Rollback();
-                HttpContext.Current.Session["ErrorTNSBD"] = string.Format("No se puede abrir: BD {0} \n\n Mensaje: {1} ", Session["TNSBD_Conexion"], Terror.ToString());
-                ScriptManager.RegisterStartupScript(this.Page, typeof(Page), "", "<script type='text/javascript'> alert('No se puede Actualizar el Registro. Por favor comuniquese con el administrador del sistema.') </script>", false);
-                // The finally block still runs and closes the connection before false is returned.
-                return false;
-            }
-            finally
-            {
-                MyTrans.Dispose();
-                MyDB.Close();
-                MyDB.Dispose();
-            }
-            return true;
-        }
-
-        /// <summary>
         /// Builds header and detail parameters by mode: "I" adds the header set and "U" adds
         /// VHISTORIAID, followed by the detail set in both modes. Unlike the other builders, it
         /// does not clear existing parameters first.

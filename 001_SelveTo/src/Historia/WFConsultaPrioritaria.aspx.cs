@@ -484,43 +484,6 @@ namespace SelveTo.Historia
             }
         }
 
-        protected bool ActHistoClinica()
-        {
-            string vSQLupd = "";
-            FbConnection con = new FbConnection(ClassLibraryZALTEMEX.TNSBD.ZALTEMEX_GetSetConexionString());
-            con.Open();
-            FbTransaction tran = con.BeginTransaction();
-                  
-        vSQLupd = "UPDATE HISTOCLINICA SET PROFADIC=@PROFADIC, FECHAPS=@FECHAPS WHERE HISTORIAID=@HISTORIAID";
-            try
-            {
-                using (FbCommand cmd = new FbCommand())
-                {
-                    cmd.Connection = con;
-                    cmd.Transaction = tran;                    
-                    CrudCommandMaster(cmd);
-                    cmd.Parameters.Add("HISTORIAID", VHistoriaid);
-                    cmd.CommandText = vSQLupd;
-                    cmd.ExecuteNonQuery();
-                }
-                tran.Commit();
-            }
-            catch (Exception ex)
-            {
-                tran.Rollback();
-                System.Web.HttpContext.Current.Session["ErrorTNSBD"] = String.Format("No se puede abrir: BD {0} \n\n Mensaje: {1} ", Session["TNSBD_Conexion"], ex.ToString());
-                ScriptManager.RegisterStartupScript(this, typeof(Page), "", "<script type='text/javascript'> alert('No se puede Actualizar el Registro. Por favor comuniquese con el administrador del sistema.') </script>", false);
-                return false;
-            }
-            finally
-            {
-                tran.Dispose();
-                con.Close();
-                con.Dispose();
-            }
-            return true;
-        }
-
         protected void CrudCommandMaster(FbCommand Vcomand)
         {
             // Fecha y hora de la práctica

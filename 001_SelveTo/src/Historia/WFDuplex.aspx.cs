@@ -535,47 +535,6 @@ namespace SelveTo.Historia
             }
         }
 
-        protected Boolean ActHistoClinica()
-        {
-            string vComando = "";
-            FbConnection myConnection = new FbConnection(TNSBD.ZALTEMEX_GetSetConexionString());
-            myConnection.Open();
-            FbTransaction tran = myConnection.BeginTransaction();
-
-
-            vComando = "UPDATE HISTOCLINICA SET PROFADIC=@PROFADIC, FECHAPS=@FECHAPS WHERE HISTORIAID=@HISTORIAID";
-            try
-            {
-                using (FbCommand myCommand = new FbCommand())
-                {
-                    myCommand.Connection = myConnection;
-                    myCommand.Transaction = tran;
-                    CrudCommandMaster(myCommand);
-                    myCommand.Parameters.Add("HISTORIAID", VHistoriaid);
-                    myCommand.CommandText = vComando;
-                    myCommand.ExecuteNonQuery();
-
-                }
-                tran.Commit();
-            }
-            catch (Exception eer)
-            {                
-                tran.Rollback();
-                HttpContext.Current.Session["ErrorTNSBD"] = string.Format("No se puede abrir: BD {0} \n\n Mensaje: {1} ", Session["TNSBD_Conexion"],eer.ToString());
-                ScriptManager.RegisterStartupScript(this, typeof(Page), "", "<script type='text/javascript'> alert('No se puede Actualizar el Registro. Por favor comuniquese con el administrador del sistema.') </script>", false);
-                return false;
-            }
-            finally
-            {
-                tran.Dispose();
-                myConnection.Close();
-                myConnection.Dispose();
-            }
-
-
-            return true;
-        }
-
         protected void CrudCommandDetalle(FbCommand Vcomand)
         {
             Vcomand.Parameters.Clear();

@@ -585,52 +585,6 @@ namespace SelveTo.Historia
         }
 
         /// <summary>
-        /// Updates only PROFADIC and FECHAPS on the header row. Returns true after the commit, or
-        /// false after rolling back and showing the alert, so the caller can stop. Calling
-        /// CrudCommandMaster here also resets vfecha, vhora and vprofid.
-        /// </summary>
-        protected bool ActHistoClinica()
-        {
-            string sql = "";
-            FbConnection mycon;
-            FbTransaction mitrans;
-
-            mycon = new FbConnection(ClassLibraryZALTEMEX.TNSBD.ZALTEMEX_GetSetConexionString());
-            mycon.Open();
-            mitrans = mycon.BeginTransaction();
-            sql = "UPDATE HISTOCLINICA SET PROFADIC=@PROFADIC, FECHAPS=@FECHAPS WHERE HISTORIAID=@VHISTORIAID";
-            try
-            {
-                using (FbCommand Vcomand = new FbCommand())
-                {
-                    Vcomand.Connection = mycon;
-                    Vcomand.Transaction = mitrans;
-                    CrudCommandMaster(Vcomand);
-                    // VHISTORIAID is added after CrudCommandMaster because that method clears the
-                    // parameter collection first.
-                    Vcomand.Parameters.Add("VHISTORIAID", this.VHistoriaid);
-                    Vcomand.CommandText = sql;
-                    Vcomand.ExecuteNonQuery();
-                }
-                mitrans.Commit();
-                return true;
-            }
-            catch (Exception ex)
-            {
-                mitrans.Rollback();
-                HttpContext.Current.Session["ErrorTNSBD"] = String.Format("No se puede abrir: {0} \n\n Mensaje: {1} ", "BD " + Session["TNSBD_Conexion"], ex.ToString());
-                System.Web.UI.ScriptManager.RegisterStartupScript(this, typeof(System.Web.UI.Page), "", "<script type='text/javascript'> alert('No se puede Actualizar el Registro. Por favor comuniquese con el administrador del sistema.') </script>", false);
-                return false;
-            }
-            finally
-            {
-                mitrans.Dispose();
-                mycon.Close();
-                mycon.Dispose();
-            }
-        }
-
-        /// <summary>
         /// Needs permission code PS4 or ADMIN. When the GHCHKFIRMADIGHC setting is "S", the stored
         /// signature must verify before the record is marked as printed and the report page opens.
         /// With any other setting, it prints without the check.

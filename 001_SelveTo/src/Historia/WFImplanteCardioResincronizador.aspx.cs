@@ -511,41 +511,6 @@ namespace SelveTo.Historia {
         } 
        
         /// <summary>
-        /// Updates only PROFADIC and FECHAPS on the header, in a separate transaction, and returns
-        /// true once committed. CrudCommandMaster binds its full parameter set here and also resets
-        /// vfecha, vhora and vprofid as a side effect.
-        /// </summary>
-        protected bool ActHistoClinica() {
-            string InstMaster = "";
-            FbConnection XConex = new FbConnection(TNSBD.ZALTEMEX_GetSetConexionString());
-            XConex.Open();
-            FbTransaction XTran = XConex.BeginTransaction();
-            InstMaster = "UPDATE HISTOCLINICA SET PROFADIC=@PROFADIC, FECHAPS=@FECHAPS WHERE HISTORIAID=@ACTHISTORIAID";
-            try {
-                using (FbCommand XComm = new FbCommand()) {
-                    XComm.Connection = XConex;
-                    XComm.Transaction = XTran;
-                    CrudCommandMaster(XComm);                    
-                    // Added after CrudCommandMaster, because that method clears the parameter
-                    // collection first.
-                    XComm.Parameters.Add("ACTHISTORIAID", VHistoriaid);
-                    XComm.CommandText = InstMaster;
-                    XComm.ExecuteNonQuery();
-                }
-                XTran.Commit();
-            } catch (Exception E) {
-                XTran.Rollback();
-                HttpContext.Current.Session["ErrorTNSBD"] = string.Format("No se puede abrir: BD {0} \n\n Mensaje: {1} ", Session["TNSBD_Conexion"], E.ToString());
-                ScriptManager.RegisterStartupScript(this, typeof(Page), "", "<script type='text/javascript'> alert('No se puede Actualizar el Registro. Por favor comuniquese con el administrador del sistema.') </script>", false);
-                return false;
-            } finally {
-                XTran.Dispose();
-                XConex.Close();
-                XConex.Dispose();
-            }
-            return true;
-        }
-        /// <summary>
         /// Binds the parameter names shared by the detail INSERT in BTGuardar_Click and the UPDATE
         /// in BTActualizar_Click. It clears the collection first and reads VHistoriaid, so callers
         /// must set the history id before calling it.

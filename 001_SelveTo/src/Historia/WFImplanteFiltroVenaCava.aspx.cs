@@ -531,46 +531,6 @@ namespace SelveTo.Historia
             }
         }
 
-        protected bool ActHistoClinica()
-        {
-            String vSql = "";
-
-            FbConnection fbFBconn = new FbConnection(TNSBD.ZALTEMEX_GetSetConexionString());
-            fbFBconn.Open();
-            FbTransaction vTrs = fbFBconn.BeginTransaction();
-
-            vSql = "UPDATE HISTOCLINICA SET PROFADIC=@PROFADIC, FECHAPS=@FECHAPS WHERE HISTORIAID=@VHISTORIAID";
-
-            try
-            {
-                using (FbCommand vCommand = new FbCommand())
-                {
-                    vCommand.Connection = fbFBconn;
-                    vCommand.Transaction = vTrs;
-                    CrudCommandMaster(vCommand);
-                    vCommand.Parameters.Add("VHISTORIAID", VHistoriaid);
-                    vCommand.CommandText = vSql;
-                    vCommand.ExecuteNonQuery();
-
-                }
-                vTrs.Commit();
-            }
-            catch (System.Exception ex)
-            {
-                vTrs.Rollback();
-                HttpContext.Current.Session["ErrorTNSBD"] = string.Format("No se puede abrir: BD {0} \n\n Mensaje: {1} ", Session["TNSBD_Conexion"], ex.ToString());
-                ScriptManager.RegisterStartupScript(this, typeof(Page), "", "<script type='text/javascript'> alert('No se puede Actualizar el Registro. Por favor comuniquese con el administrador del sistema.') </script>", false);
-                return false;
-            }
-            finally
-            {
-                vTrs.Dispose();
-                fbFBconn.Close();
-                fbFBconn.Dispose();
-            }
-            return true;
-        }
-
         //  IMPRIMIR **************************************************************
         protected void BtnImprimir_Click(object sender, EventArgs e)
         {

@@ -785,57 +785,6 @@ namespace SelveTo.Historia
         }
 
         /// <summary>
-        /// Writes only the additional professional and the FECHAPS date to the header, in a
-        /// transaction of its own. It returns false after rolling back and alerting, and true after
-        /// a commit.
-        /// </summary>
-        protected bool ActHistoClinica()
-        {
-            String IQuery = "";
-            FbConnection cn = new FbConnection(TNSBD.ZALTEMEX_GetSetConexionString());
-            cn.Open();
-            FbTransaction trans = cn.BeginTransaction();
-            // The id goes straight into the SQL text. It is digits only because Page_PreInit
-            // filtered it, and the "N" case never reaches this handler.
-            IQuery = "UPDATE HISTOCLINICA SET PROFADIC=@PROFADIC, FECHAPS=@FECHAPS WHERE HISTORIAID=" + VHistoriaid;
-
-            try
-            {
-                using (FbCommand com = new FbCommand())
-                {
-                    com.Connection = cn;
-                    com.Transaction = trans;
-
-                    // Binds the full header parameter set, although this statement uses only
-                    // PROFADIC and FECHAPS. As a side effect it also resets vfecha, vhora and
-                    // vprofid.
-                    this.CrudCommandMaster(com);
-
-                    com.CommandText = IQuery;
-                    com.ExecuteNonQuery();
-                }
-
-                trans.Commit();
-                return true;
-
-            }
-            catch (Exception ex)
-            {
-                trans.Rollback();
-                HttpContext.Current.Session["ErrorTNSBD"] = string.Format("No se puede abrir: BD {0} \n\n Mensaje: {1} ", Session["TNSBD_Conexion"], ex.ToString());
-                System.Web.UI.ScriptManager.RegisterStartupScript(this, typeof(System.Web.UI.Page), "", ("<script type='text/javascript'> alert('No se puede Actualizar el Registro. Por favor comuniquese con el administrador del sistema.') </script>"), false);
-                return false;
-            }
-            finally
-            {
-                trans.Dispose();
-                cn.Close();
-                cn.Dispose();
-            }
-
-        }
-
-        /// <summary>
         /// Binds the detail parameters by name onto the shared command. The insert and the update
         /// statements both use these same names, so a new column needs its parameter added here and
         /// in both statements.

@@ -483,46 +483,6 @@ namespace SelveTo.Historia
 			else { ScriptManager.RegisterStartupScript(this, typeof(Page), "", "<script type='text/javascript'> alert('El usuario logueado no tiene permiso para editar historias clínicas.')</script>", false); }
 		}
 
-		protected bool ActHistoClinica()
-		{
-			string vsql = "";
-			FbConnection vcnn = new FbConnection(TNSBD.ZALTEMEX_GetSetConexionString());
-			vcnn.Open();
-			FbTransaction zaltemex_Transaccion = vcnn.BeginTransaction();
-
-			vsql = "UPDATE HISTOCLINICA SET PROFADIC=@PROFADIC, FECHAPS=@FECHAPS WHERE HISTORIAID=@HISTORIAID";
-
-			try
-			{
-				using (FbCommand vcmd = new FbCommand())
-				{
-					vcmd.Connection = vcnn;
-					vcmd.Transaction = zaltemex_Transaccion;
-					CrudCommandMaster(vcmd);
-					vcmd.Parameters.Add("HISTORIAID", VHistoriaid);
-
-					vcmd.CommandText = vsql;
-					vcmd.ExecuteNonQuery();
-				}
-				zaltemex_Transaccion.Commit();
-			}
-			catch (Exception xy)  //throws an exception
-			{
-				zaltemex_Transaccion.Rollback();
-
-				HttpContext.Current.Session["ErrorTNSBD"] = string.Format("No se puede abrir: BD {0} \n\n Mensaje: {1} ", Session["TNSBD_Conexion"], xy.ToString());
-				ScriptManager.RegisterStartupScript(this, typeof(Page), "", "<script type='text/javascript'> alert('No se puede Actualizar el Registro. Por favor comuniquese con el administrador del sistema.') </script>", false);
-				return false;
-			}
-			finally
-			{
-				zaltemex_Transaccion.Dispose();
-				vcnn.Close();
-				vcnn.Dispose();
-			}
-			return true;
-		}
-
 		//--------------------COMANDOS COMPLEMENTARIOS-------------------------------------------------
 		protected void CrudCommandDetalle(FbCommand Vcomand)
 		{

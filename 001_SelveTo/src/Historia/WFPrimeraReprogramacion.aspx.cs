@@ -789,64 +789,6 @@ namespace SelveTo.Historia
         }
 
         /// <summary>
-        /// Updates only PROFADIC and FECHAPS on the header and returns whether that commit
-        /// succeeded. CrudCommandMaster fills the full header parameter set and also resets vfecha,
-        /// vhora and vprofid. On failure it rolls back, stores the error in the session, registers
-        /// an alert and returns false.
-        /// </summary>
-        protected bool ActHistoClinica()
-        {
-            string vstrquery = "";
-
-            FbConnection vvConexion = new FbConnection(TNSBD.ZALTEMEX_GetSetConexionString());
-            vvConexion.Open();
-            FbTransaction vFbTransaction = vvConexion.BeginTransaction();
-
-            vstrquery = "UPDATE HISTOCLINICA SET PROFADIC=@PROFADIC, FECHAPS=@FECHAPS WHERE HISTORIAID=@PEHISTORIAID";
-
-            try
-            {
-                using (FbCommand FbCommand1 = new FbCommand())
-                {
-                    FbCommand1.Connection = vvConexion;
-                    FbCommand1.Transaction = vFbTransaction;
-
-                    CrudCommandMaster(FbCommand1);
-                    // Added after CrudCommandMaster because that method clears the parameter list
-                    // first.
-                    FbCommand1.Parameters.Add("PEHISTORIAID", VHistoriaid);
-
-                    FbCommand1.CommandText = vstrquery;
-                    FbCommand1.ExecuteNonQuery();
-
-
-                }
-                vFbTransaction.Commit();
-
-            }
-            catch (System.Exception ex)
-            {
-                vFbTransaction.Rollback();
-
-                #region ErroresTNSBD_Conexion
-
-                //Tratamiento de Errores
-                HttpContext.Current.Session["ErrorTNSBD"] = string.Format("No se puede abrir: BD {0} \n\n Mensaje: {1} ", Session["TNSBD_Conexion"], ex.ToString());
-                System.Web.UI.ScriptManager.RegisterStartupScript(this, typeof(System.Web.UI.Page), "", "<script type='text/javascript'> alert('No se puede Actualizar el Registro. Por favor comuniquese con el administrador del sistema.') </script>", false);
-                #endregion
-                return false;
-            }
-
-            finally
-            {
-                vFbTransaction.Dispose();
-                vvConexion.Close();
-                vvConexion.Dispose();
-            }
-            return true;
-        }
-
-        /// <summary>
         /// Turns a text id into an integer literal for concatenated SQL. Surrounding spaces and a
         /// leading sign are accepted, so " 42 " gives "42" and "-7" gives "-7". Null, empty or
         /// "12a" give "NULL", and a comparison with NULL matches no rows.

@@ -661,69 +661,6 @@ namespace SelveTo.Historia
             return valor;
         }
 
-        protected bool ActHistoClinica()
-        {
-            //Actualizar los datos de la Historia Clinica
-
-            string VSQLupdate = "";
-
-            FbConnection oConn = new FbConnection(TNSBD.ZALTEMEX_GetSetConexionString());
-            oConn.Open();
-            FbTransaction transaction = oConn.BeginTransaction();
-
-
-            VSQLupdate = "UPDATE HISTOCLINICA SET SEDEATENCION=@PESEDEATENCION, PROFADIC=@PROFADIC, DIAGID=@DIAGID,DIAGID1=@DIAGID1,DIAGID2=@DIAGID2,DIAGID3=@DIAGID3, FECHAPS=@FECHAPS WHERE HISTORIAID=@PEHISTORIAID";
-            try
-            {
-
-
-                using (FbCommand comando = new FbCommand())
-
-                {
-                    comando.Connection = oConn;
-                    comando.Transaction = transaction;
-
-                    CrudCommandMaster(comando);
-                    comando.Parameters.Add("PEHISTORIAID", VHistoriaid);
-
-                    comando.CommandText = VSQLupdate;
-                    comando.ExecuteNonQuery();
-
-                   
-
-                }
-
-               
-
-                transaction.Commit();
-
-
-
-            }
-
-            catch (Exception ex)
-            {
-                
-                transaction.Rollback();
-                HttpContext.Current.Session["ErrorTNSBD"] = string.Format("No se puede abrir: BD {0} \n\n Mensaje: {1} ", Session["TNSBD_Conexion"], ex.ToString());
-
-                System.Web.UI.ScriptManager.RegisterStartupScript(this, typeof(Page), "", "<script type='text/javascript'> alert('No se puede Actualizar el Registro. Por favor comuniquese con el administrador del sistema.') </script>", false);
-
-                return false;
-            }
-            finally
-            {
-                
-                transaction.Dispose();
-                oConn.Close();
-                oConn.Dispose();
-                
-
-            }
-
-            return true;
-        }
-
         protected void CrudCommandMaster(FbCommand Vcomand)
         {
             

@@ -614,48 +614,6 @@ namespace SelveTo.Historia
         }
 
         /// <summary>
-        /// Updates only the editable header fields: sede, additional professional, the four
-        /// diagnoses and FECHAPS. It returns false after a rollback and an alert.
-        /// </summary>
-        protected bool ActHistoClinica()
-        {
-            String sql = "";
-            FbConnection myConnection = new FbConnection(ClassLibraryZALTEMEX.TNSBD.ZALTEMEX_GetSetConexionString());
-            myConnection.Open();
-            FbTransaction myTrans = myConnection.BeginTransaction();
-            //-Actualiza el encabezado--------------------
-            sql = "UPDATE HISTOCLINICA SET SEDEATENCION=@PESEDEATENCION, PROFADIC=@PROFADIC, DIAGID=@DIAGID,DIAGID1=@DIAGID1,DIAGID2=@DIAGID2,DIAGID3=@DIAGID3, FECHAPS=@FECHAPS WHERE HISTORIAID=" + VHistoriaid;
-
-            try
-            {
-                using (FbCommand mycommand = new FbCommand())
-                {
-                    mycommand.Connection = myConnection;
-                    mycommand.Transaction = myTrans;
-
-                    //Se asigna todos los parametros del pae
-                    CrudCommandMaster(mycommand);
-                    mycommand.CommandText = sql;
-                    mycommand.ExecuteNonQuery();
-                }
-                myTrans.Commit();
-            }
-            catch (Exception ex)
-            {
-                myTrans.Rollback();
-                System.Web.HttpContext.Current.Session["ErrorTNSBD"] = String.Format("No se puede abrir: BD {0} \n\n Mensaje: {1} ", Session["TNSBD_Conexion"], ex.ToString());
-                ScriptManager.RegisterStartupScript(this, typeof(Page), "", "<script type='text/javascript'> alert('No se puede Actualizar el Registro. Por favor comuniquese con el administrador del sistema.') </script>", false);
-                return false;
-            }
-            finally
-            {
-                myTrans.Dispose();
-                myConnection.Close();
-                myConnection.Dispose();
-            }
-            return true;
-        }
-        /// <summary>
         /// Fills the header parameters from the labels and page fields. As a side effect it stamps
         /// vfecha with today's date and vhora with the current time, and BtnGuardar_Click relies on
         /// both to find the inserted row.

@@ -429,43 +429,6 @@ namespace SelveTo.Historia
             }
 
         }
-        protected bool ActHistoClinica()
-        {
-            string SQL = "";
-            FbConnection connV = new FbConnection(TNSBD.ZALTEMEX_GetSetConexionString());
-            connV.Open();
-            FbTransaction tx = connV.BeginTransaction();
-            SQL = "UPDATE HISTOCLINICA SET SEDEATENCION=@PESEDEATENCION, PROFADIC=@PROFADIC, DIAGID=@DIAGID WHERE HISTORIAID=@PEHISTORIAID";
-
-            try
-            {
-                using (FbCommand comm = new FbCommand())
-                {
-                    comm.Connection = connV;
-                    comm.Transaction = tx;
-                    CrudCommandMaster(comm);
-                    comm.Parameters.Add("PEHISTORIAID", VHistoriaid);
-                    comm.CommandText = SQL;
-                    comm.ExecuteNonQuery();
-                }
-                tx.Commit();
-            }
-            catch (Exception Ex)
-            {
-                tx.Rollback();
-                System.Web.HttpContext.Current.Session["ErrorTNSBD"] = string.Format("No se puede abrir: BD {0} \n\n Mensaje: {1} ", Session["TNSBD_Conexion"], Ex.ToString());
-                System.Web.UI.ScriptManager.RegisterStartupScript(this, typeof(System.Web.UI.Page), "", "<script type='text/javascript'> alert('No se puede Actualizar el Registro. Por favor comuniquese con el administrador del sistema.') </script>", false);
-                return false;
-            }
-            finally
-            {
-                tx.Dispose();
-                connV.Close();
-                connV.Dispose();
-            }
-
-            return true;
-        }
         protected void CrudCommandMaster(FbCommand Vcomand)
         {
             vfecha = System.DateTime.Today;

@@ -664,45 +664,6 @@ namespace SelveTo.Historia
             }
         }
 
-        protected bool ActHistoClinica()
-        {
-            string vConsulta1 = "";
-            
-            FbConnection vconexion = new FbConnection(ClassLibraryZALTEMEX.TNSBD.ZALTEMEX_GetSetConexionString());
-            vconexion.Open();
-            FbTransaction vtransaccion = vconexion.BeginTransaction();
-            vConsulta1 = "UPDATE HISTOCLINICA SET PROFADIC=@PROFADIC, FECHAPS=@FECHAPS WHERE HISTORIAID=@PEHISTORIAID";
-            try
-            {
-                using (FbCommand vcomand = new FbCommand())
-                {
-                    vcomand.Connection = vconexion;
-                    vcomand.Transaction = vtransaccion;
-
-                    //Actualizar Datos
-                    CrudCommandMaster(vcomand);
-                    vcomand.Parameters.Add("PEHISTORIAID", VHistoriaid);
-                    vcomand.CommandText = vConsulta1;
-                    vcomand.ExecuteNonQuery();
-                }
-                vtransaccion.Commit();
-               
-            }
-            catch (Exception ex)
-            {
-                vtransaccion.Rollback();
-                HttpContext.Current.Session["ErrorTNSBD"] = string.Format("No se puede abrir: BD {0} \n\n Mensaje: {1} ", Session["TNSBD_Conexion"], ex.ToString());
-                ScriptManager.RegisterStartupScript(this, typeof(Page), "", "<script type='text/javascript'> alert('No se puede Actualizar el Registro. Por favor comuniquese con el administrador del sistema.') </script>", false);
-                return false;
-            }
-            finally
-            {
-                vtransaccion.Dispose();
-                vconexion.Close(); vconexion.Dispose();
-            }
-            return true;
-        }
-
         protected void BtnImprimir_Click(object sender, EventArgs e)
         {
             //Validación de Accesos

@@ -678,43 +678,6 @@ namespace SelveTo.ReporteEpicriTotal
             System.Web.UI.ScriptManager.RegisterStartupScript(this, typeof(System.Web.UI.Page), "", "<script type='text/javascript'> alert('El usuario logueado no tiene permiso para editar historias clínicas.') </script>", false);
         }
 
-        protected bool ActHistoClinica()
-        {
-            string sql = "";
-            FbConnection objFB = new FbConnection(TNSBD.ZALTEMEX_GetSetConexionString());
-            objFB.Open();
-            FbTransaction myTrans = objFB.BeginTransaction();
-
-            sql = "UPDATE HISTOCLINICA SET PROFADIC=@PROFADIC, FECHAPS=@FECHAPS WHERE HISTORIAID=" + VHistoriaid + "";
-
-            try
-            {
-                using (FbCommand cmdDat2 = new FbCommand())
-                {
-                    cmdDat2.Connection = objFB;
-                    cmdDat2.Transaction = myTrans;
-                    CrudCommandMaster(cmdDat2);
-                    cmdDat2.CommandText = sql;
-                    cmdDat2.ExecuteNonQuery();
-                }
-                myTrans.Commit();
-                return true;
-            }
-            catch (Exception Ex)
-            {
-                myTrans.Rollback();
-                System.Web.HttpContext.Current.Session["ErrorTNSBD"] = string.Format("No se puede abrir: BD {0} \n\n Mensaje: {1} ", Session["TNSBD_Conexion"], Ex.ToString());
-                System.Web.UI.ScriptManager.RegisterStartupScript(this, typeof(System.Web.UI.Page), "", "<script type='text/javascript'> alert('No se puede Actualizar el Registro. Por favor comuniquese con el administrador del sistema.') </script>", false);
-                return false;
-            }
-            finally
-            {
-                myTrans.Dispose();
-                objFB.Close();
-                objFB.Dispose();
-            }
-        }
-
         protected void CrudCommandMaster(FbCommand Vcomand)
         {
 

@@ -384,42 +384,6 @@ namespace SelveTo.ReporteEpicriTotal
                 ScriptManager.RegisterStartupScript(this, typeof(Page), "", "<script type='text/javascript'> alert('El usuario logueado no tiene permiso para editar historias clínicas.') </script>", false);
             }
         }
-        protected bool ActHistoClinica()
-        {
-            string hSQL = "";
-            FbConnection myConnection = new FbConnection(TNSBD.ZALTEMEX_GetSetConexionString());
-            myConnection.Open();
-            FbTransaction myTrans = myConnection.BeginTransaction();
-            //------------------------------------ INICIA TRANSACCION DE BD
-            hSQL = @"UPDATE HISTOCLINICA SET PROFADIC=@PROFADIC, FECHAPS=@FECHAPS WHERE HISTORIAID=@VHISTORIAID";
-            try
-            {
-                using (FbCommand VCdComan = new FbCommand())
-                {
-                    VCdComan.Connection = myConnection;
-                    VCdComan.Transaction = myTrans;
-                    CrudCommandMaster(VCdComan);
-                    VCdComan.Parameters.Add("VHISTORIAID", VHistoriaid);
-                    VCdComan.CommandText = hSQL; VCdComan.ExecuteNonQuery();
-                }
-                myTrans.Commit();
-            }
-            catch (Exception ex)
-            {
-                myTrans.Rollback();
-                //Referencia: http://support.microsoft.com/kb/315998
-                HttpContext.Current.Session["ErrorTNSBD"] = String.Format("No se puede abrir: BD {0} \n\n Mensaje: {1} ", Session["TNSBD_Conexion"], ex.ToString());
-                ScriptManager.RegisterStartupScript(this, typeof(Page), "", "<script type='text/javascript'> alert('No se puede Actualizar el Registro. Por favor comuniquese con el administrador del sistema.') </script>", false);
-                return false;
-            }
-            finally
-            {
-                myTrans.Dispose();
-                myConnection.Close();
-                myConnection.Dispose();
-            }
-            return true;
-        }
         protected void CrudCommandMaster(FbCommand Vcomand)
         {
             vfecha = DateTime.Today; vhora = DateTime.Now;

@@ -815,7 +815,7 @@ namespace SelveTo.ReporteEpicriTotal
 
         /// <summary>
         /// Fills the header parameters from the labels and, as a side effect, sets vfecha, vhora
-        /// and vprofid. The insert, the update and ActHistoClinica call it. The date is sent as
+        /// and vprofid. The insert and the update call it. The date is sent as
         /// today's short-date text and the time as HH:mm, for example 14:05.
         /// </summary>
         protected void CrudCommandMaster(FbCommand Vcomand)
@@ -1029,54 +1029,6 @@ namespace SelveTo.ReporteEpicriTotal
             else
             {
                 ScriptManager.RegisterStartupScript(this, typeof(System.Web.UI.Page), "", "<script type='text/javascript'> alert('La Historia Clínica se Encuentra Impresa, No se Puede Editar.') </script>", false);
-            }
-        }
-
-        /// <summary>
-        /// Updates only PROFADIC and FECHAPS of the header for VHistoriaid. CrudCommandMaster adds
-        /// every header parameter, but the statement uses just those two plus HISTORIAID. Returns
-        /// true after commit; on failure it rolls back, stores the error, alerts the user and
-        /// returns false.
-        /// </summary>
-        protected bool ActHistoClinica()
-        {
-            string vsentencia = "";
-
-            FbConnection myConnection;
-            myConnection = new FirebirdSql.Data.FirebirdClient.FbConnection(TNSBD.ZALTEMEX_GetSetConexionString());
-            myConnection.Open();
-            FbTransaction vtran;
-            vtran = myConnection.BeginTransaction();
-            
-
-            vsentencia = "UPDATE HISTOCLINICA SET PROFADIC=@PROFADIC, FECHAPS=@FECHAPS WHERE HISTORIAID=@HISTORIAID";
-
-            try
-            {
-                using (FbCommand vcomand = new FbCommand())
-                {
-                    vcomand.Connection = myConnection;
-                    vcomand.Transaction = vtran;
-                    CrudCommandMaster(vcomand);                    
-                    vcomand.Parameters.Add("HISTORIAID", VHistoriaid);
-                    vcomand.CommandText = vsentencia;
-                    vcomand.ExecuteNonQuery();
-                }
-                vtran.Commit();
-                return true;
-            }
-            catch (Exception err)
-            {
-                vtran.Rollback();
-                System.Web.HttpContext.Current.Session["ErrorTNSBD"] = string.Format("No se puede abrir: BD {0} \n\n Mensaje: {1} ", Session["TNSBD_Conexion"], err.ToString());
-                ScriptManager.RegisterStartupScript(this, typeof(System.Web.UI.Page), "", "<script type='text/javascript'> alert('No se puede Actualizar el Registro. Por favor comuniquese con el administrador del sistema.') </script>", false);
-                return false;
-            }
-            finally
-            {
-                vtran.Dispose();
-                myConnection.Close();
-                myConnection.Dispose();
             }
         }
 
