@@ -894,7 +894,7 @@ namespace ClassLibraryZALTEMEX
         /// </summary>
         /// <param name="pSelect"></param>
         /// <returns></returns>
-        public static DataTable ZALTEMEX_QTConsulta(string pSelect)
+        public static DataTable ZALTEMEX_QTConsulta(string pSelect, params FbParameter[] pParametros)
         {
 
             FbConnection xConexion = new FbConnection(ZALTEMEX_GetSetConexionString());
@@ -905,6 +905,7 @@ namespace ClassLibraryZALTEMEX
                 pSelect = "";
             }
             FbCommand argComando = new FbCommand(pSelect, xConexion);
+            argComando.Parameters.AddRange(pParametros);
             try
             {
                 xConexion.Open();
@@ -1063,13 +1064,14 @@ namespace ClassLibraryZALTEMEX
         /// </summary>
         /// <param name="pSelect"></param>
         /// <returns></returns>
-        public static string ZALTEMEX_QValor(string pSelect)
+        public static string ZALTEMEX_QValor(string pSelect, params FbParameter[] pParametros)
         {
             string vRetorna = "";
             FbConnection xConexion = new FbConnection(ZALTEMEX_GetSetConexionString());
             try
             {
                 FbCommand argComando = new FbCommand(pSelect, xConexion);
+                argComando.Parameters.AddRange(pParametros);
                 xConexion.Open();
                 FbDataReader argReader = argComando.ExecuteReader();
                 if (argReader.Read())

@@ -57,6 +57,6 @@
     <asp:SqlDataSource ID="FBDataSource1" runat="server" />
     <asp:SqlDataSource ID="FBDataSource2" runat="server" SelectCommand="SELECT PLANILLAID, NOMPLANTILLA FROM PLANTILLASPORTAL WHERE INACTIVO IS DISTINCT FROM 'S' ORDER BY NOMPLANTILLA" />
     <asp:SqlDataSource ID="FBDataSource3" runat="server" SelectCommand="SELECT PROFID, NOMBRE, APELLIDOS FROM PROFESIONAL ORDER BY NOMBRE" />
-    <asp:SqlDataSource ID="FBData" runat="server" />
+    <asp:SqlDataSource ID="FBData" runat="server" EnableViewState="false" />
     <dx:ASPxLoadingPanel ID="LoadingPanel" runat="server" />
 </asp:Content>

@@ -99,6 +99,6 @@
     </div>
     <dx:ASPxLoadingPanel ID="LoadingPanel" runat="server" />
     <asp:SqlDataSource ID="FBDEmpresas2" runat="server" />
-    <asp:SqlDataSource ID="FBDuplex" runat="server" />
+    <asp:SqlDataSource ID="FBDuplex" runat="server" EnableViewState="false" />
     <asp:SqlDataSource ID="FBDataSource3" runat="server" SelectCommand="SELECT PROFID, NOMBRE, APELLIDOS FROM PROFESIONAL ORDER BY NOMBRE" />
 </asp:Content>

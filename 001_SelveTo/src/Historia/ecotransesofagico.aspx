@@ -270,7 +270,7 @@
         <dx:ASPxButton ID="BtnImprimir" runat="server" Text="Imprimir" OnClick="BtnImprimir_Click" />
     </div>
     <asp:SqlDataSource ID="FBDEmpresas2" runat="server" />
-    <asp:SqlDataSource ID="FBDataSource1" runat="server" />
+    <asp:SqlDataSource ID="FBDataSource1" runat="server" EnableViewState="false" />
     <asp:SqlDataSource ID="FBDataSource3" runat="server" SelectCommand="SELECT PROFID, TRIM(COALESCE(NOMBRE, '') || ' ' || COALESCE(APELLIDOS, '')) NOMBRE FROM PROFESIONAL ORDER BY NOMBRE" />
     <dx:ASPxLoadingPanel ID="LoadingPanel" runat="server" />
 </asp:Content>
