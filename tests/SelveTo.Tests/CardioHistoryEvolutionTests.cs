@@ -138,6 +138,11 @@ namespace SelveTo.Tests
             Open("WFHistoria.aspx", 133, 704, 704, browser).Post(null, "BtnImprimir");
             Assert.Contains("El usuario logueado no tiene permiso para imprimir historias clínicas.", browser.Alerts());
             Assert.Null(Db.Scalar("SELECT IMPRESO FROM HISTOCLINICA WHERE HISTORIAID = 704"));
+
+            History(714, 704, 134, "EVOLUCION) VALUES (@p0, 'Sin cambios'");
+            Open("WFEvolucion.aspx", 134, 714, 704, browser).Post(null, "BtnCopiar");
+            Assert.Contains("El usuario logueado no tiene permiso para insertar historias clínicas.", browser.Alerts());
+            Assert.Equal(714, Last(704, 134));
         }
 
         [Fact]

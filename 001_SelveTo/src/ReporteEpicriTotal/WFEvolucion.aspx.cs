@@ -858,6 +858,14 @@ namespace SelveTo.ReporteEpicriTotal
         protected void BtnCopiar_Click(object sender, EventArgs e)
         {
             //SE COPIA 
+            string usuario = (Session["UserId"] != null)
+                ? Session["UserId"].ToString().ToUpper() : "";
+            int permiso = Convert.ToInt32(TNSBD.ZALTEMEX_QValor("select count(*) from USUARIOS u inner join deusuarios d on u.usuid=d.usuid where u.nombre=@USUARIO and d.codigo='PS2'", new FbParameter("USUARIO", usuario)));
+            if (permiso == 0 && usuario != "ADMIN")
+            {
+                System.Web.UI.ScriptManager.RegisterStartupScript(this, typeof(System.Web.UI.Page), "", "<script type='text/javascript'> alert('El usuario logueado no tiene permiso para insertar historias clínicas.') </script>", false);
+                return;
+            }
             string sql = "";
             string sqlc = "";
             string consulta = "";
