@@ -88,7 +88,7 @@ namespace SelveTo.Tests
 
             browser.Post(new Dictionary<string, string> { { "cmbcaidaprev", "S" } }, "BtnUpdate");
             Assert.Equal("S", Value("SELECT CAIDAPREV FROM HCRIESGOS WHERE HISTORIAID = @p0", id));
-            Assert.True(int.Parse(Value("SELECT RESCAIDAMACDEM FROM USUAHOSP WHERE USUAHOSID = 602")) > int.Parse(score));
+            Assert.Equal((int.Parse(score) + 1).ToString(), Value("SELECT RESCAIDAMACDEM FROM USUAHOSP WHERE USUAHOSID = 602"));
 
             Prints(browser, "BtnImprimir", id, "RIESGO DE CAÍDAS MACDEMS");
         }

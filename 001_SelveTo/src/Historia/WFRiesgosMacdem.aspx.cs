@@ -744,8 +744,6 @@ namespace SelveTo.Historia
             int vsuma = 0;
             if( (cmbcaidaprev.Value != null ? cmbcaidaprev.Value.ToString().Trim() : "N")=="S")
             { vsuma = vsuma+1; }
-            if ((cmbcaidaprev.Value != null ? cmbcaidaprev.Value.ToString().Trim() : "N") == "S")
-            { vsuma = vsuma + 1; }
             if( vrecien =="S")
             {
                 vsuma = vsuma + 1;
