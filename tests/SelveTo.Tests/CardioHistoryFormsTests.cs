@@ -163,6 +163,12 @@ namespace SelveTo.Tests
             Assert.Equal("71", Value("SELECT PESO FROM HISTOCLINICA WHERE HISTORIAID = @p0", id));
 
             Prints(browser, "BtImprimir", id, "Cateterismo sin complicaciones", "T.A.: 120/80");
+
+            Clinic.Appointment(606, 606, 1, DateTime.Today);
+            Db.Exec("UPDATE CITA SET RESPONSABLE = 'MARTA', TELRESPONSABLE = '3001234', PARENTESCO = 'HIJA' WHERE CITAID = 606");
+            browser.Get("Historia/AtencionCitas.aspx");
+            browser.Click(browser.Row("606"));
+            Assert.Equal("MARTA", Open(browser, "WFProcedimiento", 139, 606).Text("Lbacompanante"));
         }
 
         /// <summary>What a template pick's script does in the procedure form and the templates page: the

@@ -109,6 +109,8 @@ public partial class AtencionCitas : System.Web.UI.Page
             vitems.Add(varorr);
             vitems.Add(varora1);
             vitems.Add(varora2);
+            vitems.Add(Session["servicio"]);
+            vitems.Add(Master.Contratoid);
 
             Cache.Insert("Responsable" + Master.IDusuario, vitems, null,
                 System.Web.Caching.Cache.NoAbsoluteExpiration, new TimeSpan(0, 20, 0));

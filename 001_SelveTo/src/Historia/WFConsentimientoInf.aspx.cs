@@ -29,7 +29,7 @@ namespace SelveTo.Historia
 
         protected void Page_PreInit(object sender, EventArgs e)
         {
-            ArrayList ListResponsable = (ArrayList)Cache["Responsable" + vIdPaciente];
+            ArrayList ListResponsable = (ArrayList)Cache["Responsable" + Request.QueryString["getid"]];
             if (ListResponsable != null)
             {
                 if (ListResponsable.Count > 0)

@@ -49,7 +49,7 @@ namespace SelveTo.Historia
 
         protected void Page_PreInit(object sender, EventArgs e)
         {
-            ArrayList lista = (ArrayList)Cache["Responsable" + vIdPaciente];
+            ArrayList lista = (ArrayList)Cache["Responsable" + Request.QueryString["getid"]];
 
             if (lista != null && lista.Count > 0)
             {
