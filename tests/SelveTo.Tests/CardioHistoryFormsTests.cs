@@ -201,6 +201,10 @@ namespace SelveTo.Tests
             Assert.Equal("97|Sin estenosis", Value("SELECT FEMCOMVPSDER || '|' || CONCLUSIONES FROM DUPLEXHISTOCLINICA WHERE HISTORIAID = @p0", id));
 
             Prints(browser, "BtnImprimir", id, "DÚPLEX VASCULAR", "Femoral común VPS derecho (cm/s): 97", "Peronea onda izquierdo: 3");
+
+            NewPatient(610, 50, "WFDuplex", 157);
+            browser.Get("Historia/WFDuplex.aspx?vtipohc=157&&histoid=N&&master=2&&getid=607&&contaid=").Post(null, "BTGuardar");
+            Assert.Equal("607", Value("SELECT CONTAID FROM HISTOCLINICA WHERE HISTORIAID = @p0", Saved(browser)));
         }
 
         [Fact]

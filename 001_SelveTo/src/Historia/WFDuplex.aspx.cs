@@ -27,22 +27,22 @@ namespace SelveTo.Historia
 {
     public class WFDuplex : System.Web.UI.Page
     {
-        public static string vIdPaciente = "";
-        public static string VHistoriaid = "";
-        public static string vprofid;
-        public static string vContaid = "";
-        public static string vconsulta = "";
-        public static string vdma = "";
-        public static string vtipedad = "Años";
-        public static string vComando;
-        public static string vValues;
+        public string vIdPaciente = "";
+        public string VHistoriaid = "";
+        public string vprofid;
+        public string vContaid = "";
+        public string vconsulta = "";
+        public string vdma = "";
+        public string vtipedad = "Años";
+        public string vComando;
+        public string vValues;
 
-        public static string vTipohistoId;
-        public static string vCitaid;
-        public static string vCodTipoHitoclinica;
-        public static string url;
+        public string vTipohistoId;
+        public string vCitaid;
+        public string vCodTipoHitoclinica;
+        public string url;
 
-        public static string vmaster;
+        public string vmaster;
 
         DateTime vfecha, vhora;
 
