@@ -72,14 +72,14 @@ namespace ClassLibraryZALTEMEX
                     {
                         VHtml += " <td style='font-size:10px;font-weight: bold;font-family:\"Baskerville Old Face\"'> " + dc.ToString() +
                                     " : </td>" +
-                                    "<td colspan='3' style='font-size:12px;font-weight: bold'> " + dr[dc].ToString() + "</td>";
+                                    "<td colspan='3' style='font-size:12px;font-weight: bold'> " + System.Web.HttpUtility.HtmlEncode(dr[dc].ToString()) + "</td>";
                         vcontador++;
                     }
                     else
                     {
                         VHtml += " <td style='font-size:10px;font-weight: bold;font-family:\"Baskerville Old Face\"'> " + dc.ToString() +
                                     " : </td>" +
-                                    "<td style='font-size:8px'> " + dr[dc].ToString() + "</td>";
+                                    "<td style='font-size:8px'> " + System.Web.HttpUtility.HtmlEncode(dr[dc].ToString()) + "</td>";
                     }
                     vcontador++;
 
