@@ -390,7 +390,7 @@ namespace ClassLibraryZALTEMEX
                     System.Web.HttpContext.Current.Response.Cookies["Usuario"]["Expression"] = pUserName;
                     System.Web.HttpContext.Current.Response.Cookies["Usuario"].Expires = DateTime.Now.AddDays(180);
 
-                    System.Web.HttpContext.Current.Response.Cookies["Clave"]["Expression"] = pPassword;
+                    System.Web.HttpContext.Current.Response.Cookies["Clave"]["Expression"] = TNSBD.ZALTEMEX_CifrarClave(pPassword);
                     System.Web.HttpContext.Current.Response.Cookies["Clave"].Expires = DateTime.Now.AddDays(180);
                 }
                 if (pEmpresaID != "" && pEmpresaID != null)

@@ -357,7 +357,7 @@ namespace ClassLibraryZALTEMEX
             string vClave = "";
             vCodEmpresa = ZALTEMEX_LeerCookie("CodEmpresa");
             vUserId = ZALTEMEX_LeerCookie("Usuario");
-            vClave = ZALTEMEX_LeerCookie("Clave");
+            vClave = ZALTEMEX_LeerClave();
             bool sesionValida = true;
             if (HttpContext.Current.Session["UserId"] == null)
             {
@@ -441,7 +441,7 @@ namespace ClassLibraryZALTEMEX
                 string vClave = "";
                 vCodEmpresa = ZALTEMEX_LeerCookie("CodEmpresa");
                 vUserId = ZALTEMEX_LeerCookie("Usuario");
-                vClave = ZALTEMEX_LeerCookie("Clave");
+                vClave = ZALTEMEX_LeerClave();
                 string vTipoOperacion = "PS1";
 
                 if (HttpContext.Current.Session["Portal"] != null)
@@ -631,7 +631,7 @@ namespace ClassLibraryZALTEMEX
                     {
                         HttpContext.Current.Response.Cookies["Usuario"]["Expression"] = pUserName;
                         HttpContext.Current.Response.Cookies["Usuario"].Expires = DateTime.Now.AddDays(180);
-                        HttpContext.Current.Response.Cookies["Clave"]["Expression"] = pPassword;
+                        HttpContext.Current.Response.Cookies["Clave"]["Expression"] = ZALTEMEX_CifrarClave(pPassword);
                         HttpContext.Current.Response.Cookies["Clave"].Expires = DateTime.Now.AddDays(180);
 
                     }
@@ -691,6 +691,28 @@ namespace ClassLibraryZALTEMEX
             HttpContext.Current.Session["MensajeUsuario"] = "";
             HttpContext.Current.Session["Movil"] = "False";
             HttpContext.Current.Session["TipoModulo"] = "";
+        }
+        /// <summary>
+        /// Clave para la cookie "Clave": cifrada y firmada con la llave de la máquina, nunca en claro.
+        /// </summary>
+        public static string ZALTEMEX_CifrarClave(string pClave)
+        {
+            return HttpServerUtility.UrlTokenEncode(System.Web.Security.MachineKey.Protect(System.Text.Encoding.UTF8.GetBytes(pClave), "Clave"));
+        }
+        /// <summary>
+        /// Lee la clave de la cookie "Clave"; una cookie escrita antes en claro se lee como está.
+        /// </summary>
+        public static string ZALTEMEX_LeerClave()
+        {
+            string vClave = ZALTEMEX_LeerCookie("Clave");
+            try
+            {
+                return System.Text.Encoding.UTF8.GetString(System.Web.Security.MachineKey.Unprotect(HttpServerUtility.UrlTokenDecode(vClave), "Clave"));
+            }
+            catch (Exception)
+            {
+                return vClave;
+            }
         }
         /// <summary>
         /// Lee Cookies enviada.

@@ -138,7 +138,7 @@ namespace ClassLibraryZALTEMEX
                 {
                     HttpContext.Current.Response.Cookies["Usuario"]["Expression"] = pUserName;
                     HttpContext.Current.Response.Cookies["Usuario"].Expires = System.DateTime.Now.AddDays(180.0);
-                    HttpContext.Current.Response.Cookies["Clave"]["Expression"] = pPassword;
+                    HttpContext.Current.Response.Cookies["Clave"]["Expression"] = TNSBD.ZALTEMEX_CifrarClave(pPassword);
                     HttpContext.Current.Response.Cookies["Clave"].Expires = System.DateTime.Now.AddDays(180.0);
                 }
                 return true;
@@ -185,7 +185,7 @@ namespace ClassLibraryZALTEMEX
             string pPassword = "";
             HttpContext.Current.Session["TipoModulo"] = pTipoModulo;
             pUserName = TNSBD.ZALTEMEX_LeerCookie("Usuario");
-            pPassword = TNSBD.ZALTEMEX_LeerCookie("Clave");
+            pPassword = TNSBD.ZALTEMEX_LeerClave();
             bool b = true;
             if (HttpContext.Current.Session["UserId"] == null)
             {
@@ -315,7 +315,7 @@ namespace ClassLibraryZALTEMEX
                 string pPassword = "";
                 vCodEmpresa = TNSBD.ZALTEMEX_LeerCookie("CodEmpresa");
                 pUserName = TNSBD.ZALTEMEX_LeerCookie("Usuario");
-                pPassword = TNSBD.ZALTEMEX_LeerCookie("Clave");
+                pPassword = TNSBD.ZALTEMEX_LeerClave();
                 if (TNSBD.ZALTEMEX_VerificaConectarAEmpresa(vCodEmpresa) & TNSBD.ZALTEMEX_VerificarUsuario(pUserName, pPassword, vCodEmpresa))
                 {
                     if (HttpContext.Current.Request.Browser.IsMobileDevice)

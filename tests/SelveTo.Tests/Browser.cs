@@ -17,9 +17,11 @@ namespace SelveTo.Tests
 
         private readonly HttpClient client;
 
+        public CookieContainer Cookies { get; } = new CookieContainer();
+
         public Browser()
         {
-            client = new HttpClient(new HttpClientHandler { CookieContainer = new CookieContainer(), AllowAutoRedirect = false });
+            client = new HttpClient(new HttpClientHandler { CookieContainer = Cookies, AllowAutoRedirect = false });
         }
 
         public Uri Url { get; private set; }

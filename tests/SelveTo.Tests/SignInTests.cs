@@ -42,6 +42,21 @@ namespace SelveTo.Tests
         }
 
         [Fact]
+        public void KeptSessionSignsInAgainWithoutThePasswordInACookie()
+        {
+            var browser = new Browser();
+            browser.Get("Login.aspx").Post(new Dictionary<string, string>
+            {
+                { "GLEmpresas", "1" }, { "tbUserName", "ADMIN" }, { "tbPassword", "ADMIN" }, { "ChkNoCerrarSession", "on" }
+            }, "btnNative");
+            System.Net.CookieCollection cookies = browser.Cookies.GetCookies(Browser.Root);
+            Assert.DoesNotContain("ADMIN", cookies["Clave"].Value);
+
+            cookies["ASP.NET_SessionId"].Expired = true;
+            Assert.Equal("ADMIN", browser.Get("Default.aspx").Text("ASPxLabelUser"));
+        }
+
+        [Fact]
         public void TwoStepSignInSetsTheChosenBranch()
         {
             Db.Exec("UPDATE OR INSERT INTO SUCURSAL (SUCID, CODSUC, NOMSUC) VALUES (2, '02', 'SEDE NORTE') MATCHING (SUCID)");
