@@ -139,10 +139,11 @@ namespace SelveTo.Tests
             Assert.Contains("El usuario logueado no tiene permiso para imprimir historias clínicas.", browser.Alerts());
             Assert.Null(Db.Scalar("SELECT IMPRESO FROM HISTOCLINICA WHERE HISTORIAID = 704"));
 
-            History(714, 704, 134, "EVOLUCION) VALUES (@p0, 'Sin cambios'");
-            Open("WFEvolucion.aspx", 134, 714, 704, browser).Post(null, "BtnCopiar");
+            Clinic.Patient(714, "LUIS", "COPIA", "7000714", "M", 45);
+            History(714, 714, 134, "EVOLUCION) VALUES (@p0, 'Sin cambios'");
+            Open("WFEvolucion.aspx", 134, 714, 714, browser).Post(null, "BtnCopiar");
             Assert.Contains("El usuario logueado no tiene permiso para insertar historias clínicas.", browser.Alerts());
-            Assert.Equal(714, Last(704, 134));
+            Assert.Equal(714, Last(714, 134));
         }
 
         [Fact]
