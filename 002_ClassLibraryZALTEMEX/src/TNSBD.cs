@@ -434,7 +434,7 @@ namespace ClassLibraryZALTEMEX
         /// <returns></returns>
         public static bool ZALTEMEX_VerificarSesionLogin()
         {
-            if (HttpContext.Current.Request.Cookies["NoCerrarSesion"] != null && HttpContext.Current.Request.Cookies["NoCerrarSesion"].Equals("") && HttpContext.Current.Request.Cookies["NoCerrarSesion"]["Expression"] != null && HttpContext.Current.Request.Cookies["NoCerrarSesion"]["Expression"] == "True")
+            if (HttpContext.Current.Request.Cookies["NoCerrarSesion"] != null && HttpContext.Current.Request.Cookies["NoCerrarSesion"].Value != "" && HttpContext.Current.Request.Cookies["NoCerrarSesion"]["Expression"] != null && HttpContext.Current.Request.Cookies["NoCerrarSesion"]["Expression"] == "True")
             {
                 string vCodEmpresa = "";
                 string vUserId = "";
@@ -898,14 +898,11 @@ namespace ClassLibraryZALTEMEX
             try
             {
                 xConexion.Open();
-                return argComando.ExecuteReader();
+                return argComando.ExecuteReader(CommandBehavior.CloseConnection);
             }
             catch (System.Exception xPregunta)
             {
                 HttpContext.Current.Session["ErrorTNSBD"] = String.Format("No se puede abrir: BD {0} \n\n Mensaje: {1} ", ZALTEMEX_GetSetConexionString(), xPregunta.ToString());
-            }
-            finally
-            {
                 xConexion.Close();
                 xConexion.Dispose();
             }
@@ -1169,7 +1166,7 @@ namespace ClassLibraryZALTEMEX
                 MySqlCommand argComando = new MySqlCommand(pSelect, xConexion);
 
                 xConexion.Open();
-                return argComando.ExecuteReader();
+                return argComando.ExecuteReader(CommandBehavior.CloseConnection);
 
             }
             catch (System.Exception xPregunta)
@@ -1272,7 +1269,10 @@ namespace ClassLibraryZALTEMEX
         {
             FbCommand argComando = new FbCommand(pComando, pConexion);
             argComando.Transaction = pTransaccion;
-            pConexion.Open();
+            if (pConexion.State != ConnectionState.Open)
+            {
+                pConexion.Open();
+            }
             int cantreg = argComando.ExecuteNonQuery();
             return cantreg;
         }
@@ -2286,7 +2286,14 @@ namespace ClassLibraryZALTEMEX
                 HttpContext.Current.Session["IP"] = GetUserIPN();
                 string IP = HttpContext.Current.Session["IP"].ToString();
                 
-                string strHostName = System.Net.Dns.GetHostEntry(IP).HostName;
+                string strHostName = IP;
+                try
+                {
+                    strHostName = System.Net.Dns.GetHostEntry(IP).HostName;
+                }
+                catch (System.Net.Sockets.SocketException)
+                {
+                }
                 if (IP == "::1")
                 {
                     IP = GetUserIP();

@@ -1443,6 +1443,7 @@ namespace ClassLibraryZALTEMEX
                     vFecha = DateTime.Today;
                 }
                 dr.Close();
+                vTotNeto = vTotal;
 
                 pFbCommand.CommandText = @"select sum(d.valordto) as suma, c.rettipo FROM kardex k, dekardexdto d, concepto c  where k.kardexid = d.kardexid and d.concid = c.concid and  k.kardexid = @kardexid and c.rettipo in ('R','I','C','E') GROUP BY c.rettipo";
                 DataTable drrRecord = Consultar(pFbCommand);
@@ -1480,7 +1481,7 @@ namespace ClassLibraryZALTEMEX
                 }
 
                 // Each rule below assigns vTotNeto from vTotal rather than adding to it, so the
-                // last rule that applies decides the result.
+                // last rule that applies decides the result; with none, it stays TOTAL.
                 if (lAjNeto)
                 {
                     // Adds the stored rounding step, for example 1165.3 + (−0.3) = 1165.

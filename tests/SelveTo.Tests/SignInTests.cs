@@ -54,6 +54,9 @@ namespace SelveTo.Tests
 
             cookies["ASP.NET_SessionId"].Expired = true;
             Assert.Equal("ADMIN", browser.Get("Default.aspx").Text("ASPxLabelUser"));
+
+            browser.Cookies.GetCookies(Browser.Root)["ASP.NET_SessionId"].Expired = true;
+            Assert.Equal("/Default.aspx", browser.Get("Login.aspx").Path);
         }
 
         [Fact]
