@@ -265,6 +265,15 @@ namespace SelveTo.Tests
                 Choose(form, "idRip", "301");
                 Assert.Equal("07", form.Element("Finalidad").SelectSingleNode(".//option[@selected]").GetAttributeValue("value", ""));
 
+                // an emergency of the same invoice, admitted the day before, is still completed
+                Db.Exec("UPDATE OR INSERT INTO SERVICIO (SERVICIOID, CODIGO, DESCRIPCION, RIP) VALUES (330, '890701', 'CONSULTA DE URGENCIAS', '3') MATCHING (SERVICIOID)");
+                Db.Exec("UPDATE OR INSERT INTO DEFACTSER (FACTSERID, SERVICIOID) VALUES (320, 330) MATCHING (FACTSERID, SERVICIOID)");
+                Db.Exec("UPDATE OR INSERT INTO RIPURG (RIPUID, CODIGO, FACTSERID, USUAHOSID, CONTAID, PROGRAMAID, SUCID, CODCOMP, CODPREFIJO, NUMFACT, FECHAING)"
+                    + " VALUES (320, 'RU320', 320, 320, 320, 301, 1, 'PS', 'A', '320', CURRENT_DATE - 1) MATCHING (RIPUID)");
+                form.Get(form.Url.PathAndQuery.Substring(1));
+                Choose(form, "idRip", "330");
+                Assert.Equal("RU320", form.Text("consecutivo"));
+
                 form.Post(null, "Volver");
                 Assert.Equal("/Historia/WFConsultaGeneral.aspx", form.Path);
                 Assert.Equal(historia, Query(form, "histoid"));

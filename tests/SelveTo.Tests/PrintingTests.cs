@@ -95,6 +95,10 @@ namespace SelveTo.Tests
             Assert.Contains("Mejoria del dolor", all.Html);
             Assert.Contains("Alta medica", all.Html);
             Assert.Contains("ROSA", all.Html);
+
+            Browser list = Portal.SignIn().Get("Historia/HistoClinicaDetalle.aspx?master=2&&getid=201");
+            list.Post(new Dictionary<string, string> { { "EvolHistoidFec", "2031" }, { "ASPxDateEdit3", "" } }, "ASPxButton2");
+            Assert.Equal("/Historia/HistoClinicaDetalle.aspx", list.Path);
         }
 
         [Fact]

@@ -107,8 +107,10 @@ public partial class HistoClinicaDetalle : System.Web.UI.Page
     }
     protected void ImprimirEvolFechas_Click(object sender, EventArgs e)
     {
+        DateTime vFechaIni, vFechaFin;
+        if (!DateTime.TryParse(ASPxDateEdit3.Text, out vFechaIni) || !DateTime.TryParse(ASPxDateEdit4.Text, out vFechaFin)) return;
         string reportURL = "Reporte/ReportesEvolucionTotal.aspx?vtipohc=1&&histoid=" + HttpUtility.UrlEncode(EvolHistoidFec.Text) + "&&master=2" + "&&getid=" + HttpUtility.UrlEncode(vIdPaciente) + "&&contaid=" + HttpUtility.UrlEncode(vcontaid) + "&&fechaini=" +
-                            Convert.ToDateTime(ASPxDateEdit3.Text).ToString("MM/dd/yyyy") + "&&fechafin=" + Convert.ToDateTime(ASPxDateEdit4.Text).ToString("MM/dd/yyyy") + "&&codtipo=" + vcodtipo;
+                            vFechaIni.ToString("MM/dd/yyyy") + "&&fechafin=" + vFechaFin.ToString("MM/dd/yyyy") + "&&codtipo=" + vcodtipo;
         AbrirVentana(reportURL);
     }
 

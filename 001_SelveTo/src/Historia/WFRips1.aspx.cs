@@ -220,7 +220,7 @@ namespace SelveTo.Historia
                             "FROM ripurg r left join profesional pp on (r.profid=pp.profid) , usuahosp u inner join entidad e on(u.entid=e.entid)," +
                             "contrato co,programa p, usuaxcon uc where r.usuahosid = u.usuahosid " +
                             "and r.programaid=p.programaid and r.contaid=co.contaid and r.contaid=uc.contaid and uc.usuahosid=u.usuahosid " +
-                            "and r.codcomp||r.codprefijo||r.numfact =@ps and r.fechaing='" + System.DateTime.Now.ToString("MM/dd/yyyy") + "'";
+                            "and r.codcomp||r.codprefijo||r.numfact =@ps";
                             #endregion
 
 

@@ -109,11 +109,11 @@ namespace SelveTo.Historia.Reporte
                 Report report = (sender as WebReport).Report;
 
                 report.Load(this.Server.MapPath(vreporte));
-                WebReport1.Prepare();
 
                 report.Dictionary.Connections[0].ConnectionString = vcadconexion;
 
                 report.SetParameterValue("vHistoriaid", VHistoriaid);
+                WebReport1.Prepare();
             }
         }
     }
